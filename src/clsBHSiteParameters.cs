@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using GalvoZa.BMXNet;
-using GalvoZaClipperRoutines;
 
 namespace GalvoZa.BehavioralHealthC 
 {

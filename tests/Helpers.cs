@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalvoZa.BehavioralHealthC;
+using GalvoZa.BMXNet;
+using GalvoZa.BMXNet.WinForm;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GalvoZa.BehavioralHealthC.Tests
+{
+    /// <summary>Sign-in through the stand-in's login API, as its login dialog does, and form access.</summary>
+    public static class Program
+    {
+        /// <summary>Fresh server data, a signed-in user and the main window shown (its Load runs the start).</summary>
+        public static frmMain Start(string accessCode = "BHONE1", string verifyCode = "BHVERIFY1!")
+        {
+            RpmsServer.Reset();
+            clsSystemVariables.bTimeOutShutdown = false;
+            WinFramework wf = WinFramework.CreateWithNetworkBroker(true);
+            wf.LoadConnectionSpecs(LocalPersistentStore.CreateDefaultStorage(true), "BHGUI", "v40");
+            Assert.True(wf.CreateLoginProcess().AttemptAccessVerifyLogin(accessCode, verifyCode));
+            clsSystemVariables.Framework = wf;
+            frmMain f = new frmMain();
+            f.Show();
+            return f;
+        }
+
+        /// <summary>Closes the main window without its exit question.</summary>
+        public static void Stop(frmMain f)
+        {
+            Modal.Answer("Exit?", "&Yes");
+            f.Close();
+            f.Dispose();
+            clsSystemVariables.Framework = null;
+        }
+
+        /// <summary>A private field or control of a form.</summary>
+        public static T Get<T>(object o, string name)
+        {
+            Type t = o.GetType();
+            while (t != null)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+                if (fi != null) return (T)fi.GetValue(o);
+                PropertyInfo pi = t.GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+                if (pi != null) return (T)pi.GetValue(o, null);
+                t = t.BaseType;
+            }
+            throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        /// <summary>Calls a private method of a form.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+    }
+
+    /// <summary>Answers the modal dialogs the code under test opens, from a timer on the test thread.</summary>
+    public static class Modal
+    {
+        /// <summary>When a form titled title is shown, act on it once.</summary>
+        public static void Answer(string title, Action<Form> act)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == title);
+                if (f != null)
+                {
+                    t.Stop();
+                    t.Dispose();
+                    act(f);
+                }
+            };
+            t.Start();
+        }
+
+        /// <summary>When a form titled title is shown, click its button with that text.</summary>
+        public static void Answer(string title, string button)
+        {
+            Answer(title, f => Find<Button>(f, button).PerformClick());
+        }
+
+        /// <summary>The control named, or the button with that text, anywhere on the form.</summary>
+        public static T Find<T>(Control parent, string nameOrText) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T && (c.Name == nameOrText || c.Text == nameOrText)) return (T)c;
+                T inner = Find<T>(c, nameOrText);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+    }
+}
