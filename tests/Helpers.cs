@@ -31,9 +31,10 @@ namespace GalvoZa.BehavioralHealthC.Tests
         /// <summary>Closes the main window without its exit question.</summary>
         public static void Stop(frmMain f)
         {
-            Modal.Answer("Exit?", "&Yes");
+            Modal.Answer("Exit?", "Yes");
             f.Close();
             f.Dispose();
+            Modal.Clear();
             clsSystemVariables.Framework = null;
         }
 
@@ -62,17 +63,27 @@ namespace GalvoZa.BehavioralHealthC.Tests
     /// <summary>Answers the modal dialogs the code under test opens, from a timer on the test thread.</summary>
     public static class Modal
     {
+        private static System.Collections.Generic.List<Timer> Pending = new System.Collections.Generic.List<Timer>();
+
+        /// <summary>Drops the answers no dialog took.</summary>
+        public static void Clear()
+        {
+            Pending.ForEach(t => t.Stop());
+            Pending.Clear();
+        }
+
         /// <summary>When a form titled title is shown, act on it once.</summary>
         public static void Answer(string title, Action<Form> act)
         {
             Timer t = new Timer { Interval = 50 };
+            Pending.Add(t);
             t.Tick += delegate
             {
                 Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == title);
                 if (f != null)
                 {
                     t.Stop();
-                    t.Dispose();
+                    Pending.Remove(t);
                     act(f);
                 }
             };
@@ -90,7 +101,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         {
             foreach (Control c in parent.Controls)
             {
-                if (c is T && (c.Name == nameOrText || c.Text == nameOrText)) return (T)c;
+                if (c is T && (c.Name == nameOrText || c.Text.Replace("&", "") == nameOrText)) return (T)c;
                 T inner = Find<T>(c, nameOrText);
                 if (inner != null) return inner;
             }

@@ -7,9 +7,9 @@ namespace GalvoZa.BMXNet.WinForm
 {
     public class LoginDialog : Form
     {
-        public TextBox txtAccessCode = new TextBox { Location = new Point(110, 12), Width = 150, PasswordChar = '*' };
-        public TextBox txtVerifyCode = new TextBox { Location = new Point(110, 42), Width = 150, PasswordChar = '*' };
-        public Label lblMessage = new Label { Location = new Point(12, 72), Size = new Size(260, 30) };
+        public TextBox txtAccessCode = new TextBox { Name = "txtAccessCode", Location = new Point(110, 12), Width = 150, PasswordChar = '*' };
+        public TextBox txtVerifyCode = new TextBox { Name = "txtVerifyCode", Location = new Point(110, 42), Width = 150, PasswordChar = '*' };
+        public Label lblMessage = new Label { Name = "lblMessage", Location = new Point(12, 72), Size = new Size(260, 30) };
         public Button cmdOK = new Button { Text = "OK", Location = new Point(104, 108) };
         public Button cmdCancel = new Button { Text = "Cancel", Location = new Point(188, 108), DialogResult = DialogResult.Cancel };
         private LoginProcess _login;
@@ -51,7 +51,7 @@ namespace GalvoZa.BMXNet.WinForm
 
     public class DivisionDialog : Form
     {
-        public ListBox lstDivisions = new ListBox { Location = new Point(12, 12), Size = new Size(256, 95), DisplayMember = "Name", ValueMember = "Ien" };
+        public ListBox lstDivisions = new ListBox { Name = "lstDivisions", Location = new Point(12, 12), Size = new Size(256, 95), DisplayMember = "Name", ValueMember = "Ien" };
         public Button cmdOK = new Button { Text = "OK", Location = new Point(104, 112), DialogResult = DialogResult.OK };
         public Button cmdCancel = new Button { Text = "Cancel", Location = new Point(188, 112), DialogResult = DialogResult.Cancel };
 
