@@ -54,6 +54,20 @@ namespace GalvoZa.BMXNet
             return t;
         }
 
+        [Rpc("AMHG GET PATIENT DEMOGRAPHICS")]
+        DataTable GetPatientDemographics(RpcCall c)
+        {
+            DataTable t = Reply("Patient", "IEN", "PATIENTNAME", "DOB", "SEX", "CHART", "SSN", "AGE");
+            foreach (DataRow r in GetPatient(new RpcCall { Args = "|||", User = c.User }).Rows)
+            {
+                if ((string)r["IEN"] == c[2])
+                {
+                    t.Rows.Add(r["IEN"], r["NAME"], r["DOB"], r["SEX"], r["CHART"], r["SSN"], r["AGE"]);
+                }
+            }
+            return t;
+        }
+
         [Rpc("AMHG LOG SENSITIVE PATIENT")]
         DataTable LogSensitivePatient(RpcCall c)
         {
