@@ -37,7 +37,7 @@ namespace GalvoZa.BMXNet
         DataTable GetPatient(RpcCall c)
         {
             string text = c[2], last = c[4];
-            int max = c[3] == "ALL" ? int.MaxValue - 1 : Convert.ToInt32(c[3]);
+            int max = c[3] == "ALL" || c[3] == "" ? int.MaxValue - 1 : Convert.ToInt32(c[3]);
             DataTable t = Reply("PatientList", "IEN", "NAME", "DOB", "SEX", "CHART", "SSN", "PROVIDER", "LASTENCOUNTER", "DOD", "AGE", "SENSITIVE", "MESSAGE");
             foreach (DataRow r in Table("Patient").Select("", "Name"))
             {
