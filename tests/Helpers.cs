@@ -14,17 +14,29 @@ namespace GalvoZa.BehavioralHealthC.Tests
     /// <summary>Sign-in through the stand-in's login API, as its login dialog does, and form access.</summary>
     public static class Program
     {
-        /// <summary>Fresh server data, a signed-in user and the main window shown (its Load runs the start).</summary>
-        public static frmMain Start(string accessCode = "BHONE1", string verifyCode = "BHVERIFY1!")
+        /// <summary>Fresh server data, then the main window shown: its Load signs in through the login
+        /// dialog (answered here, with the division dialog when the user has several) and runs the start.</summary>
+        public static frmMain Start(string accessCode = "BHONE1", string verifyCode = "BHVERIFY1!", int division = 0)
         {
             RpmsServer.Reset();
+            Modal.Clear();
+            clsSystemVariables.Framework = null;
             clsSystemVariables.bTimeOutShutdown = false;
-            WinFramework wf = WinFramework.CreateWithNetworkBroker(true);
-            wf.LoadConnectionSpecs(LocalPersistentStore.CreateDefaultStorage(true), "BHGUI", "v40");
-            Assert.True(wf.CreateLoginProcess().AttemptAccessVerifyLogin(accessCode, verifyCode));
-            clsSystemVariables.Framework = wf;
+            clsPatient.ClearPatientData();
+            Modal.Answer("RPMS Behavioral Health System Login", d =>
+            {
+                Modal.Find<TextBox>(d, "txtAccessCode").Text = accessCode;
+                Modal.Find<TextBox>(d, "txtVerifyCode").Text = verifyCode;
+                Modal.Answer("Set Initial Division", dd =>
+                {
+                    Modal.Find<ListBox>(dd, "lstDivisions").SelectedIndex = division;
+                    Modal.Find<Button>(dd, "OK").PerformClick();
+                });
+                Modal.Find<Button>(d, "OK").PerformClick();
+            });
             frmMain f = new frmMain();
             f.Show();
+            Modal.Clear();
             return f;
         }
 
@@ -51,6 +63,23 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 t = t.BaseType;
             }
             throw new MissingMemberException(o.GetType().Name, name);
+        }
+
+        /// <summary>Makes a seeded patient current, as Patient > Select does.</summary>
+        public static void SelectPatient(frmMain f, string searchText)
+        {
+            Modal.Answer("Select Patient", d =>
+            {
+                Get<TextBox>(d, "txtPat").Text = searchText;
+                Get<Button>(d, "cmdDisplay").PerformClick();
+                ListView list = Get<ListView>(d, "lvwPatList");
+                if (d.Visible)
+                {
+                    list.Items[0].Selected = true;
+                    Call(d, "lvwPatList_DoubleClick", list, EventArgs.Empty);
+                }
+            });
+            Get<ToolStripMenuItem>(f, "selectToolStripMenuItem").PerformClick();
         }
 
         /// <summary>Calls a private method of a form.</summary>

@@ -60,21 +60,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         [Fact]
         public void UserWithTwoDivisionsChoosesOneAndItsSiteParametersLoad()
         {
-            RpmsServer.Reset();
-            clsSystemVariables.Framework = null;
-            Modal.Answer("RPMS Behavioral Health System Login", d =>
-            {
-                Modal.Find<TextBox>(d, "txtAccessCode").Text = "BHTWO2";
-                Modal.Find<TextBox>(d, "txtVerifyCode").Text = "BHVERIFY2!";
-                Modal.Answer("Set Initial Division", dd =>
-                {
-                    Modal.Find<ListBox>(dd, "lstDivisions").SelectedIndex = 1;
-                    Modal.Find<Button>(dd, "OK").PerformClick();
-                });
-                Modal.Find<Button>(d, "OK").PerformClick();
-            });
-            frmMain f = new frmMain();
-            f.Show();
+            frmMain f = Program.Start("BHTWO2", "BHVERIFY2!", 1);
             Assert.Equal("RPMS Behavioral Health System - RIVERSIDE HEALTH CENTER", f.Text);
             Assert.Equal(102, clsSystemVariables.nDUZ2);
             Assert.Equal(1200, clsSystemVariables.nTimeOut);

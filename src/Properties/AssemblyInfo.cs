@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: AssemblyTitle("GalvoZa.BehavioralHealthC")]
@@ -9,3 +10,5 @@ using System.Runtime.InteropServices;
 // The server's version check (AMHG GET VERSION) expects the client's major.minor: 4.0.
 [assembly: AssemblyVersion("4.0.0.0")]
 [assembly: AssemblyFileVersion("4.0.0.0")]
+
+[assembly: InternalsVisibleTo("GalvoZa.BehavioralHealthC.Tests")]
