@@ -90,6 +90,15 @@ namespace GalvoZa.BMXNet
                 && (Get(r, "Value1").ToUpper().StartsWith(text) || Get(r, "Value2").ToUpper().StartsWith(text)), "BMXIEN", "Value1", "Value2");
         }
 
+        /// <summary>The choices of a file's field, in their stored order.</summary>
+        [Rpc("AMHG GET SET OF CODES")]
+        DataTable GetSetOfCodes(RpcCall c)
+        {
+            DataTable t = Rows("SetOfCodes", r => Get(r, "File") == c[1] && Get(r, "Field") == c[2], "Text");
+            t.Columns["Text"].ColumnName = "SetOfCodes";
+            return t;
+        }
+
         [Rpc("AMHG GET MRS PATIENT"), Rpc("AMHG GET MRS USER")]
         DataTable GetMostRecent(RpcCall c)
         {
