@@ -82,6 +82,25 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Get<ToolStripMenuItem>(f, "selectToolStripMenuItem").PerformClick();
         }
 
+        /// <summary>Selects the tree node with that text (or tag), as a click on it does.</summary>
+        public static void OpenNode(frmMain f, string textOrTag)
+        {
+            TreeView tree = Get<TreeView>(f, "tvwMain");
+            TreeNode node = Find(tree.Nodes, textOrTag);
+            tree.SelectedNode = node;
+        }
+
+        private static TreeNode Find(TreeNodeCollection nodes, string textOrTag)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                if (n.Text == textOrTag || textOrTag.Equals(n.Tag)) return n;
+                TreeNode inner = Find(n.Nodes, textOrTag);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
         /// <summary>Calls a private method of a form.</summary>
         public static object Call(object o, string name, params object[] args)
         {
@@ -101,14 +120,14 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Pending.Clear();
         }
 
-        /// <summary>When a form titled title is shown, act on it once.</summary>
+        /// <summary>When a form titled title (or of that class) is shown, act on it once.</summary>
         public static void Answer(string title, Action<Form> act)
         {
             Timer t = new Timer { Interval = 50 };
             Pending.Add(t);
             t.Tick += delegate
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == title);
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && (x.Text == title || x.GetType().Name == title));
                 if (f != null)
                 {
                     t.Stop();
