@@ -12,6 +12,7 @@ namespace GalvoZa.BehavioralHealthC
             // IndexOutOfRangeException. Duplicate messages are stored again.
             sErrors[nErrorCounter] = sEr;
             nErrorCounter++;
+            bError = true;
         }
         public static bool bError
         {
