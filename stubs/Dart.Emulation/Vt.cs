@@ -1,7 +1,9 @@
 // Stand-in for the Dart.Emulation terminal control library: plain replacement so the program's
-// telnet code runs. The control shows the text the host sends as lines (escape sequences are
-// dropped, \r \n backspace and tab handled plainly), holds the display settings the settings
-// dialog sets, and reports the keys typed through KeysTyped.
+// telnet code runs. The control shows the text the host sends as lines (\r \n backspace and tab
+// handled plainly; of the escape sequences only bold, negative and the colours 30-37 are drawn, the
+// rest dropped), draws with the display settings the settings dialog sets (font, cell size,
+// colours, ANSI colour style and custom colours, cursor style and colour), and reports the keys
+// typed through KeysTyped.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,8 +16,13 @@ namespace Dart.Emulation
     public class Vt : Control
     {
         const int DefaultBufferRows = 1000;
+        const int Bold = 16, Negative = 32;     // attribute bits; the low 4 bits are colour 30-37 + 1
+        static readonly Color[] Standard = new AnsiColor().Colors;
         readonly List<StringBuilder> lines = new List<StringBuilder> { new StringBuilder() };
+        readonly List<StringBuilder> attrs = new List<StringBuilder> { new StringBuilder() };  // one char per cell
+        readonly StringBuilder csi = new StringBuilder();
         int row, col;           // write position in lines
+        int attr;               // attribute of the text written now
         int escState;           // 0 text, 1 after ESC, 2 in ESC [ ... , 3 in ESC ] ... , 4 one more char
         Size cellSize;
 
@@ -102,8 +109,12 @@ namespace Dart.Emulation
                 {
                     case 1:
                         escState = ch == '[' ? 2 : ch == ']' ? 3 : "()*+#%".IndexOf(ch) >= 0 ? 4 : 0;
+                        csi.Length = 0;
                         continue;
-                    case 2: if (ch >= '@' && ch <= '~') escState = 0; continue;
+                    case 2:
+                        if (ch < '@' || ch > '~') csi.Append(ch);
+                        else { escState = 0; if (ch == 'm') Sgr(csi.ToString()); }
+                        continue;
                     case 3: if (ch == '\a') escState = 0; else if (ch == '\x1B') escState = 1; continue;
                     case 4: escState = 0; continue;
                 }
@@ -120,24 +131,44 @@ namespace Dart.Emulation
             Invalidate();
         }
 
+        /// <summary>ESC [ ... m: 0 resets, 1 bold, 7 negative, 30-37 a colour of the ANSI table.</summary>
+        void Sgr(string parameters)
+        {
+            foreach (string p in parameters.Split(';'))
+            {
+                int n;
+                int.TryParse(p, out n);
+                if (n == 0) attr = 0;
+                else if (n == 1) attr |= Bold;
+                else if (n == 7) attr |= Negative;
+                else if (n >= 30 && n <= 37) attr = (attr & ~15) | (n - 29);
+            }
+        }
+
         void Put(char ch)
         {
-            StringBuilder line = lines[row];
+            Put(lines[row], ch);
+            Put(attrs[row], (char)attr);
+            col++;
+        }
+
+        void Put(StringBuilder line, char ch)
+        {
             if (col < line.Length) line[col] = ch;
             else { line.Append(' ', col - line.Length); line.Append(ch); }
-            col++;
         }
 
         void NewLine()
         {
             row++;
             col = 0;
-            if (row == lines.Count) lines.Add(new StringBuilder());
+            if (row == lines.Count) { lines.Add(new StringBuilder()); attrs.Add(new StringBuilder()); }
             int keep = BufferRows > 0 ? BufferRows : DefaultBufferRows;
             if (lines.Count > keep)
             {
                 int drop = lines.Count - keep;
                 lines.RemoveRange(0, drop);
+                attrs.RemoveRange(0, drop);
                 row -= drop;
             }
         }
@@ -167,12 +198,21 @@ namespace Dart.Emulation
         protected override void OnPaint(PaintEventArgs e)
         {
             e.Graphics.Clear(BackColor);
-            int h = cellSize.Height;
+            int h = cellSize.Height, w = cellSize.Width;
             int visible = Math.Max(1, ClientSize.Height / h);
             int first = Math.Max(0, lines.Count - visible);
-            using (var brush = new SolidBrush(ForeColor))
-                for (int i = first; i < lines.Count; i++)
-                    e.Graphics.DrawString(lines[i].ToString(), Font, brush, 0, (i - first) * h);
+            for (int i = first; i < lines.Count; i++)
+                for (int c = 0; c < lines[i].Length; c++)
+                {
+                    int a = attrs[i][c];
+                    Color fore = (a & Bold) != 0 ? BoldColor : ForeColor, back = BackColor;
+                    if ((a & 15) > 0 && AnsiColor.Style != AnsiColor.AnsiStyle.MONOCHROME)
+                        fore = (AnsiColor.Style == AnsiColor.AnsiStyle.CUSTOM ? AnsiColor.Colors : Standard)[(a & 15) - 1 + ((a & Bold) != 0 ? 8 : 0)];
+                    if ((a & Negative) != 0) { back = fore; fore = (a & Bold) != 0 ? BoldNegativeColor : BackColor; }
+                    var cell = new Rectangle(c * w, (i - first) * h, w, h);
+                    if (back != BackColor) using (var brush = new SolidBrush(back)) e.Graphics.FillRectangle(brush, cell);
+                    using (var brush = new SolidBrush(fore)) e.Graphics.DrawString(lines[i][c].ToString(), Font, brush, cell.X, cell.Y);
+                }
             if (Focused && CursorStyle != CursorStyle.None && row >= first)
             {
                 var cell = new Rectangle(col * cellSize.Width, (row - first) * h, cellSize.Width, h);

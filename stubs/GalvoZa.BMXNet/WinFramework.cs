@@ -14,6 +14,8 @@ namespace GalvoZa.BMXNet.WinForm.Configuration
     {
         public string Name { get; set; }
         public string Server { get; set; }
+        /// <summary>Port of the server's telnet host (the RPMS terminal window connects there).</summary>
+        public int TelnetPort { get; set; }
         public bool UseWindowsAuthentication { get; set; }
     }
 
@@ -72,6 +74,7 @@ namespace GalvoZa.BMXNet.WinForm
                 {
                     string key = M.Piece(line, "=", 1).Trim(), value = line.Substring(line.IndexOf('=') + 1).Trim();
                     if (key == "Server") spec.Server = value;
+                    if (key == "TelnetPort") spec.TelnetPort = Convert.ToInt32(value);
                     if (key == "UseWindowsAuth") spec.UseWindowsAuthentication = value == "1";
                 }
             }
