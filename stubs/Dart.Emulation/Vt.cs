@@ -208,7 +208,7 @@ namespace Dart.Emulation
                     Color fore = (a & Bold) != 0 ? BoldColor : ForeColor, back = BackColor;
                     if ((a & 15) > 0 && AnsiColor.Style != AnsiColor.AnsiStyle.MONOCHROME)
                         fore = (AnsiColor.Style == AnsiColor.AnsiStyle.CUSTOM ? AnsiColor.Colors : Standard)[(a & 15) - 1 + ((a & Bold) != 0 ? 8 : 0)];
-                    if ((a & Negative) != 0) { back = fore; fore = (a & Bold) != 0 ? BoldNegativeColor : BackColor; }
+                    if ((a & Negative) != 0) { back = (a & Bold) != 0 ? BoldNegativeColor : fore; fore = BackColor; }
                     var cell = new Rectangle(c * w, (i - first) * h, w, h);
                     if (back != BackColor) using (var brush = new SolidBrush(back)) e.Graphics.FillRectangle(brush, cell);
                     using (var brush = new SolidBrush(fore)) e.Graphics.DrawString(lines[i][c].ToString(), Font, brush, cell.X, cell.Y);
