@@ -10,10 +10,10 @@ namespace GalvoZa.BehavioralHealthC.Tests
     /// <summary>Suicide Reporting Forms: the seeded form SF-0001 of DOE,JOHN (date of act 06/01/2026).</summary>
     public class SuicideFormTests
     {
-        /// <summary>Selects Suicide Reporting Forms > One Patient (0) or All Patients (1) and acts on
+        /// <summary>Selects Suicide Reporting Forms > One Patient or All Patients and acts on
         /// the record selector it opens, listing from 01/01/2026 to today (not through Display, which
         /// keeps the range in the user's settings).</summary>
-        static void InSelector(frmMain f, int node, string title, Action<Form> act)
+        static void InSelector(frmMain f, string node, string title, Action<Form> act)
         {
             Modal.Answer(title, sel =>
             {
@@ -23,8 +23,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 act(sel);
                 sel.Close();
             });
-            TreeView tree = Program.Get<TreeView>(f, "tvwMain");
-            tree.SelectedNode = tree.Nodes[0].Nodes[5].Nodes[node];
+            Program.OpenNode(f, node);
         }
 
         /// <summary>Selects the first row of the selector and clicks the button, answering the form it opens.</summary>
@@ -71,7 +70,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             frmMain f = Program.Start();
             Program.SelectPatient(f, "DOE");
             int listed = 0;
-            InSelector(f, 0, "Suicide Form - DOE,JANE", sel =>
+            InSelector(f, "Suicide Forms One Patient", "Suicide Form - DOE,JANE", sel =>
             {
                 Modal.Answer("Suicide Form - Add", d =>
                 {
@@ -103,8 +102,8 @@ namespace GalvoZa.BehavioralHealthC.Tests
             frmMain f = Program.Start();
             Program.SelectPatient(f, "DOE,JO");
             string[] one = null, all = null;
-            InSelector(f, 0, "Suicide Form - DOE,JOHN", sel => one = Modal.Find<ListView>(sel, "lvwRecords").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray());
-            InSelector(f, 1, "Suicide Forms All Patients", sel =>
+            InSelector(f, "Suicide Forms One Patient", "Suicide Form - DOE,JOHN", sel => one = Modal.Find<ListView>(sel, "lvwRecords").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray());
+            InSelector(f, "Suicide Forms All Patients", "Suicide Forms All Patients", sel =>
             {
                 ListViewItem row = Modal.Find<ListView>(sel, "lvwRecords").Items[0];
                 all = new[] { row.SubItems[2].Text, row.SubItems[3].Text };
@@ -122,7 +121,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             frmMain f = Program.Start();
             Program.SelectPatient(f, "DOE,JO");
             string report = null;
-            InSelector(f, 0, "Suicide Form - DOE,JOHN", sel => OnFirstRow(sel, "Print", "Suicide Form  " + clsPatient.sPatstat, r =>
+            InSelector(f, "Suicide Forms One Patient", "Suicide Form - DOE,JOHN", sel => OnFirstRow(sel, "Print", "Suicide Form  " + clsPatient.sPatstat, r =>
             {
                 report = Program.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(r, "crvReportGeneric").ReportText;
                 r.Close();
@@ -141,7 +140,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             frmMain f = Program.Start();
             Program.SelectPatient(f, "DOE,JO");
             string[] shown = null;
-            InSelector(f, 0, "Suicide Form - DOE,JOHN", sel => OnFirstRow(sel, "Edit", "Suicide Form - Edit", d =>
+            InSelector(f, "Suicide Forms One Patient", "Suicide Form - DOE,JOHN", sel => OnFirstRow(sel, "Edit", "Suicide Form - Edit", d =>
             {
                 shown = new[] { Modal.Find<TextBox>(d, "txtLocalCaseNumber").Text, Modal.Find<ListView>(d, "lvwProvider").Items[0].SubItems[1].Text,
                     Modal.Find<ComboBox>(d, "cbSuicidalBehavior").Text, string.Join(",", Modal.Find<CheckedListBox>(d, "clbMethod").CheckedItems.Cast<string>()),
@@ -162,7 +161,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             frmMain f = Program.Start();
             Program.SelectPatient(f, "DOE,JO");
             int left = -1;
-            InSelector(f, 0, "Suicide Form - DOE,JOHN", sel =>
+            InSelector(f, "Suicide Forms One Patient", "Suicide Form - DOE,JOHN", sel =>
             {
                 OnFirstRow(sel, "Delete", "Are You Sure", d => Modal.Find<Button>(d, "Yes").PerformClick());
                 left = Modal.Find<ListView>(sel, "lvwRecords").Items.Count;
@@ -180,8 +179,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             bool opened = false;
             Modal.Answer("Suicide Forms All Patients", d => { opened = true; d.Close(); });
             Modal.Answer("Key Required", d => { message = Program.Get<string>(d, "msgbox_text"); Modal.Find<Button>(d, "OK").PerformClick(); });
-            TreeView tree = Program.Get<TreeView>(f, "tvwMain");
-            tree.SelectedNode = tree.Nodes[0].Nodes[5].Nodes[1];
+            Program.OpenNode(f, "Suicide Forms All Patients");
             Assert.Equal("You do not hold the Security Key for this Option, Key: AMHZ SUICIDE FORM ENTRY", message);
             Assert.False(opened);
             Program.Stop(f);
@@ -190,7 +188,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         public void AddFromAllPatientsAsksForThePatientFirst()
         {
             frmMain f = Program.Start();
-            InSelector(f, 1, "Suicide Forms All Patients", sel =>
+            InSelector(f, "Suicide Forms All Patients", "Suicide Forms All Patients", sel =>
             {
                 Modal.Answer("Select Patient", p =>
                 {
@@ -214,7 +212,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             frmMain f = Program.Start();
             Program.SelectPatient(f, "DOE");
             bool gradeOff = false;
-            InSelector(f, 0, "Suicide Form - DOE,JANE", sel =>
+            InSelector(f, "Suicide Forms One Patient", "Suicide Form - DOE,JANE", sel =>
             {
                 Modal.Answer("Suicide Form - Add", d =>
                 {
@@ -247,7 +245,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Program.SelectPatient(f, "DOE,JO");
             string required = null, refused = null;
             bool stayedOpen = false;
-            InSelector(f, 0, "Suicide Form - DOE,JOHN", sel => OnFirstRow(sel, "Edit", "Suicide Form - Edit", d =>
+            InSelector(f, "Suicide Forms One Patient", "Suicide Form - DOE,JOHN", sel => OnFirstRow(sel, "Edit", "Suicide Form - Edit", d =>
             {
                 Modal.Find<ListView>(d, "lvwProvider").Items.Clear();
                 Modal.Answer("Required", m => { required = Program.Get<string>(m, "msgbox_text"); Modal.Find<Button>(m, "OK").PerformClick(); });
@@ -274,7 +272,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Program.SelectPatient(f, "DOE,JO");
             int asked = 0;
             bool keptOpen = false, entryOff = false;
-            InSelector(f, 0, "Suicide Form - DOE,JOHN", sel =>
+            InSelector(f, "Suicide Forms One Patient", "Suicide Form - DOE,JOHN", sel =>
             {
                 OnFirstRow(sel, "View", "Suicide Form - View", d =>
                 {

@@ -1,5 +1,4 @@
-// RPMS server stand-in: the suicide reporting forms (list, saves, get, delete, print) and the
-// generic set-of-codes lists the form's combos and check-lists are filled from.
+// RPMS server stand-in: the suicide reporting forms (list, saves, get, delete, print).
 using System;
 using System.Data;
 using System.Linq;
@@ -17,18 +16,6 @@ namespace GalvoZa.BMXNet
         /// <summary>The columns the list pieces of the other saves are stored in.</summary>
         static readonly string[] SuicideFormLists = { "Method", "MethodOther", "MethodOverdose", "SubstancesInvolved",
             "ContributingFactors", "ContributingFactorOther", "Narrative" };
-
-        /// <summary>The choices of a set-of-codes field, seeded as SetOfCodes rows (File, Field, Text).</summary>
-        [Rpc("AMHG GET SET OF CODES")]
-        DataTable GetSetOfCodes(RpcCall c)
-        {
-            DataTable t = Reply("SetOfCodes", "SetOfCodes");
-            foreach (DataRow r in Table("SetOfCodes").Rows)
-            {
-                if (Get(r, "File") == c[1] && Get(r, "Field") == c[2]) t.Rows.Add(Get(r, "Text"));
-            }
-            return t;
-        }
 
         /// <summary>Forms whose date of act is in begin|end, of the patient in piece 3 or of all patients.</summary>
         [Rpc("AMHG GET SUICIDE FORMS")]
