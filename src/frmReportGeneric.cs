@@ -384,7 +384,7 @@ namespace GalvoZa.BehavioralHealthC
             setupForm();
             this.Cursor = clsSystemVariables.cuw;
             this.Text = "Treatment Plan  " + clsPatient.sPatstat;
-            GetTreatmentPlan(type, rec, rev);
+            GetTreatmentPlan(rec, type, rev);
             this.Cursor = clsSystemVariables.cud;
             RemoveMainReportTab();
         }
