@@ -11,13 +11,6 @@ namespace GalvoZa.BehavioralHealthC.Tests
 {
     public class TreatmentPlanTests
     {
-        /// <summary>Selects the main tree's node with that tag, as a click does.</summary>
-        static void Open(frmMain f, string tag)
-        {
-            TreeView tv = Program.Get<TreeView>(f, "tvwMain");
-            tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => (string)n.Tag == tag);
-        }
-
         /// <summary>A plan of today for the patient, with one participant and a review per summary, saved through the program's class.</summary>
         static string AddPlan(int pat, params string[] summaries)
         {
@@ -82,7 +75,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 listed = Program.Get<ListView>(s, "lvwRecords").Items.Count;
                 s.Close();
             });
-            Open(f, "Treatment Plans One Patient");
+            Program.OpenNode(f, "Treatment Plans One Patient");
             DataRow p = Stored("TreatmentPlan").Single();
             Assert.Equal(1, listed);
             Assert.Equal(new object[] { "1001", "MENTAL HEALTH", "11", "301", "Housing*Occupational*", "Weekly sessions.", "JANE DOE~SELF*JOHN DOE~SPOUSE*" },
@@ -104,7 +97,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 l.Items[0].Selected = true;
                 s.Close();
             });
-            Open(f, "Treatment Plans All Patients");
+            Program.OpenNode(f, "Treatment Plans All Patients");
             Assert.Equal("DOE,JOHN", patient);
             Assert.Equal(1002, clsPatient.nPatIEN);
             Program.Stop(f);
@@ -132,7 +125,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 OnFirstPlan(s, "cmdEdit");
                 s.Close();
             });
-            Open(f, "Treatment Plans One Patient");
+            Program.OpenNode(f, "Treatment Plans One Patient");
             DataRow r = Stored("TreatmentPlanReview").Single();
             Assert.Equal(new object[] { ien, "Sleep 7 hours~CBT-I~Improving*", "JANE DOE~SELF*", "Sleeping better.*", "12" },
                 new[] { r["Plan"], r["ReviewData"], r["Participants"], r["ProgressSummary"], r["ReviewSupervisor"] });
@@ -162,7 +155,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 OnFirstPlan(s, "cmdView");
                 s.Close();
             });
-            Open(f, "Treatment Plans One Patient");
+            Program.OpenNode(f, "Treatment Plans One Patient");
             Assert.Equal(new[] { "MENTAL HEALTH", "PROVIDER,TWO", "SELF", "Weekly sessions.", "60", "PROVIDER,ONE" }, shown);
             Assert.False(entry);
             Program.Stop(f);
@@ -182,7 +175,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                     Program.Get<ListView>(r, "lvwReviewData").Items[1].Checked = true;
                     Program.Get<Button>(r, "cmdOK").PerformClick();
                 });
-                Modal.Answer("Treatment Plan  " + clsPatient.sPatstat, v =>
+                Modal.Answer("frmReportGeneric", v =>
                 {
                     report = Program.Get<CrystalReportViewer>(v, "crvReportGeneric").ReportText;
                     v.Close();
@@ -190,7 +183,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 OnFirstPlan(s, "cmdPrint");
                 s.Close();
             });
-            Open(f, "Treatment Plans One Patient");
+            Program.OpenNode(f, "Treatment Plans One Patient");
             Assert.Contains("TREATMENT PLAN: DOE,JANE", report);
             Assert.Contains("Designated Provider: PROVIDER,ONE   Concurring Supervisor: PROVIDER,TWO", report);
             Assert.Contains("Plan Participants: JANE DOE (SELF)", report);
@@ -218,7 +211,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 listed[1] = Program.Get<ListView>(s, "lvwRecords").Items.Count;
                 s.Close();
             });
-            Open(f, "Treatment Plans One Patient");
+            Program.OpenNode(f, "Treatment Plans One Patient");
             Assert.Equal(new[] { 1, 0 }, listed);
             Assert.Empty(Stored("TreatmentPlan"));
             Assert.Empty(Stored("TreatmentPlanReview"));
@@ -241,7 +234,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 for (int i = 0; i < 2; i++)
                 {
                     int n = i;
-                    Modal.Answer("Treatment Plan  " + clsPatient.sPatstat, v =>
+                    Modal.Answer("frmReportGeneric", v =>
                     {
                         reports[n] = Program.Get<CrystalReportViewer>(v, "crvReportGeneric").ReportText;
                         v.Close();
@@ -251,7 +244,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 }
                 s.Close();
             });
-            Open(f, "Treatment Plans One Patient");
+            Program.OpenNode(f, "Treatment Plans One Patient");
             Modal.Clear();
             Assert.False(asked);
             Assert.DoesNotContain("REVIEW ", reports[0]);

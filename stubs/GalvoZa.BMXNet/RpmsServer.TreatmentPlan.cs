@@ -1,6 +1,6 @@
-// RPMS server stand-in: treatment plans (list, saves, read-back, reviews, delete, print) and the
-// generic set-of-codes lists. A plan is one row of TreatmentPlan (problem, Dx and narrative saves
-// fill the same row); each review is a row of TreatmentPlanReview. Lists are kept as sent (a*b*).
+// RPMS server stand-in: treatment plans (list, saves, read-back, reviews, delete, print). A plan
+// is one row of TreatmentPlan (the problem, Dx and narrative saves fill the same row); each review
+// is a row of TreatmentPlanReview. Lists are kept as sent (a*b*).
 using System;
 using System.Data;
 using System.Linq;
@@ -9,18 +9,6 @@ namespace GalvoZa.BMXNet
 {
     public partial class RpmsServer
     {
-        /// <summary>The texts of a file's set of codes, from the seed rows File, Field, Text.</summary>
-        [Rpc("AMHG GET SET OF CODES")]
-        DataTable GetSetOfCodes(RpcCall c)
-        {
-            DataTable t = Reply("SetOfCodes", "SetOfCodes");
-            foreach (DataRow r in Table("SetOfCodes").Rows)
-            {
-                if (Get(r, "File") == c[1] && Get(r, "Field") == c[2]) t.Rows.Add(Get(r, "Text"));
-            }
-            return t;
-        }
-
         /// <summary>Plans established in the range, of the patient or (patient "") of all patients.</summary>
         [Rpc("AMHG GET TREATMENT PLANS")]
         DataTable GetTreatmentPlans(RpcCall c)
