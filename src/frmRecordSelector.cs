@@ -144,7 +144,8 @@ namespace GalvoZa.BehavioralHealthC
                 {
                     dtBegin = DateTime.Now.AddYears(-1);
                 }
-                if (Properties.Settings.Default.OnePatientEndDate.Year >= 1900)
+                // A saved end date is kept only while it lies ahead; a past one would hide newer records.
+                if (Properties.Settings.Default.OnePatientEndDate > DateTime.Now)
                 {
                     dtEnd = Properties.Settings.Default.OnePatientEndDate;
                 }

@@ -135,18 +135,6 @@ namespace GalvoZa.BMXNet
                 && string.CompareOrdinal(M.Piece(Get(r, "Date"), ".", 1), c[2]) <= 0).ToArray();
         }
 
-        /// <summary>The text of a looked-up entry of a file.</summary>
-        string LookupText(string file, string ien, string value = "Value1")
-        {
-            return Get(Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == file && Get(r, "BMXIEN") == ien), value);
-        }
-
-        /// <summary>"IEN~text" of a looked-up entry, "" when none is stored.</summary>
-        string LookupPointer(string file, string ien, string value = "Value1")
-        {
-            return ien == "" ? "" : ien + "~" + LookupText(file, ien, value);
-        }
-
         /// <summary>The full choice of a field of file 9002011 whose text before "-" was saved.</summary>
         string SetOfCodesText(string field, string code)
         {
@@ -163,23 +151,6 @@ namespace GalvoZa.BMXNet
                 t.Rows.Add(columns.Select((x, i) => (object)M.Piece(part, "~", i + 1)).ToArray());
             }
             return t;
-        }
-
-        static DateTime FmDateAndTime(string fm)
-        {
-            string time = M.Piece(fm, ".", 2).PadRight(4, '0');
-            return FmDate(fm).AddHours(int.Parse(time.Substring(0, 2))).AddMinutes(int.Parse(time.Substring(2, 2)));
-        }
-
-        /// <summary>YYYMMDD.HHMM as the date pickers read it: year,month,day,hour,minute.</summary>
-        static string PickerDate(string fm)
-        {
-            return FmDateAndTime(fm).ToString("yyyy,M,d,H,m", CultureInfo.InvariantCulture);
-        }
-
-        static string ShownDate(string fm)
-        {
-            return FmDateAndTime(fm).ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace GalvoZa.BMXNet
                 DateTime open = FmDate(Get(r, "CaseOpenDate"));
                 if (open >= FmDate(c[1]) && open <= FmDate(c[2]))
                 {
-                    t.Rows.Add(Get(r, "BMXIEN"), open.ToString("MM/dd/yyyy"), Get(r, "Program"), M.Piece(Pointer("200", Get(r, "Provider")), "~", 2),
+                    t.Rows.Add(Get(r, "BMXIEN"), open.ToString("MM/dd/yyyy"), Get(r, "Program"), M.Piece(LookupPointer("200", Get(r, "Provider")), "~", 2),
                         Get(r, "CaseClosedDate") == "" ? "" : FmDate(Get(r, "CaseClosedDate")).ToString("MM/dd/yyyy"), Get(r, "Disposition"));
                 }
             }
@@ -33,9 +33,9 @@ namespace GalvoZa.BMXNet
             DataRow cm = c[1] == "" ? null : Find("CaseManagement", "BMXIEN", c[1]);
             DataRow pi = Find("PatientInformation", "Patient", c[2]);
             t.Rows.Add(Get(cm, "Program"), PickerDate(Get(cm, "CaseOpenDate")), PickerDate(Get(cm, "CaseAdmitDate")), PickerDate(Get(cm, "NextReviewDate")),
-                PickerDate(Get(cm, "CaseClosedDate")), Pointer("200", Get(cm, "Provider")), Pointer("9002012.2", Get(cm, "Problem")), Get(cm, "Disposition"),
-                Get(cm, "Comments"), Pointer("200", Get(pi, "DesMHProvider")), Pointer("200", Get(pi, "DesSSProvider")), Pointer("200", Get(pi, "DesCDProvider")),
-                Pointer("200", Get(pi, "DesProviderOther")), Get(pi, "OtherProviderNonRPMSa"), Get(pi, "OtherProviderNonRPMSb"), Get(pi, "PatientFlag"),
+                PickerDate(Get(cm, "CaseClosedDate")), LookupPointer("200", Get(cm, "Provider")), LookupPointer("9002012.2", Get(cm, "Problem")), Get(cm, "Disposition"),
+                Get(cm, "Comments"), LookupPointer("200", Get(pi, "DesMHProvider")), LookupPointer("200", Get(pi, "DesSSProvider")), LookupPointer("200", Get(pi, "DesCDProvider")),
+                LookupPointer("200", Get(pi, "DesProviderOther")), Get(pi, "OtherProviderNonRPMSa"), Get(pi, "OtherProviderNonRPMSb"), Get(pi, "PatientFlag"),
                 Get(pi, "PatientFlagNarrative"), Get(Find("PersonalHistory", "Patient", c[2]), "Items"));
             return t;
         }
@@ -73,24 +73,6 @@ namespace GalvoZa.BMXNet
                 Table("CaseManagement").Rows.Remove(r);
             }
             return Single("DeleteCaseManagement", "Result", r == null ? "0~No such case" : c[1]);
-        }
-
-        /// <summary>IEN~Text of a lookup entry, "" for none.</summary>
-        internal string Pointer(string file, string ien)
-        {
-            foreach (DataRow r in Table("Lookup").Rows)
-            {
-                if (Get(r, "File") == file && Get(r, "BMXIEN") == ien) return ien + "~" + Get(r, "Value1");
-            }
-            return "";
-        }
-
-        /// <summary>A FileMan date as a date picker reads it back: year,month,day,hour,minute.</summary>
-        internal static string PickerDate(string fm)
-        {
-            if (fm == "") return "";
-            DateTime d = FmDate(fm);
-            return d.Year + "," + d.Month + "," + d.Day + ",0,0";
         }
     }
 }

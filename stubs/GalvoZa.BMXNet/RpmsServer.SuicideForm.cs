@@ -28,7 +28,7 @@ namespace GalvoZa.BMXNet
                 if ((c[3] == "" || Get(r, "Patient") == c[3]) && string.CompareOrdinal(d, c[1]) >= 0 && string.CompareOrdinal(d, c[2]) <= 0)
                 {
                     t.Rows.Add(Get(r, "BMXIEN"), FmDate(d).ToString("MM/dd/yyyy"), Get(Find("Patient", "BMXIEN", Get(r, "Patient")), "Name"),
-                        Get(r, "LocalCaseNumber"), Get(r, "SuicidalBehavior"), LookupName("200", Get(r, "Provider")), Get(r, "Patient"));
+                        Get(r, "LocalCaseNumber"), Get(r, "SuicidalBehavior"), LookupText("200", Get(r, "Provider")), Get(r, "Patient"));
                 }
             }
             return t;
@@ -77,8 +77,8 @@ namespace GalvoZa.BMXNet
             DataTable t = Rows("SuicideForm", r => Get(r, "BMXIEN") == c[1], new[] { "BMXIEN" }.Concat(SuicideFormColumns).Concat(SuicideFormLists).ToArray());
             foreach (DataRow r in t.Rows)
             {
-                r["Provider"] = r["Provider"] + "~" + LookupName("200", (string)r["Provider"]);
-                r["Community"] = r["Community"] + "~" + LookupName("9999999.05", (string)r["Community"]);
+                r["Provider"] = r["Provider"] + "~" + LookupText("200", (string)r["Provider"]);
+                r["Community"] = r["Community"] + "~" + LookupText("9999999.05", (string)r["Community"]);
                 r["DateOfAct"] = FmDate((string)r["DateOfAct"]).ToString("yyyy,M,d");
             }
             return t;
@@ -109,8 +109,8 @@ namespace GalvoZa.BMXNet
             t.Rows.Add("Patient: " + Get(Find("Patient", "BMXIEN", Get(f, "Patient")), "Name"));
             t.Rows.Add("Local Case Number: " + Get(f, "LocalCaseNumber"));
             t.Rows.Add("Date of Act: " + FmDate(Get(f, "DateOfAct")).ToString("MM/dd/yyyy"));
-            t.Rows.Add("Provider: " + LookupName("200", Get(f, "Provider")));
-            t.Rows.Add("Community: " + LookupName("9999999.05", Get(f, "Community")));
+            t.Rows.Add("Provider: " + LookupText("200", Get(f, "Provider")));
+            t.Rows.Add("Community: " + LookupText("9999999.05", Get(f, "Community")));
             foreach (string col in SuicideFormColumns.Skip(5).Concat(SuicideFormLists.Take(6)))
             {
                 t.Rows.Add(Regex.Replace(col, "\\B([A-Z])", " $1") + ": " + Get(f, col).TrimEnd('*').Replace("*", ", "));
@@ -121,13 +121,6 @@ namespace GalvoZa.BMXNet
                 t.Rows.Add(line);
             }
             return t;
-        }
-
-        /// <summary>The name of a lookup entry of a file (Lookup rows).</summary>
-        string LookupName(string file, string ien)
-        {
-            DataRow r = Table("Lookup").Select().FirstOrDefault(x => Get(x, "File") == file && Get(x, "BMXIEN") == ien);
-            return Get(r, "Value1");
         }
     }
 }

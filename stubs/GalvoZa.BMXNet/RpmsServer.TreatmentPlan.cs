@@ -20,7 +20,7 @@ namespace GalvoZa.BMXNet
                 if (string.CompareOrdinal(d, c[1]) >= 0 && string.CompareOrdinal(d, c[2]) <= 0 && (c[3] == "" || p == c[3]))
                 {
                     t.Rows.Add(Get(r, "BMXIEN"), p, TpReviews(Get(r, "BMXIEN")).Length.ToString(), Get(Find("Patient", "BMXIEN", p), "Name"),
-                        TpExt(d), Get(r, "Program"), TpLookup("200", Get(r, "DesignatedProvider"), "Value1"), TpExt(Get(r, "DateClosed")));
+                        TpExt(d), Get(r, "Program"), LookupText("200", Get(r, "DesignatedProvider"), "Value1"), TpExt(Get(r, "DateClosed")));
                 }
             }
             return t;
@@ -77,10 +77,10 @@ namespace GalvoZa.BMXNet
             DataRow r = Find("TreatmentPlan", "BMXIEN", c[1]);
             if (r != null)
             {
-                t.Rows.Add(c[1], TpPicker(Get(r, "DateEstablished")), Get(r, "Program"), TpPicker(Get(r, "TargetDate")), TpPicker(Get(r, "ReviewDate")),
-                    TpPicker(Get(r, "DateClosed")), TpPicker(Get(r, "CaseAdmit")), TpPicker(Get(r, "DateConcurred")), TpPointer("200", Get(r, "DesignatedProvider"), "Value1"),
-                    TpPointer("200", Get(r, "ConcurringSupervisor"), "Value1"), Get(r, "ProblemList"), Get(r, "GAF"), Get(r, "AxisI"), Get(r, "AxisII"),
-                    Get(r, "AxisIII"), Get(r, "AxisIV"), Get(r, "AxisV"), TpPointer("9002012.2", Get(r, "Dx"), "Value2"), Get(r, "Narrative"), Get(r, "PlanParticipants"));
+                t.Rows.Add(c[1], PickerDate(Get(r, "DateEstablished")), Get(r, "Program"), PickerDate(Get(r, "TargetDate")), PickerDate(Get(r, "ReviewDate")),
+                    PickerDate(Get(r, "DateClosed")), PickerDate(Get(r, "CaseAdmit")), PickerDate(Get(r, "DateConcurred")), LookupPointer("200", Get(r, "DesignatedProvider"), "Value1"),
+                    LookupPointer("200", Get(r, "ConcurringSupervisor"), "Value1"), Get(r, "ProblemList"), Get(r, "GAF"), Get(r, "AxisI"), Get(r, "AxisII"),
+                    Get(r, "AxisIII"), Get(r, "AxisIV"), Get(r, "AxisV"), LookupPointer("9002012.2", Get(r, "Dx"), "Value2"), Get(r, "Narrative"), Get(r, "PlanParticipants"));
             }
             return t;
         }
@@ -92,8 +92,8 @@ namespace GalvoZa.BMXNet
                 "ReviewProviderComplete", "ReviewSupervisorComplete");
             foreach (DataRow r in TpReviews(c[1]))
             {
-                t.Rows.Add(c[1], Get(r, "BMXIEN"), TpExt(Get(r, "ReviewDate")), TpLookup("200", Get(r, "ReviewProvider"), "Value1"),
-                    TpLookup("200", Get(r, "ReviewSupervisor"), "Value1"), TpExt(Get(r, "NextReviewDate")), "", "");
+                t.Rows.Add(c[1], Get(r, "BMXIEN"), TpExt(Get(r, "ReviewDate")), LookupText("200", Get(r, "ReviewProvider"), "Value1"),
+                    LookupText("200", Get(r, "ReviewSupervisor"), "Value1"), TpExt(Get(r, "NextReviewDate")), "", "");
             }
             return t;
         }
@@ -121,9 +121,9 @@ namespace GalvoZa.BMXNet
             t.Rows.Add("TREATMENT PLAN: " + Get(Find("Patient", "BMXIEN", Get(p, "Patient")), "Name"));
             t.Rows.Add("Date Established: " + TpExt(Get(p, "DateEstablished")) + "   Program: " + Get(p, "Program") + "   Case Admit: " + TpExt(Get(p, "CaseAdmit")));
             t.Rows.Add("Target Date: " + TpExt(Get(p, "TargetDate")) + "   Review Date: " + TpExt(Get(p, "ReviewDate")) + "   Date Closed: " + TpExt(Get(p, "DateClosed")));
-            t.Rows.Add("Designated Provider: " + TpLookup("200", Get(p, "DesignatedProvider"), "Value1") + "   Concurring Supervisor: "
-                + TpLookup("200", Get(p, "ConcurringSupervisor"), "Value1") + "   Date Concurred: " + TpExt(Get(p, "DateConcurred")));
-            t.Rows.Add("Diagnosis: " + TpLookup("9002012.2", Get(p, "Dx"), "Value1") + " " + TpLookup("9002012.2", Get(p, "Dx"), "Value2"));
+            t.Rows.Add("Designated Provider: " + LookupText("200", Get(p, "DesignatedProvider"), "Value1") + "   Concurring Supervisor: "
+                + LookupText("200", Get(p, "ConcurringSupervisor"), "Value1") + "   Date Concurred: " + TpExt(Get(p, "DateConcurred")));
+            t.Rows.Add("Diagnosis: " + LookupText("9002012.2", Get(p, "Dx"), "Value1") + " " + LookupText("9002012.2", Get(p, "Dx"), "Value2"));
             t.Rows.Add("Problem List: " + Get(p, "ProblemList"));
             t.Rows.Add("Axis I: " + Get(p, "AxisI") + "   Axis II: " + Get(p, "AxisII") + "   Axis III: " + Get(p, "AxisIII"));
             t.Rows.Add("Axis IV: " + string.Join("; ", TpItems(Get(p, "AxisIV"))) + "   Axis V: " + Get(p, "AxisV") + "   GAF: " + Get(p, "GAF"));
@@ -132,8 +132,8 @@ namespace GalvoZa.BMXNet
             string[] chosen = c[3].Split('~');
             foreach (DataRow r in TpReviews(c[1]).Where(x => chosen.Contains(Get(x, "BMXIEN"))))
             {
-                t.Rows.Add("REVIEW " + TpExt(Get(r, "ReviewDate")) + "   Provider: " + TpLookup("200", Get(r, "ReviewProvider"), "Value1") + "   Supervisor: "
-                    + TpLookup("200", Get(r, "ReviewSupervisor"), "Value1") + "   Next Review: " + TpExt(Get(r, "NextReviewDate")));
+                t.Rows.Add("REVIEW " + TpExt(Get(r, "ReviewDate")) + "   Provider: " + LookupText("200", Get(r, "ReviewProvider"), "Value1") + "   Supervisor: "
+                    + LookupText("200", Get(r, "ReviewSupervisor"), "Value1") + "   Next Review: " + TpExt(Get(r, "NextReviewDate")));
                 foreach (string g in TpItems(Get(r, "ReviewData")))
                 {
                     t.Rows.Add("  Goal: " + M.Piece(g, "~", 1) + "   Intervention: " + M.Piece(g, "~", 2) + "   Response: " + M.Piece(g, "~", 3));
@@ -147,17 +147,6 @@ namespace GalvoZa.BMXNet
         DataRow[] TpReviews(string plan)
         {
             return Table("TreatmentPlanReview").Select().Where(r => Get(r, "Plan") == plan).ToArray();
-        }
-
-        /// <summary>A column of the lookup entry of a file, "" when there is none.</summary>
-        string TpLookup(string file, string ien, string column)
-        {
-            return Get(Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == file && Get(r, "BMXIEN") == ien), column);
-        }
-
-        string TpPointer(string file, string ien, string column)
-        {
-            return ien == "" ? "" : ien + "~" + TpLookup(file, ien, column);
         }
 
         static string[] TpItems(string list)
@@ -174,14 +163,6 @@ namespace GalvoZa.BMXNet
         static string TpExt(string fm)
         {
             return fm == "" ? "" : FmDate(fm).ToString("MM/dd/yyyy");
-        }
-
-        /// <summary>A FileMan date for a date picker, YYYY,M,D,H,Min.</summary>
-        static string TpPicker(string fm)
-        {
-            if (fm == "") return "";
-            DateTime d = FmDate(fm);
-            return d.Year + "," + d.Month + "," + d.Day + ",0,0";
         }
     }
 }

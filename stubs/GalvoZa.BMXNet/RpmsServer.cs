@@ -4,6 +4,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.Linq;
 using System.Reflection;
 
 namespace GalvoZa.BMXNet
@@ -203,6 +205,35 @@ namespace GalvoZa.BMXNet
         {
             string d = M.Piece(fm, ".", 1);
             return new DateTime(int.Parse(d.Substring(0, 3)) + 1700, int.Parse(d.Substring(3, 2)), int.Parse(d.Substring(5, 2)));
+        }
+
+        /// <summary>The text of a looked-up entry of a file.</summary>
+        internal string LookupText(string file, string ien, string value = "Value1")
+        {
+            return Get(Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == file && Get(r, "BMXIEN") == ien), value);
+        }
+
+        /// <summary>"IEN~text" of a looked-up entry, "" when none is stored.</summary>
+        internal string LookupPointer(string file, string ien, string value = "Value1")
+        {
+            return ien == "" ? "" : ien + "~" + LookupText(file, ien, value);
+        }
+
+        internal static DateTime FmDateAndTime(string fm)
+        {
+            string time = M.Piece(fm, ".", 2).PadRight(4, '0');
+            return FmDate(fm).AddHours(int.Parse(time.Substring(0, 2))).AddMinutes(int.Parse(time.Substring(2, 2)));
+        }
+
+        /// <summary>YYYMMDD.HHMM as the date pickers read it: year,month,day,hour,minute.</summary>
+        internal static string PickerDate(string fm)
+        {
+            return fm == "" ? "" : FmDateAndTime(fm).ToString("yyyy,M,d,H,m", CultureInfo.InvariantCulture);
+        }
+
+        internal static string ShownDate(string fm)
+        {
+            return FmDateAndTime(fm).ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture);
         }
     }
 }
