@@ -10,25 +10,6 @@ namespace GalvoZa.BehavioralHealthC.Tests
 {
     public class IntakeTests
     {
-        /// <summary>Starts the program and signs in through its login dialog (Program.Start's pre-signed
-        /// framework skips the start: frmMain sets bLoginSuccess only on its own login).</summary>
-        static frmMain Start(string access = "BHONE1", string verify = "BHVERIFY1!", int division = 0)
-        {
-            RpmsServer.Reset();
-            clsSystemVariables.Framework = null;
-            Modal.Answer("RPMS Behavioral Health System Login", d =>
-            {
-                Modal.Find<TextBox>(d, "txtAccessCode").Text = access;
-                Modal.Find<TextBox>(d, "txtVerifyCode").Text = verify;
-                Modal.Answer("Set Initial Division", dd => { Modal.Find<ListBox>(dd, "lstDivisions").SelectedIndex = division; Click(dd, "OK"); });
-                Click(d, "OK");
-            });
-            frmMain f = new frmMain();
-            f.Show();
-            Modal.Clear();
-            return f;
-        }
-
         /// <summary>Selects the tree's Intake node for DOE,JANE, answers the program dialog with program (or
         /// programAct), runs act on the intake form, closes it and ends the program.</summary>
         static void Intake(frmMain f, string program, Action<Form> act, Action<Form> programAct = null)
@@ -92,7 +73,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         [Fact]
         public void WriteSaveAndSignAnInitialIntake()
         {
-            frmMain f = Start();
+            frmMain f = Program.Start();
             string[] refused = null;
             string[] row = null;
             Intake(f, "MENTAL HEALTH", d =>
@@ -121,7 +102,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         [Fact]
         public void AddAnUpdateWithAnotherProviderAndSeeBothListedAndPrinted()
         {
-            frmMain f = Start();
+            frmMain f = Program.Start();
             Saved("A||1001||11|MENTAL HEALTH|3260105||I|3260105|Initial narrative");
             string[][] rows = null;
             string report = null;
@@ -164,7 +145,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         [Fact]
         public void DeleteAnUpdate()
         {
-            frmMain f = Start();
+            frmMain f = Program.Start();
             Saved("A||1001||12|MENTAL HEALTH|3260106|" + Saved("A||1001||11|MENTAL HEALTH|3260105||I|3260105|Initial") + "|U|3260106|Update");
             int listed = 0;
             Intake(f, "MENTAL HEALTH", d =>
@@ -181,7 +162,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         [Fact]
         public void ChoosingNoProgramStopsWithTheMessage()
         {
-            frmMain f = Start();
+            frmMain f = Program.Start();
             string[] message = null;
             bool opened = false;
             Intake(f, null, d => opened = true, d =>
@@ -202,7 +183,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             string[] refusal = null;
             for (int division = 0; division < 2; division++)
             {
-                frmMain f = Start("BHTWO2", "BHVERIFY2!", division);
+                frmMain f = Program.Start("BHTWO2", "BHVERIFY2!", division);
                 Saved(Saved("A||1001||11|MENTAL HEALTH|3260105||I|3260105|Initial") + "|TWO123", "AMHG SIGN INTAKE");
                 int n = division;
                 Intake(f, "MENTAL HEALTH", d =>
@@ -223,7 +204,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         [Fact]
         public void DeleteRefusedForAnIntakeWithUpdatesOrOfAnotherProvider()
         {
-            frmMain f = Start();
+            frmMain f = Program.Start();
             Saved("A||1001||11|MENTAL HEALTH|3260106|" + Saved("A||1001||11|MENTAL HEALTH|3260105||I|3260105|Initial") + "|U|3260106|Update");
             Saved("A||1001||12|MENTAL HEALTH|3260107||I|3260107|Other");
             Intakes()[2]["UserUpdate"] = "12";
@@ -246,7 +227,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         [Fact]
         public void SignedIntakeCannotBeEditedUnsignedCan()
         {
-            frmMain f = Start();
+            frmMain f = Program.Start();
             Saved(Saved("A||1001||11|MENTAL HEALTH|3260105||I|3260105|Signed one") + "|ONE123", "AMHG SIGN INTAKE");
             Saved("A||1001||11|MENTAL HEALTH|3260107||I|3260107|Unsigned one");
             string[] stars = null, refusal = null;
@@ -272,7 +253,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         [Fact]
         public void IntakeDateComesBackAsFileManDate()
         {
-            frmMain f = Start();
+            frmMain f = Program.Start();
             Saved("A||1001||11|MENTAL HEALTH|3250305||I|3250306|Narrative");
             string listed = null;
             DateTime[] shown = null;

@@ -10,19 +10,6 @@ namespace GalvoZa.BMXNet
 {
     public partial class RpmsServer
     {
-        /// <summary>The texts of a set-of-codes field (seed table SetOfCodes: File, Field, Code, Text), in stored order.</summary>
-        [Rpc("AMHG GET SET OF CODES")]
-        DataTable GetSetOfCodes(RpcCall c)
-        {
-            DataTable t = Reply("SetOfCodes", "SetOfCodes");
-            foreach (DataRow r in Table("SetOfCodes").Select().Where(r => Get(r, "File") == c[1] && Get(r, "Field") == c[2]))
-            {
-                t.Rows.Add(Get(r, "Text"));
-            }
-            return t;
-        }
-
-        /// <summary>A patient's intakes (I) and updates (U) of a program; an update shows its initial intake's date and provider.</summary>
         [Rpc("AMHG GET INTAKE DOCUMENTS")]
         DataTable GetIntakeDocuments(RpcCall c)
         {
