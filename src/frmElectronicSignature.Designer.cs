@@ -170,7 +170,11 @@ namespace GalvoZa.BehavioralHealthC
             {
                 clsElectronicSignature.sElectronicSignature = txtElectronicSignature.Text;
                 bool bVerify;
-                if (sCall != "Intake")
+                if (sCall == "Group Encounter")
+                {
+                    bVerify = es.GSign(clsElectronicSignature.sElectronicSignatureEncounter, clsElectronicSignature.sElectronicSignature);
+                }
+                else if (sCall != "Intake")
                 {
                     bVerify = es.Sign(clsElectronicSignature.sElectronicSignatureEncounter, clsElectronicSignature.sElectronicSignature);
                 }

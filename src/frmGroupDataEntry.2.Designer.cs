@@ -397,6 +397,7 @@ namespace GalvoZa.BehavioralHealthC
             this.cmdGroupAddCPT.TabIndex = 0;
             this.cmdGroupAddCPT.Text = "Add";
             this.cmdGroupAddCPT.UseVisualStyleBackColor = true;
+            this.cmdGroupAddCPT.Click += new System.EventHandler(this.cmdGroupAddCPT_Click);
             // 
             // lvwGroupCPT
             // 

@@ -24,6 +24,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.True(wf.CreateLoginProcess().AttemptAccessVerifyLogin(accessCode, verifyCode));
             clsSystemVariables.Framework = wf;
             frmMain f = new frmMain();
+            f.bLoginSuccess = true;
             f.Show();
             return f;
         }

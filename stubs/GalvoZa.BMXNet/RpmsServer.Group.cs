@@ -1,0 +1,360 @@
+// RPMS server stand-in: group encounters (list, load, save, sign, delete, print), the per-patient
+// visits a group save creates (table Visit), their PCC link, set-of-codes lists and DSM check.
+// Groups are rows of GroupEncounter; lists inside a row are kept as the client sends them
+// ("*"-joined records of "~"-joined fields).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace GalvoZa.BMXNet
+{
+    public partial class RpmsServer
+    {
+        /// <summary>The pieces from n on, rejoined: free text sent last may hold "|".</summary>
+        static string Rest(RpcCall c, int n)
+        {
+            return string.Join("|", c.Args.Split('|').Skip(n - 1));
+        }
+
+        /// <summary>The records of a stored list, each split at "~" (missing fields are "").</summary>
+        static IEnumerable<string[]> Records(DataRow r, string column)
+        {
+            foreach (string rec in Get(r, column).Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                yield return (rec + "~~~~~~~~").Split('~');
+            }
+        }
+
+        DataRow Lookup(string file, string ien)
+        {
+            return Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == file && Get(r, "BMXIEN") == ien);
+        }
+
+        /// <summary>IEN~Name of an entry of a lookup file, "" for no entry.</summary>
+        string Ptr(string file, string ien)
+        {
+            return ien == "" ? "" : ien + "~" + Get(Lookup(file, ien), "Value1");
+        }
+
+        /// <summary>FileMan YYYMMDD.HHMM with its time.</summary>
+        static DateTime FmDateTime(string fm)
+        {
+            string t = (M.Piece(fm, ".", 2) + "0000").Substring(0, 4);
+            return FmDate(fm).AddHours(int.Parse(t.Substring(0, 2))).AddMinutes(int.Parse(t.Substring(2, 2)));
+        }
+
+        /// <summary>FileMan YYYMMDD.HHMM as Year,Month,Day,Hour,Minute.</summary>
+        static string YmdHm(string fm)
+        {
+            DateTime d = FmDateTime(fm);
+            return d.Year + "," + d.Month + "," + d.Day + "," + d.Hour + "," + d.Minute;
+        }
+
+        DataRow Group(RpcCall c) { return Find("GroupEncounter", "BMXIEN", c[1]); }
+        DataRow Visit(RpcCall c) { return Find("Visit", "BMXIEN", c[1]); }
+
+        [Rpc("AMHG GET SET OF CODES")]
+        DataTable GetSetOfCodes(RpcCall c)
+        {
+            DataTable t = Reply("SetOfCodes", "SetOfCodes");
+            foreach (DataRow r in Table("SetOfCode").Select().Where(r => Get(r, "File") == c[1] && Get(r, "Field") == c[2]))
+            {
+                t.Rows.Add(Get(r, "Value"));
+            }
+            return t;
+        }
+
+        /// <summary>DSM-5 from the ICD-10 start (1 Oct 2015) on, DSM-IV before.</summary>
+        [Rpc("AMHG CHECK DSM")]
+        DataTable CheckDsm(RpcCall c)
+        {
+            return Single("Dsm", "DSM", string.CompareOrdinal(c[1], "3151001") >= 0 ? "5" : "4");
+        }
+
+        /// <summary>Groups whose encounter date is in begin|end.</summary>
+        [Rpc("AMHG GET GROUP LIST")]
+        DataTable GetGroupList(RpcCall c)
+        {
+            DataTable t = Reply("RecordList", "BMXIEN", "Date", "Group Name", "Program", "Provider", "Patients", "Signed");
+            foreach (DataRow g in Table("GroupEncounter").Select().OrderBy(r => Get(r, "Date")))
+            {
+                DateTime d = FmDate(Get(g, "Date"));
+                if (d >= FmDate(c[1]) && d <= FmDate(c[2]))
+                {
+                    t.Rows.Add(Get(g, "BMXIEN"), FmDateTime(Get(g, "Date")).ToString("MM/dd/yyyy HH:mm"),
+                        Get(g, "GroupName"), Get(g, "Program"), M.Piece(Ptr("200", Get(g, "Provider")), "~", 2), Records(g, "Patients").Count().ToString(), Get(g, "Signed") == "" ? "N" : "Y");
+                }
+            }
+            return t;
+        }
+
+        /// <summary>An add stores every piece; an edit resends only the header pieces 3-6, 9, 10 and 20.</summary>
+        [Rpc("AMHG SAVE GROUP DATA")]
+        DataTable SaveGroupData(RpcCall c)
+        {
+            string[] names = { "Provider", "Program", "GroupName", "Clinic", "NumberServed", "TypeofContact", "Location", "Date", "Community",
+                "Activity", "ActivityTime", "SecondaryProviders", "POV", "Soap", "CPT", "Education", "Patients" };
+            var values = new List<string> { "ChiefComplaint", Rest(c, 20) };
+            for (int i = 0; i < names.Length; i++)
+            {
+                if (c[1] == "A" || new[] { 0, 1, 2, 3, 6, 7 }.Contains(i)) values.AddRange(new[] { names[i], c[i + 3] });
+            }
+            DataRow g = Save("GroupEncounter", c[1] == "A" ? "" : c[2], values.ToArray());
+            return Single("SaveGroupData", "Result", Get(g, "BMXIEN"));
+        }
+
+        [Rpc("AMHG GET GROUP INFORMATION")]
+        DataTable GetGroupInformation(RpcCall c)
+        {
+            DataTable t = Reply("GroupEncounterInformation", "BMXIEN", "PrimaryProvider", "Program", "GroupName", "Clinic", "TypeofContact",
+                "EncounterLocation", "EncounterDate", "ArrivalTime", "CommofService", "Activity", "ActivityTime", "ChiefComplaint");
+            DataRow g = Group(c);
+            if (g != null)
+            {
+                string act = Get(g, "Activity");
+                t.Rows.Add(Get(g, "BMXIEN"), Ptr("200", Get(g, "Provider")), Get(g, "Program"), Get(g, "GroupName"), Ptr("40.7", Get(g, "Clinic")),
+                    Ptr("9002012.1", Get(g, "TypeofContact")), Ptr("9999999.06", Get(g, "Location")), YmdHm(Get(g, "Date")), M.Piece(Get(g, "Date"), ".", 2),
+                    Ptr("9999999.05", Get(g, "Community")), act + "~" + Get(Lookup("9002012", act), "Value2") + "~" + Get(Lookup("9002012", act), "Value1"),
+                    Get(g, "ActivityTime"), Get(g, "ChiefComplaint"));
+            }
+            return t;
+        }
+
+        [Rpc("AMHG GET GROUP SEC PROVIDERS")]
+        DataTable GetGroupSecondaryProviders(RpcCall c)
+        {
+            DataTable t = Reply("GroupSecondaryProviders", "BMXIEN", "Provider");
+            foreach (string[] f in Records(Group(c), "SecondaryProviders")) t.Rows.Add(f[0], f[1]);
+            return t;
+        }
+
+        /// <summary>The duplicate flag (piece 2) asks for the same POVs.</summary>
+        [Rpc("AMHG GET GROUP POV")]
+        DataTable GetGroupPOV(RpcCall c)
+        {
+            DataTable t = Reply("GroupPOV", "BMXIEN", "Code", "Narrative");
+            foreach (string[] f in Records(Group(c), "POV")) t.Rows.Add(f[0], f[1], f[2]);
+            return t;
+        }
+
+        [Rpc("AMHG GET GROUP SOAP")]
+        DataTable GetGroupSoap(RpcCall c)
+        {
+            return Single("GroupSoap", "Soap", Get(Group(c), "Soap"));
+        }
+
+        /// <summary>Stored as IEN~Code~Narrative~Qty~Mod1IEN~Mod2IEN; the modifier codes come from file 81.3.</summary>
+        [Rpc("AMHG GET GROUP CPT")]
+        DataTable GetGroupCPT(RpcCall c)
+        {
+            DataTable t = Reply("GroupCPTCode", "BMXIEN", "Code", "Narrative", "Quantity", "Mod1IEN", "Mod1", "Mod2IEN", "Mod2");
+            foreach (string[] f in Records(Group(c), "CPT"))
+            {
+                t.Rows.Add(f[0], f[1], f[2], f[3], f[4], Get(Lookup("81.3", f[4]), "Value1"), f[5], Get(Lookup("81.3", f[5]), "Value1"));
+            }
+            return t;
+        }
+
+        /// <summary>Stored as topic~time~LOU~comment~CPT~status~goal~I~provIEN-provName; the topic IEN comes from file 9999999.09.</summary>
+        [Rpc("AMHG GET GROUP EDU")]
+        DataTable GetGroupEducation(RpcCall c)
+        {
+            DataTable t = Reply("GroupEducationTopicsDataEntry", "BMXIEN", "EducationTopic", "TimeSpent", "LevelOfUnderstanding", "Comment", "Goal", "CPT", "Status", "Provider");
+            foreach (string[] f in Records(Group(c), "Education"))
+            {
+                DataRow topic = Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == "9999999.09" && Get(r, "Value1") == f[0]);
+                t.Rows.Add(Get(topic, "BMXIEN"), f[0], f[1], f[2], f[3], f[6], f[4], f[5], f[8]);
+            }
+            return t;
+        }
+
+        /// <summary>AMHREC is the patient's linked visit while it exists, "" otherwise.</summary>
+        [Rpc("AMHG GET GROUP PATIENTS")]
+        DataTable GetGroupPatients(RpcCall c)
+        {
+            DataTable t = Reply("GroupPatients", "BMXIEN", "PatientIEN", "AMHREC", "PatientName", "Sex", "Age", "DOB", "Chart", "DOD");
+            DataRow g = Group(c);
+            foreach (string[] f in Records(g, "Patients"))
+            {
+                string rec = Records(g, "Recs").Select(v => v[0]).FirstOrDefault(v => Get(Find("Visit", "BMXIEN", v), "Patient") == f[0]) ?? "";
+                DataRow p = GetPatientDemographics(new RpcCall { Args = "|" + f[0], User = c.User }).Rows[0];
+                t.Rows.Add(f[0], f[0], rec, p["PATIENTNAME"], p["SEX"], p["AGE"], p["DOB"], p["CHART"], Get(Find("Patient", "BMXIEN", f[0]), "DOD"));
+            }
+            return t;
+        }
+
+        /// <summary>Links the visits of a save to the group; its patients are those of the visits.</summary>
+        [Rpc("AMHG SAVE MH RECS TO GROUP")]
+        DataTable SaveMHRecsToGroup(RpcCall c)
+        {
+            string patients = string.Concat(c[3].Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(v => Get(Find("Visit", "BMXIEN", v), "Patient") + "*"));
+            DataRow g = Save("GroupEncounter", c[2], "Recs", c[3], "Patients", patients);
+            return Single("SaveMHRecToGroup", "Result", Get(g, "BMXIEN"));
+        }
+
+        /// <summary>p1 "1" offers signing an unsigned group; a signed one may go on to PCC (p2).</summary>
+        [Rpc("AMHG GET GROUP ESIG")]
+        DataTable GetGroupEsig(RpcCall c)
+        {
+            return Single("GEsig", "Value", Get(Group(c), "Signed") == "" ? "1~0~" : "0~1~This group note has already been signed.");
+        }
+
+        [Rpc("AMHG SIGN GROUP ENCOUNTER")]
+        DataTable SignGroupEncounter(RpcCall c)
+        {
+            bool valid = Group(c) != null && c.User != null && Get(c.User.Row, "ESig") == c[2].ToUpper();
+            if (valid) Save("GroupEncounter", c[1], "Signed", c.Duz);
+            return Single("GESign", "Valid", valid ? "1" : "0");
+        }
+
+        [Rpc("AMHG DELETE GROUP VISIT")]
+        DataTable DeleteGroupVisit(RpcCall c)
+        {
+            DataRow g = Group(c);
+            if (g != null) Table("GroupEncounter").Rows.Remove(g);
+            return Single("DeleteGroupVisit", "Result", c[1]);
+        }
+
+        /// <summary>Text lines of the group and its patients; the suppressed form (S) leaves out the notes.</summary>
+        [Rpc("AMHG PRINT ENC FORM GROUP")]
+        DataTable PrintEncounterFormGroup(RpcCall c)
+        {
+            DataTable t = Reply("Report", "Line");
+            DataRow g = Group(c);
+            if (g == null) return t;
+            bool full = c[2] != "S";
+            t.Rows.Add("GROUP ENCOUNTER FORM" + (full ? "" : " (SUPPRESSED)"));
+            t.Rows.Add("Group: " + Get(g, "GroupName") + "   Date: " + FmDate(Get(g, "Date")).ToString("MM/dd/yyyy") + "   Program: " + Get(g, "Program"));
+            t.Rows.Add("Provider: " + M.Piece(Ptr("200", Get(g, "Provider")), "~", 2) + "   Activity: " + Get(Lookup("9002012", Get(g, "Activity")), "Value2") + "   Time: " + Get(g, "ActivityTime"));
+            foreach (string[] f in Records(g, "POV")) t.Rows.Add("POV: " + f[1] + " " + f[2]);
+            foreach (string[] f in Records(g, "CPT")) t.Rows.Add("CPT: " + f[1] + " " + f[2] + " x" + f[3]);
+            if (full) t.Rows.Add("Group Note: " + Get(g, "Soap"));
+            foreach (DataRow p in GetGroupPatients(c).Rows)
+            {
+                DataRow v = Find("Visit", "BMXIEN", (string)p["AMHREC"]);
+                t.Rows.Add("Patient: " + p["PatientName"] + "  Chart: " + p["Chart"] + "  Time in group: " + Get(v, "TimeInGroup"));
+                foreach (string[] f in Records(v, "POV")) t.Rows.Add("  POV: " + f[1] + " " + f[2]);
+                if (full) t.Rows.Add("  Note: " + Get(v, "Note"));
+            }
+            return t;
+        }
+
+        // ---- the patients' visits of a group save ----
+
+        /// <summary>Piece 1 "A" is always a new visit (a duplicated group sends the source visit).</summary>
+        [Rpc("AMHG SAVE VISIT")]
+        DataTable SaveVisit(RpcCall c)
+        {
+            DataRow v = Save("Visit", c[1] == "A" ? "" : c[2], "Provider", c[3], "Program", c[4], "Clinic", c[5], "TypeofContact", c[6], "Date", c[8],
+                "Location", c[9], "AppointmentWalkin", c[10], "Community", c[11], "Patient", c[12], "GroupName", c[13], "TimeInGroup", c[14], "Signed", c[15]);
+            return Single("SaveVisit", "BMXIEN", Get(v, "BMXIEN"));
+        }
+
+        [Rpc("AMHG SAVE GROUP IND POV")]
+        DataTable SaveGroupIndPOV(RpcCall c)
+        {
+            return Single("SaveGroupPOV", "Result", Get(Save("Visit", c[2], "POV", c[3]), "BMXIEN"));
+        }
+
+        [Rpc("AMHG SAVE GROUP IND CPT")]
+        DataTable SaveGroupIndCPT(RpcCall c)
+        {
+            return Single("SaveGroupCPT", "Result", Get(Save("Visit", c[2], "CPT", c[3]), "BMXIEN"));
+        }
+
+        [Rpc("AMHG SAVE GROUP IND PNCA")]
+        DataTable SaveGroupIndPnca(RpcCall c)
+        {
+            return Single("SaveGroupPnCa", "Result", Get(Save("Visit", c[2], "Note", c[3], "Comment", c[4], "ChiefComplaint", Rest(c, 6)), "BMXIEN"));
+        }
+
+        [Rpc("AMHG SAVE ACTIVITY")]
+        DataTable SaveActivity(RpcCall c)
+        {
+            DataRow v = Save("Visit", c[2], "Activity", c[3], "VisitFlag", c[4], "ActivityTime", c[5], "SecondaryProviders", c[10]);
+            return Single("SaveAcvitiy", "Result", Get(v, "BMXIEN"));
+        }
+
+        [Rpc("AMHG SAVE EDUCATION TOPICS")]
+        DataTable SaveEducationTopics(RpcCall c)
+        {
+            return Single("SaveEducationTopics", "Result", Get(Save("Visit", c[2], "Education", c[3]), "BMXIEN"));
+        }
+
+        [Rpc("AMHG GET VISIT AXIS II")]
+        DataTable GetVisitAxisII(RpcCall c)
+        {
+            DataTable t = Reply("VisitAxisII", "BMXIEN", "Code", "Narrative");
+            foreach (string[] f in Records(Visit(c), "POV")) t.Rows.Add(f[0], f[1], f[2]);
+            return t;
+        }
+
+        /// <summary>One stored field of a patient's visit, under the visit's column name.</summary>
+        [Rpc("AMHG GET GROUP IND SOAP"), Rpc("AMHG GET GROUP IND COMMENT"), Rpc("AMHG GET GROUP IND TIG"), Rpc("AMHG GET GROUP IND FLAG")]
+        DataTable GetGroupIndValue(RpcCall c)
+        {
+            string column = new Dictionary<string, string> { { "SOAP", "Note" }, { "COMMENT", "Comment" }, { "TIG", "TimeInGroup" }, { "FLAG", "VisitFlag" } }[c.Name.Split(' ').Last()];
+            return Single("GroupIndividual", column, Get(Visit(c), column));
+        }
+
+        [Rpc("AMHG GET GROUP IND CPT")]
+        DataTable GetGroupIndCPT(RpcCall c)
+        {
+            DataTable t = Reply("GroupIndividualCPT", "BMXIEN", "Code", "Narrative", "Quantity", "Mod1IEN", "Mod1", "Mod2IEN", "Mod2");
+            foreach (string[] f in Records(Visit(c), "CPT")) t.Rows.Add(f.Take(8).ToArray());
+            return t;
+        }
+
+        /// <summary>The visit goes with the PCC visit it created.</summary>
+        [Rpc("AMHG DELETE MHSS RECORD")]
+        DataTable DeleteMhssRecord(RpcCall c)
+        {
+            DataRow v = Visit(c);
+            DataRow p = Find("PccVisit", "BMXIEN", Get(v, "PccVisit"));
+            if (p != null) Table("PccVisit").Rows.Remove(p);
+            if (v != null) Table("Visit").Rows.Remove(v);
+            return Single("DeleteVisit", "Result", c[1]);
+        }
+
+        // ---- PCC link of a visit ----
+
+        [Rpc("AMHG CHECK VISIT EXISTS")]
+        DataTable CheckVisitExists(RpcCall c)
+        {
+            return Single("VisitExists", "VisitExists", Get(Visit(c), "PccVisit") == "" ? "0" : "1");
+        }
+
+        /// <summary>An activity marked Pcc 1 passes to PCC (one row with an empty Error); others give no rows.</summary>
+        [Rpc("AMHG CHECK ACTIVITY PCC")]
+        DataTable CheckActivityPcc(RpcCall c)
+        {
+            DataTable t = Reply("PCCActivityCheck", "Error");
+            if (Get(Lookup("9002012", c[1]), "Pcc") == "1") t.Rows.Add("");
+            return t;
+        }
+
+        /// <summary>The PCC visits of the visit's patient on the visit's day.</summary>
+        [Rpc("AMHG GET PCC VISITS")]
+        DataTable GetPccVisits(RpcCall c)
+        {
+            DataRow v = Visit(c);
+            return Rows("PccVisit", r => v != null && Get(r, "Patient") == Get(v, "Patient") && M.Piece(Get(r, "Date"), ".", 1) == M.Piece(Get(v, "Date"), ".", 1),
+                "BMXIEN", "Date", "Time", "Location", "Provider", "Clinic", "ServiceCategory", "POV");
+        }
+
+        /// <summary>Links the visit to the PCC visit given, or creates (or updates) its own.</summary>
+        [Rpc("AMHG CREATE/EDIT VISIT")]
+        DataTable CreateEditVisit(RpcCall c)
+        {
+            DataRow v = Visit(c);
+            if (v == null) return Single("CreateEditVisit", "Result", "0~No such visit");
+            string pcc = c[2] != "" ? c[2] : Get(v, "PccVisit");
+            DataRow p = Save("PccVisit", pcc, "Patient", Get(v, "Patient"), "Date", Get(v, "Date"), "Time", M.Piece(Get(v, "Date"), ".", 2),
+                "Location", M.Piece(Ptr("9999999.06", Get(v, "Location")), "~", 2), "Provider", M.Piece(Ptr("200", Get(v, "Provider")), "~", 2),
+                "Clinic", M.Piece(Ptr("40.7", Get(v, "Clinic")), "~", 2), "ServiceCategory", "A", "POV", Records(v, "POV").Select(f => f[1]).FirstOrDefault() ?? "");
+            Save("Visit", c[1], "PccVisit", Get(p, "BMXIEN"));
+            return Single("CreateEditVisit", "Result", Get(p, "BMXIEN"));
+        }
+    }
+}

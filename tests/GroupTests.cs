@@ -1,0 +1,341 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GalvoZa.BMXNet;
+using Xunit;
+
+namespace GalvoZa.BehavioralHealthC.Tests
+{
+    /// <summary>Visit Encounters > Group Encounters: the record selector and the group form.</summary>
+    public class GroupTests
+    {
+        const string Entry = "Group Encounter Data Entry - ";
+
+        static DataTable Stored(string table) { return RpmsServer.Instance.Data.Tables[table]; }
+        static T C<T>(Form f, string name) { return Program.Get<T>(f, name); }
+        /// <summary>A control of a form, its tab shown.</summary>
+        static T Shown<T>(Form f, string name) where T : Control
+        {
+            T t = Program.Get<T>(f, name);
+            for (Control c = t; c != null; c = c.Parent)
+            {
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            }
+            return t;
+        }
+        static void Click(Form f, string name) { Shown<Button>(f, name).PerformClick(); }
+        static ListViewItem Row(ListView lv, string text)
+        {
+            return lv.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text));
+        }
+
+        static Exception failure;
+
+        /// <summary>As Modal.Answer; an error in act closes the dialog and fails the test.</summary>
+        static void Answer(string title, Action<Form> act)
+        {
+            Modal.Answer(title, d => { try { act(d); } catch (Exception ex) { failure = failure ?? ex; d.Close(); } });
+        }
+
+        /// <summary>Opens Group Encounters from the main tree, runs act on the record selector, closes it.</summary>
+        static void Selector(Action<Form> act)
+        {
+            failure = null;
+            frmMain f = Program.Start();
+            Answer("Group Encounter", s => { act(s); s.Close(); });
+            TreeView tree = Program.Get<TreeView>(f, "tvwMain");
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Visit Encounters").Nodes.Cast<TreeNode>().First(n => n.Text == "Group Encounters");
+            Program.Stop(f);
+            if (failure != null) throw new Exception(failure.Message, failure);
+        }
+
+        /// <summary>Opens the selected list row with the selector's button; act runs on the group form.</summary>
+        static void Open(Form s, string button, string mode, Action<Form> act)
+        {
+            ListView lv = C<ListView>(s, "lvwRecords");
+            lv.Items[lv.Items.Count - 1].Selected = true;
+            Answer(Entry + mode + " Group Encounter", act);
+            Click(s, button);
+        }
+
+        /// <summary>Selects the row showing text in the search dialog the next click opens, then OK.</summary>
+        static void Pick(string title, string text)
+        {
+            Answer(title, d =>
+            {
+                Row(Modal.Find<ListView>(d, "lvwSearch"), text).Selected = true;
+                if (Modal.Find<Button>(d, ">").Visible) Modal.Find<Button>(d, ">").PerformClick();
+                Modal.Find<Button>(d, "OK").PerformClick();
+            });
+        }
+
+        static void ShowPatient(Form g, int index)
+        {
+            ListView pat = Shown<ListView>(g, "lvwGroupPatientDataPat");
+            pat.Items[index].Selected = true;
+            Program.Call(g, "lvwGroupPatientDataPat_DoubleClick", pat, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Adds a group with DOE,JANE and DOE,JOHN, a POV, a CPT (quantity 2, modifier 25) through
+        /// cptSelector and an education topic; JOHN gets his own note and time; saved and signed.
+        /// </summary>
+        static void AddGroup(Form s)
+        {
+            Answer(Entry + "Add Group Encounter", g =>
+            {
+                C<ComboBox>(g, "cbGroupProgram").SelectedItem = "MENTAL HEALTH";
+                C<TextBox>(g, "txtGroupName").Text = "COPING SKILLS";
+                Pick("Activity", "GROUP TREATMENT");
+                Click(g, "cmdGroupActivity");
+                C<TextBox>(g, "txtGroupActivityTime").Text = "60";
+                Pick("POV", "F41.1");
+                Click(g, "cmdAddGroupPOV");
+                C<RichTextBox>(g, "rtbSOAP").Text = "Group practised coping skills.";
+                Answer("CPT Code", d =>
+                {
+                    Row(Modal.Find<ListView>(d, "lvwSearch"), "90853").Selected = true;
+                    Modal.Find<TextBox>(d, "txtQuantity").Text = "2";
+                    Modal.Find<ComboBox>(d, "cbModifier1").SelectedIndex = 1;
+                    Modal.Find<Button>(d, ">").PerformClick();
+                    Modal.Find<Button>(d, "OK").PerformClick();
+                });
+                Click(g, "cmdGroupAddCPT");
+                Answer("Select Multiple Patients", p =>
+                {
+                    Modal.Find<TextBox>(p, "txtPat").Text = "DOE";
+                    Modal.Find<Button>(p, "cmdDisplay").PerformClick();
+                    foreach (ListViewItem i in Modal.Find<ListView>(p, "lvwPatList").Items)
+                    {
+                        i.Selected = true;
+                        Modal.Find<Button>(p, "cmdAdd").PerformClick();
+                    }
+                    Modal.Find<Button>(p, "cmdOK").PerformClick();
+                });
+                Click(g, "cmdGroupAddPatients");
+                Click(g, "cmdGroupEducationAdd");
+                Pick("Education Topic", "ANXIETY-COPING SKILLS");
+                Click(g, "cmdGroupEduTopic");
+                C<TextBox>(g, "txtGroupEduTime").Text = "20";
+                Click(g, "cmdGroupEduOK");
+                ShowPatient(g, 1);
+                C<RichTextBox>(g, "rtbGroupPatientDataSOAP").Text = "John led the role play.";
+                C<TextBox>(g, "txtTimeinGroup").Text = "45";
+                Click(g, "cmdGroupPatientDataOK");
+                Modal.Answer("Sign?", "Yes");
+                Answer("Note Electronic Signature", e =>
+                {
+                    Modal.Find<TextBox>(e, "txtElectronicSignature").Text = "ONE123";
+                    Modal.Find<Button>(e, "OK").PerformClick();
+                });
+                Click(g, "cmdGroupSave");
+            });
+            Click(s, "cmdAdd");
+        }
+
+        static DataRow Visit(string patient) { return Stored("Visit").Select().Single(v => (string)v["Patient"] == patient); }
+
+        [Fact]
+        public void AddedGroupIsSavedWithItsPatientsSignedAndListed()
+        {
+            int listed = 0;
+            Selector(s => { AddGroup(s); listed = C<ListView>(s, "lvwRecords").Items.Count; });
+
+            Assert.Equal(1, listed);
+            DataRow g = Stored("GroupEncounter").Rows[0];
+            Assert.Equal("COPING SKILLS", g["GroupName"]);
+            Assert.Equal("11", g["Signed"]);
+            Assert.Equal("101~90853~GROUP PSYCHOTHERAPY~2~1~*", g["CPT"]);
+            Assert.StartsWith("ANXIETY-COPING SKILLS~20~GROUP-NO ASSESSMENT~", (string)g["Education"]);
+            Assert.Equal("1001*1002*", g["Patients"]);
+            Assert.Equal(2, Stored("Visit").Rows.Count);
+            Assert.Equal("John led the role play.", Visit("1002")["Note"]);
+            Assert.Equal("45", Visit("1002")["TimeInGroup"]);
+            Assert.Equal("Group practised coping skills.", Visit("1001")["Note"]);
+            Assert.Equal("8~F41.1~GENERALIZED ANXIETY DISORDER*", Visit("1001")["POV"]);
+            Assert.Equal("101~90853~GROUP PSYCHOTHERAPY~2~1~25~~*", Visit("1001")["CPT"]);
+            Assert.Equal("11", Visit("1001")["Signed"]);
+            Assert.Equal(2, Stored("PccVisit").Rows.Count);
+        }
+
+        [Fact]
+        public void ViewedGroupShowsAllOfIt()
+        {
+            string name = null, pov = null, mod = null, topic = null, note = null, time = null;
+            int patients = 0;
+            bool saveEnabled = true;
+            Selector(s =>
+            {
+                AddGroup(s);
+                Open(s, "cmdView", "View", g =>
+                {
+                    name = C<TextBox>(g, "txtGroupName").Text;
+                    pov = C<ListView>(g, "lvwGroupPOV").Items[0].SubItems[1].Text;
+                    mod = C<ListView>(g, "lvwGroupCPT").Items[0].SubItems[5].Text;
+                    topic = C<ListView>(g, "lvwGroupEducation").Items[0].SubItems[1].Text;
+                    patients = C<ListView>(g, "lvwGroupPatients").Items.Count;
+                    ShowPatient(g, 1);
+                    note = C<RichTextBox>(g, "rtbGroupPatientDataSOAP").Text;
+                    time = C<TextBox>(g, "txtTimeinGroup").Text;
+                    saveEnabled = C<Button>(g, "cmdGroupSave").Enabled;
+                    Click(g, "cmdGroupClose");
+                });
+            });
+            Assert.Equal(new[] { "COPING SKILLS", "F41.1", "25", "ANXIETY-COPING SKILLS", "John led the role play.", "45" }, new[] { name, pov, mod, topic, note, time });
+            Assert.Equal(2, patients);
+            Assert.False(saveEnabled);
+        }
+
+        [Fact]
+        public void EditedGroupKeepsItsVisits()
+        {
+            Selector(s =>
+            {
+                AddGroup(s);
+                Open(s, "cmdEdit", "Edit", g =>
+                {
+                    C<TextBox>(g, "txtGroupName").Text = "COPING SKILLS II";
+                    Modal.Answer("Message", "OK");
+                    Click(g, "cmdGroupSave");
+                });
+            });
+            Assert.Equal("COPING SKILLS II", Stored("GroupEncounter").Rows[0]["GroupName"]);
+            Assert.Equal(2, Stored("Visit").Rows.Count);
+            Assert.Equal("John led the role play.", Visit("1002")["Note"]);
+            Assert.Equal("45", Visit("1002")["TimeInGroup"]);
+            Assert.Equal("COPING SKILLS II", Visit("1001")["GroupName"]);
+        }
+
+        [Fact]
+        public void DuplicatedGroupIsANewGroupOnAnotherDate()
+        {
+            DateTime yesterday = DateTime.Today.AddDays(-1).AddHours(10);
+            int listed = 0;
+            Selector(s =>
+            {
+                AddGroup(s);
+                Open(s, "cmdDuplicate", "Add", g =>
+                {
+                    C<DateTimePicker>(g, "dtpGroupEncDt").Value = yesterday;
+                    Modal.Answer("Sign?", "No");
+                    Click(g, "cmdGroupSave");
+                });
+                listed = C<ListView>(s, "lvwRecords").Items.Count;
+            });
+            Assert.Equal(2, listed);
+            DataRow copy = Stored("GroupEncounter").Rows[1];
+            Assert.Equal((yesterday.Year - 1700).ToString() + yesterday.ToString("MMdd") + ".10", copy["Date"]);
+            Assert.Equal("", Convert.ToString(copy["Signed"]));
+            Assert.Equal(4, Stored("Visit").Rows.Count);
+            DataRow johnCopy = Stored("Visit").Select().Last(v => (string)v["Patient"] == "1002");
+            Assert.Equal("Group practised coping skills.", johnCopy["Note"]);
+            Assert.Equal("101~90853~GROUP PSYCHOTHERAPY~2~1~25~~*", johnCopy["CPT"]);
+        }
+
+        /// <summary>The full form shows the patients' notes, the suppressed one does not.</summary>
+        [Fact]
+        public void PrintedEncounterFormShowsTheGroupAndItsPatients()
+        {
+            string[] full = null, suppressed = null;
+            Selector(s =>
+            {
+                AddGroup(s);
+                C<ListView>(s, "lvwRecords").Items[0].Selected = true;
+                foreach (string type in new[] { "Full", "Suppressed" })
+                {
+                    Answer("Select Encounter Form", e =>
+                    {
+                        Modal.Find<ComboBox>(e, "cbEncounterFormType").SelectedItem = type;
+                        Modal.Find<Button>(e, "OK").PerformClick();
+                    });
+                    Answer("Print Encounter Group", r =>
+                    {
+                        string[] lines = ((frmReportGeneric)r).ds.Tables["Report"].Select().Select(x => (string)x[0]).ToArray();
+                        if (type == "Full") full = lines; else suppressed = lines;
+                        r.Close();
+                    });
+                    Click(s, "cmdPrint");
+                }
+            });
+            Assert.Contains("Patient: DOE,JOHN  Chart: 100002  Time in group: 45", full);
+            Assert.Contains("  Note: John led the role play.", full);
+            Assert.Contains("CPT: 90853 GROUP PSYCHOTHERAPY x2", suppressed);
+            Assert.DoesNotContain(suppressed, l => l.Contains("Note"));
+        }
+
+        /// <summary>No to the first question keeps everything; Yes to both removes the group and its visits.</summary>
+        [Fact]
+        public void DeletedGroupGoesWithItsPatientsVisits()
+        {
+            int kept = 0, left = -1;
+            Selector(s =>
+            {
+                AddGroup(s);
+                C<ListView>(s, "lvwRecords").Items[0].Selected = true;
+                Modal.Answer("Are You Sure", "No");
+                Click(s, "cmdDelete");
+                kept = Stored("GroupEncounter").Rows.Count + Stored("Visit").Rows.Count;
+                C<ListView>(s, "lvwRecords").Items[0].Selected = true;
+                Answer("Are You Sure", d => { Modal.Answer("Are You Sure", "Yes"); Modal.Find<Button>(d, "Yes").PerformClick(); });
+                Click(s, "cmdDelete");
+                left = C<ListView>(s, "lvwRecords").Items.Count;
+            });
+            Assert.Equal(3, kept);
+            Assert.Equal(0, left);
+            Assert.Equal(0, Stored("GroupEncounter").Rows.Count + Stored("Visit").Rows.Count);
+        }
+
+        /// <summary>A code found by its search text, with a quantity and two modifiers, reaches the group CPT list.</summary>
+        [Fact]
+        public void CptSelectorReturnsCodesWithQuantityAndModifiers()
+        {
+            string[] cpt = null;
+            Selector(s =>
+            {
+                Answer(Entry + "Add Group Encounter", g =>
+                {
+                    Answer("CPT Code", d =>
+                    {
+                        Modal.Find<TextBox>(d, "txtSearchString").Text = "9084";
+                        Modal.Find<Button>(d, "Search").PerformClick();
+                        ListView found = Modal.Find<ListView>(d, "lvwSearch");
+                        found.Items[0].Selected = true;
+                        Modal.Find<TextBox>(d, "txtQuantity").Text = "3";
+                        Modal.Find<ComboBox>(d, "cbModifier1").SelectedIndex = 3;
+                        Modal.Find<ComboBox>(d, "cbModifier2").SelectedIndex = 2;
+                        Modal.Find<Button>(d, ">").PerformClick();
+                        cpt = new[] { found.Items.Count.ToString() };
+                        Modal.Find<Button>(d, "OK").PerformClick();
+                    });
+                    Click(g, "cmdGroupAddCPT");
+                    cpt = cpt.Concat(C<ListView>(g, "lvwGroupCPT").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text)).ToArray();
+                    Modal.Answer("Continue?", "Yes");
+                    Click(g, "cmdGroupClose");
+                });
+                Click(s, "cmdAdd");
+            });
+            Assert.Equal(new[] { "1", "102", "90846", "FAMILY PSYTX W/O PATIENT", "3", "3", "GT", "2", "59" }, cpt);
+            Assert.Equal(0, Stored("GroupEncounter").Rows.Count);
+        }
+
+        [Fact]
+        public void SaveRefusesAGroupWithoutItsRequiredData()
+        {
+            bool asked = false;
+            Selector(s =>
+            {
+                Answer(Entry + "Add Group Encounter", g =>
+                {
+                    Answer("Required", d => { asked = true; Modal.Find<Button>(d, "OK").PerformClick(); });
+                    Click(g, "cmdGroupSave");
+                    Modal.Answer("Continue?", "Yes");
+                    Click(g, "cmdGroupClose");
+                });
+                Click(s, "cmdAdd");
+            });
+            Assert.True(asked);
+            Assert.Equal(0, Stored("GroupEncounter").Rows.Count);
+        }
+    }
+}
