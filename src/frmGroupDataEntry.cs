@@ -1459,13 +1459,11 @@ namespace GalvoZa.BehavioralHealthC
 					// non-numeric IEN, and nothing in this method catches that.
 					nI = Convert.ToInt32(sPatIEN);
 					sAIEN = lvi.SubItems[2].Text;
-					// Stop when the patient has no AMH record
+					// Skip a patient with no AMH record: in Edit mode his data was copied from the
+					// group
 					if (string.IsNullOrEmpty(sAIEN)) 
 					{
-						// This is return, not continue. The first patient without an AMH record
-						// stops fetching for every patient listed after it. Patients whose data
-						// was copied from the group in Edit mode have an empty AMHREC.
-						return;
+						continue;
 					}
 
 					// Get POV

@@ -337,5 +337,34 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.True(asked);
             Assert.Equal(0, Stored("GroupEncounter").Rows.Count);
         }
+
+        /// <summary>
+        /// A patient whose visit is gone gets the group data on reload, the patients after him keep
+        /// their own, and the save gives him a new visit linked to the group.
+        /// </summary>
+        [Fact]
+        public void PatientWithoutVisitOnReloadGetsTheGroupData()
+        {
+            string[] shown = null;
+            Selector(s =>
+            {
+                AddGroup(s);
+                RpmsServer.Instance.Execute("AMHG DELETE MHSS RECORD^" + Visit("1001")["BMXIEN"], null);
+                Open(s, "cmdEdit", "Edit", g =>
+                {
+                    ShowPatient(g, 0);
+                    string jane = C<RichTextBox>(g, "rtbGroupPatientDataSOAP").Text;
+                    Click(g, "cmdGroupPatientDataCancel");
+                    ShowPatient(g, 1);
+                    shown = new[] { jane, C<RichTextBox>(g, "rtbGroupPatientDataSOAP").Text };
+                    Click(g, "cmdGroupPatientDataCancel");
+                    Modal.Answer("Message", "OK");
+                    Click(g, "cmdGroupSave");
+                });
+            });
+            Assert.Equal(new[] { "Group practised coping skills.", "John led the role play." }, shown);
+            Assert.Equal("8~F41.1~GENERALIZED ANXIETY DISORDER*", Visit("1001")["POV"]);
+            Assert.Contains((string)Visit("1001")["BMXIEN"] + "*", (string)Stored("GroupEncounter").Rows[0]["Recs"]);
+        }
     }
 }
