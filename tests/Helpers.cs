@@ -35,6 +35,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 Modal.Find<Button>(d, "OK").PerformClick();
             });
             frmMain f = new frmMain();
+            f.bLoginSuccess = true;
             f.Show();
             Modal.Clear();
             return f;
