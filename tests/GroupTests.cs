@@ -134,7 +134,9 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Click(s, "cmdAdd");
         }
 
-        static DataRow Visit(string patient) { return Stored("Visit").Select().Single(v => (string)v["Patient"] == patient); }
+        /// <summary>The patients' visits of groups (the seed's own visits have no group).</summary>
+        static DataRow[] GroupVisits() { return Stored("Visit").Select().Where(v => Convert.ToString(v["GroupName"]) != "").ToArray(); }
+        static DataRow Visit(string patient) { return GroupVisits().Single(v => (string)v["Patient"] == patient); }
 
         [Fact]
         public void AddedGroupIsSavedWithItsPatientsSignedAndListed()
@@ -149,7 +151,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Equal("101~90853~GROUP PSYCHOTHERAPY~2~1~*", g["CPT"]);
             Assert.StartsWith("ANXIETY-COPING SKILLS~20~GROUP-NO ASSESSMENT~", (string)g["Education"]);
             Assert.Equal("1001*1002*", g["Patients"]);
-            Assert.Equal(2, Stored("Visit").Rows.Count);
+            Assert.Equal(2, GroupVisits().Length);
             Assert.Equal("John led the role play.", Visit("1002")["Note"]);
             Assert.Equal("45", Visit("1002")["TimeInGroup"]);
             Assert.Equal("Group practised coping skills.", Visit("1001")["Note"]);
@@ -201,7 +203,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 });
             });
             Assert.Equal("COPING SKILLS II", Stored("GroupEncounter").Rows[0]["GroupName"]);
-            Assert.Equal(2, Stored("Visit").Rows.Count);
+            Assert.Equal(2, GroupVisits().Length);
             Assert.Equal("John led the role play.", Visit("1002")["Note"]);
             Assert.Equal("45", Visit("1002")["TimeInGroup"]);
             Assert.Equal("COPING SKILLS II", Visit("1001")["GroupName"]);
@@ -227,8 +229,8 @@ namespace GalvoZa.BehavioralHealthC.Tests
             DataRow copy = Stored("GroupEncounter").Rows[1];
             Assert.Equal((yesterday.Year - 1700).ToString() + yesterday.ToString("MMdd") + ".10", copy["Date"]);
             Assert.Equal("", Convert.ToString(copy["Signed"]));
-            Assert.Equal(4, Stored("Visit").Rows.Count);
-            DataRow johnCopy = Stored("Visit").Select().Last(v => (string)v["Patient"] == "1002");
+            Assert.Equal(4, GroupVisits().Length);
+            DataRow johnCopy = GroupVisits().Last(v => (string)v["Patient"] == "1002");
             Assert.Equal("Group practised coping skills.", johnCopy["Note"]);
             Assert.Equal("101~90853~GROUP PSYCHOTHERAPY~2~1~25~~*", johnCopy["CPT"]);
         }
@@ -275,7 +277,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 C<ListView>(s, "lvwRecords").Items[0].Selected = true;
                 Modal.Answer("Are You Sure", "No");
                 Click(s, "cmdDelete");
-                kept = Stored("GroupEncounter").Rows.Count + Stored("Visit").Rows.Count;
+                kept = Stored("GroupEncounter").Rows.Count + GroupVisits().Length;
                 C<ListView>(s, "lvwRecords").Items[0].Selected = true;
                 Answer("Are You Sure", d => { Modal.Answer("Are You Sure", "Yes"); Modal.Find<Button>(d, "Yes").PerformClick(); });
                 Click(s, "cmdDelete");
@@ -283,7 +285,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             });
             Assert.Equal(3, kept);
             Assert.Equal(0, left);
-            Assert.Equal(0, Stored("GroupEncounter").Rows.Count + Stored("Visit").Rows.Count);
+            Assert.Equal(0, Stored("GroupEncounter").Rows.Count + GroupVisits().Length);
         }
 
         /// <summary>A code found by its search text, with a quantity and two modifiers, reaches the group CPT list.</summary>

@@ -35,7 +35,6 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 Modal.Find<Button>(d, "OK").PerformClick();
             });
             frmMain f = new frmMain();
-            f.bLoginSuccess = true;
             f.Show();
             Modal.Clear();
             return f;

@@ -54,17 +54,6 @@ namespace GalvoZa.BMXNet
         DataRow Group(RpcCall c) { return Find("GroupEncounter", "BMXIEN", c[1]); }
         DataRow Visit(RpcCall c) { return Find("Visit", "BMXIEN", c[1]); }
 
-        [Rpc("AMHG GET SET OF CODES")]
-        DataTable GetSetOfCodes(RpcCall c)
-        {
-            DataTable t = Reply("SetOfCodes", "SetOfCodes");
-            foreach (DataRow r in Table("SetOfCode").Select().Where(r => Get(r, "File") == c[1] && Get(r, "Field") == c[2]))
-            {
-                t.Rows.Add(Get(r, "Value"));
-            }
-            return t;
-        }
-
         /// <summary>DSM-5 from the ICD-10 start (1 Oct 2015) on, DSM-IV before.</summary>
         [Rpc("AMHG CHECK DSM")]
         DataTable CheckDsm(RpcCall c)
