@@ -16,15 +16,17 @@ namespace GalvoZa.BehavioralHealthC.Tests
         /// Signs in through the login dialog as StartTests does (Program.Start presets the framework,
         /// so frmMain's Load skips the login, finds no success and closes).
         /// </summary>
-        static frmMain Start(string access = "BHONE1", string verify = "BHVERIFY1!")
+        static frmMain Start(Action<DataSet> seed = null)
         {
             RpmsServer.Reset();
+            if (seed != null) seed(RpmsServer.Instance.Data);
             clsSystemVariables.Framework = null;
             clsSystemVariables.bTimeOutShutdown = false;
+            ClearPatient();
             Modal.Answer("RPMS Behavioral Health System Login", d =>
             {
-                Modal.Find<TextBox>(d, "txtAccessCode").Text = access;
-                Modal.Find<TextBox>(d, "txtVerifyCode").Text = verify;
+                Modal.Find<TextBox>(d, "txtAccessCode").Text = "BHONE1";
+                Modal.Find<TextBox>(d, "txtVerifyCode").Text = "BHVERIFY1!";
                 Modal.Find<Button>(d, "OK").PerformClick();
             });
             frmMain f = new frmMain();
@@ -83,32 +85,309 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Click(v, "cmdAddCPT");
         }
 
+        /// <summary>Opens Visit Encounters > One Patient for DOE,JANE and runs act in the record selector, then closes it.</summary>
+        static void InSelector(frmMain f, Action<Form> act)
+        {
+            SelectPatient("DOE,JANE");
+            Modal.Answer("Visit - DOE,JANE", sel => { act(sel); sel.Close(); });
+            Open(f, "Visits One Patient");
+        }
+
+        /// <summary>Add in the selector: fills and saves the visit form, answering the signature question.</summary>
+        static void AddVisit(Form sel, string sign = "No", Action<Form> more = null)
+        {
+            Modal.Answer(VisitForm, v =>
+            {
+                FillVisit(v);
+                if (more != null) more(v);
+                Modal.Answer("Sign?", sign);
+                Click(v, "cmdSave");
+            });
+            Click(sel, "cmdAdd");
+        }
+
+        /// <summary>Add, signing at the save with PROVIDER,ONE's code.</summary>
+        static void AddSignedVisit(Form sel)
+        {
+            Modal.Answer("Note Electronic Signature", d =>
+            {
+                Modal.Find<TextBox>(d, "txtElectronicSignature").Text = "ONE123";
+                Click(d, "OK");
+            });
+            AddVisit(sel, "Yes");
+        }
+
+        static ListView Records(Form sel)
+        {
+            return Modal.Find<ListView>(sel, "lvwRecords");
+        }
+
+        /// <summary>Selects the first listed visit and clicks the button.</summary>
+        static void OnFirst(Form sel, string button)
+        {
+            Records(sel).Items[0].Selected = true;
+            Click(sel, button);
+        }
+
+        /// <summary>PROVIDER,ONE's keys.</summary>
+        static void Keys(DataSet data, string keys)
+        {
+            data.Tables["User"].Select("Duz = '11'")[0]["Keys"] = keys;
+        }
+
+        /// <summary>Answers the message box titled title and keeps its text.</summary>
+        static void Message(string title, Action<string> keep)
+        {
+            Modal.Answer(title, d => { keep(Program.Get<string>(d, "msgbox_text")); Click(d, "OK"); });
+        }
+
+        /// <summary>No current patient, as at the program's start (clsPatient is internal).</summary>
+        static void ClearPatient()
+        {
+            typeof(frmMain).Assembly.GetType("GalvoZa.BehavioralHealthC.clsPatient").GetMethod("ClearPatientData").Invoke(null, null);
+        }
+
+        static object Patient(string property)
+        {
+            return typeof(frmMain).Assembly.GetType("GalvoZa.BehavioralHealthC.clsPatient").GetProperty(property).GetValue(null, null);
+        }
+
         [Fact]
         public void AddVisitForOnePatientShowsItInTheList()
         {
             frmMain f = Start();
-            SelectPatient("DOE,JANE");
             string[] row = null;
-            Modal.Answer("Visit - DOE,JANE", sel =>
+            InSelector(f, sel =>
+            {
+                AddVisit(sel);
+                row = Records(sel).Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+            });
+
+            DataRow v = Visit(row[0]);
+            Assert.Equal("1001", v["Patient"]);
+            Assert.Equal("1~F32.9~MAJOR DEPRESSIVE DISORDER, SINGLE EPISODE*2~F41.1~GENERALIZED ANXIETY DISORDER*", v["POVs"]);
+            Assert.StartsWith("1~1~90834 PSYTX W PT 45 MINUTES~", (string)v["CPT"]);
+            Assert.Equal(new[] { "DOE,JANE", "MENTAL HEALTH", "PROVIDER,ONE", "MENTAL HEALTH", "F32.9, F41.1", "N" }, row.Skip(2).Take(6));
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void EditLoadsTheVisitAndSavesAnotherActivity()
+        {
+            frmMain f = Start();
+            string[] povs = null;
+            InSelector(f, sel =>
+            {
+                AddVisit(sel);
+                Modal.Answer(VisitForm, v =>
+                {
+                    povs = Modal.Find<ListView>(v, "dsm5list").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                    Modal.Find<TabControl>(v, "tcVisit").SelectedIndex = 2;
+                    Pick("Activity", "14");
+                    Click(v, "cmdActivity");
+                    Modal.Answer("Sign?", "No");
+                    Click(v, "cmdSave");
+                });
+                OnFirst(sel, "cmdEdit");
+            });
+
+            Assert.Equal(new[] { "F32.9", "F41.1" }, povs);
+            DataRow v1 = Visit("1");
+            Assert.Equal("2~14~FAMILY TREATMENT", v1["Activity"]);
+            Assert.Equal("45", v1["ActivityTime"]);
+            Assert.Single(RpmsServer.Instance.Data.Tables["Visit"].Rows);
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void ViewShowsTheVisitAsText()
+        {
+            frmMain f = Start();
+            string text = null;
+            InSelector(f, sel =>
+            {
+                AddVisit(sel, more: v => Modal.Find<RichTextBox>(v, "rtbSoap").Text = "Patient reports better sleep.");
+                Modal.Answer("Encounter Wellness Display", d => { text = Modal.Find<RichTextBox>(d, "rtbResult").Text; d.Close(); });
+                OnFirst(sel, "cmdView");
+            });
+
+            Assert.StartsWith("===========MENTAL HEALTH ENCOUNTER===========", text);
+            Assert.Contains("POV: F41.1 GENERALIZED ANXIETY DISORDER", text);
+            Assert.Contains("Progress Notes: Patient reports better sleep.", text);
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void PrintSuppressedEncounterFormLeavesOutTheNotes()
+        {
+            frmMain f = Start();
+            string report = null;
+            InSelector(f, sel =>
+            {
+                AddVisit(sel, more: v => Modal.Find<RichTextBox>(v, "rtbSoap").Text = "Private note.");
+                Modal.Answer("Select Encounter Form", d =>
+                {
+                    Modal.Find<ComboBox>(d, "cbEncounterFormType").SelectedItem = "Suppressed";
+                    Click(d, "cmdOK");
+                });
+                Modal.Answer("Print Encounter  " + Patient("sPatstat"), r =>
+                {
+                    report = Program.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(r, "crvReportGeneric").ReportText;
+                    r.Close();
+                });
+                OnFirst(sel, "cmdPrint");
+            });
+
+            Assert.StartsWith("BEHAVIORAL HEALTH ENCOUNTER FORM (SUPPRESSED)", report);
+            Assert.Contains("CPT: 90834 PSYTX W PT 45 MINUTES x1", report);
+            Assert.DoesNotContain("Private note.", report);
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void SigningAtSaveSignsTheNoteAndCreatesItsPccVisit()
+        {
+            frmMain f = Start();
+            string signed = null;
+            InSelector(f, sel =>
+            {
+                AddSignedVisit(sel);
+                signed = Records(sel).Items[0].SubItems[7].Text;
+            });
+
+            Assert.Equal("Y", signed);
+            Assert.Equal("1", Visit("1")["PCCVisit"]);
+            Assert.Equal("1001", RpmsServer.Instance.Data.Tables["PCCVisit"].Rows[0]["Patient"]);
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheVisitAfterConfirmation()
+        {
+            frmMain f = Start();
+            int listed = -1;
+            InSelector(f, sel =>
+            {
+                AddVisit(sel);
+                Modal.Answer("Are You Sure", "Yes");
+                OnFirst(sel, "cmdDelete");
+                listed = Records(sel).Items.Count;
+            });
+
+            Assert.Equal(0, listed);
+            Assert.Null(Visit("1"));
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void AllPatientsAddsForTheChosenPatientAndARowMakesItsPatientCurrent()
+        {
+            frmMain f = Start();
+            string[] row = null;
+            Modal.Answer("Visits All Patients", sel =>
+            {
+                SelectPatient("DOE,JOHN");
+                AddVisit(sel);
+                ClearPatient();
+                Records(sel).Items[0].Selected = true;
+                row = Records(sel).Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+                sel.Close();
+            });
+            Open(f, "Visits All Patients");
+
+            Assert.Equal("DOE,JOHN", row[2]);
+            Assert.Equal("1002", Visit(row[0])["Patient"]);
+            Assert.Equal(1002, Patient("nPatIEN"));
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void SaveWithARequiredFieldEmptyIsRefused()
+        {
+            frmMain f = Start();
+            string message = null;
+            InSelector(f, sel =>
             {
                 Modal.Answer(VisitForm, v =>
                 {
                     FillVisit(v);
+                    Modal.Find<TextBox>(v, "txtActivityTime").Text = "";
+                    Message("Required", m => message = m);
+                    Click(v, "cmdSave");
+                    Modal.Answer("Continue?", "Yes");
+                    Click(v, "cmdClose");
+                });
+                Click(sel, "cmdAdd");
+            });
+
+            Assert.Equal("Required field Activity Time is blank", message);
+            Assert.Equal(0, RpmsServer.Instance.Data.Tables["Visit"].Rows.Count);
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void DeleteNeedsTheDeleteKeyAndForASignedVisitTheSignedNoteKey()
+        {
+            frmMain f = Start(data => Keys(data, "AMHZMENU;AMHZ DATA ENTRY"));
+            string noKey = null, signed = null;
+            InSelector(f, sel =>
+            {
+                AddSignedVisit(sel);
+                Message("Key Required", m => noKey = m);
+                OnFirst(sel, "cmdDelete");
+                Keys(RpmsServer.Instance.Data, "AMHZMENU;AMHZ DATA ENTRY;AMHZ DELETE RECORD");
+                Message("Key Missing", m => signed = m);
+                OnFirst(sel, "cmdDelete");
+            });
+
+            Assert.StartsWith("You do not have the security access to delete a Visit.", noKey);
+            Assert.StartsWith("You cannot delete this visit, it has been electronically signed.", signed);
+            Assert.NotNull(Visit("1"));
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void TheSiteDeleteOverrideLiftsTheKeys()
+        {
+            frmMain f = Start(data =>
+            {
+                Keys(data, "AMHZMENU;AMHZ DATA ENTRY");
+                data.Tables["SiteParameters"].Select("BMXIEN = '101'")[0]["DeleteOverride"] = "1";
+            });
+            InSelector(f, sel =>
+            {
+                AddSignedVisit(sel);
+                Modal.Answer("Are You Sure", "Yes");
+                OnFirst(sel, "cmdDelete");
+            });
+
+            Assert.Null(Visit("1"));
+            Program.Stop(f);
+        }
+
+        [Fact]
+        public void EditUpdatesTheSameVisitAndTheProgramBringsSiteDefaultsOnlyInAdd()
+        {
+            frmMain f = Start();
+            string clinic = null;
+            InSelector(f, sel =>
+            {
+                AddVisit(sel);
+                Modal.Answer(VisitForm, v =>
+                {
+                    Modal.Find<ComboBox>(v, "cbProgram").SelectedItem = "SOCIAL SERVICES";
+                    clinic = Modal.Find<ListView>(v, "lvwClinic").Items[0].SubItems[1].Text;
                     Modal.Answer("Sign?", "No");
                     Click(v, "cmdSave");
                 });
-                Click(sel, "cmdAdd");
-                ListViewItem item = Modal.Find<ListView>(sel, "lvwRecords").Items[0];
-                row = item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
-                sel.Close();
+                OnFirst(sel, "cmdEdit");
             });
-            Open(f, "Visits One Patient");
 
-            DataRow v1 = Visit(row[0]);
-            Assert.Equal("1001", v1["Patient"]);
-            Assert.Equal("1~F32.9~MAJOR DEPRESSIVE DISORDER, SINGLE EPISODE*2~F41.1~GENERALIZED ANXIETY DISORDER*", v1["POVs"]);
-            Assert.StartsWith("1~1~90834 PSYTX W PT 45 MINUTES~", (string)v1["CPT"]);
-            Assert.Equal(new[] { "DOE,JANE", "MENTAL HEALTH", "PROVIDER,ONE", "MENTAL HEALTH", "F32.9, F41.1", "N" }, row.Skip(2).Take(6));
+            Assert.Equal("MENTAL HEALTH", clinic);
+            DataRow v1 = Visit("1");
+            Assert.Equal("SOCIAL SERVICES", v1["Program"]);
+            Assert.Equal("1~MENTAL HEALTH~14", v1["EncounterClinic"]);
+            Assert.Single(RpmsServer.Instance.Data.Tables["Visit"].Rows);
             Program.Stop(f);
         }
     }
