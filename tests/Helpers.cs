@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,11 +15,12 @@ namespace GalvoZa.BehavioralHealthC.Tests
     /// <summary>Sign-in through the stand-in's login API, as its login dialog does, and form access.</summary>
     public static class Program
     {
-        /// <summary>Fresh server data, then the main window shown: its Load signs in through the login
+        /// <summary>Fresh server data (changed by seed), then the main window shown: its Load signs in through the login
         /// dialog (answered here, with the division dialog when the user has several) and runs the start.</summary>
-        public static frmMain Start(string accessCode = "BHONE1", string verifyCode = "BHVERIFY1!", int division = 0)
+        public static frmMain Start(string accessCode = "BHONE1", string verifyCode = "BHVERIFY1!", int division = 0, Action<DataSet> seed = null)
         {
             RpmsServer.Reset();
+            if (seed != null) seed(RpmsServer.Instance.Data);
             Modal.Clear();
             clsSystemVariables.Framework = null;
             clsSystemVariables.bTimeOutShutdown = false;

@@ -232,8 +232,7 @@ namespace GalvoZa.BMXNet
         // ---- the patients' visits of a group save ----
 
         /// <summary>Piece 1 "A" is always a new visit (a duplicated group sends the source visit).</summary>
-        [Rpc("AMHG SAVE VISIT")]
-        DataTable SaveVisit(RpcCall c)
+        DataTable SaveGroupVisit(RpcCall c)
         {
             DataRow v = Save("Visit", c[1] == "A" ? "" : c[2], "Provider", c[3], "Program", c[4], "Clinic", c[5], "TypeofContact", c[6], "Date", c[8],
                 "Location", c[9], "AppointmentWalkin", c[10], "Community", c[11], "Patient", c[12], "GroupName", c[13], "TimeInGroup", c[14], "Signed", c[15]);
@@ -258,21 +257,18 @@ namespace GalvoZa.BMXNet
             return Single("SaveGroupPnCa", "Result", Get(Save("Visit", c[2], "Note", c[3], "Comment", c[4], "ChiefComplaint", Rest(c, 6)), "BMXIEN"));
         }
 
-        [Rpc("AMHG SAVE ACTIVITY")]
-        DataTable SaveActivity(RpcCall c)
+        DataTable SaveGroupActivity(RpcCall c)
         {
             DataRow v = Save("Visit", c[2], "Activity", c[3], "VisitFlag", c[4], "ActivityTime", c[5], "SecondaryProviders", c[10]);
             return Single("SaveAcvitiy", "Result", Get(v, "BMXIEN"));
         }
 
-        [Rpc("AMHG SAVE EDUCATION TOPICS")]
-        DataTable SaveEducationTopics(RpcCall c)
+        DataTable SaveGroupEducationTopics(RpcCall c)
         {
             return Single("SaveEducationTopics", "Result", Get(Save("Visit", c[2], "Education", c[3]), "BMXIEN"));
         }
 
-        [Rpc("AMHG GET VISIT AXIS II")]
-        DataTable GetVisitAxisII(RpcCall c)
+        DataTable GetGroupVisitAxisII(RpcCall c)
         {
             DataTable t = Reply("VisitAxisII", "BMXIEN", "Code", "Narrative");
             foreach (string[] f in Records(Visit(c), "POV")) t.Rows.Add(f[0], f[1], f[2]);
@@ -295,54 +291,24 @@ namespace GalvoZa.BMXNet
             return t;
         }
 
-        /// <summary>The visit goes with the PCC visit it created.</summary>
-        [Rpc("AMHG DELETE MHSS RECORD")]
-        DataTable DeleteMhssRecord(RpcCall c)
-        {
-            DataRow v = Visit(c);
-            DataRow p = Find("PccVisit", "BMXIEN", Get(v, "PccVisit"));
-            if (p != null) Table("PccVisit").Rows.Remove(p);
-            if (v != null) Table("Visit").Rows.Remove(v);
-            return Single("DeleteVisit", "Result", c[1]);
-        }
-
         // ---- PCC link of a visit ----
 
         [Rpc("AMHG CHECK VISIT EXISTS")]
         DataTable CheckVisitExists(RpcCall c)
         {
-            return Single("VisitExists", "VisitExists", Get(Visit(c), "PccVisit") == "" ? "0" : "1");
-        }
-
-        /// <summary>An activity marked Pcc 1 passes to PCC (one row with an empty Error); others give no rows.</summary>
-        [Rpc("AMHG CHECK ACTIVITY PCC")]
-        DataTable CheckActivityPcc(RpcCall c)
-        {
-            DataTable t = Reply("PCCActivityCheck", "Error");
-            if (Get(Lookup("9002012", c[1]), "Pcc") == "1") t.Rows.Add("");
-            return t;
-        }
-
-        /// <summary>The PCC visits of the visit's patient on the visit's day.</summary>
-        [Rpc("AMHG GET PCC VISITS")]
-        DataTable GetPccVisits(RpcCall c)
-        {
-            DataRow v = Visit(c);
-            return Rows("PccVisit", r => v != null && Get(r, "Patient") == Get(v, "Patient") && M.Piece(Get(r, "Date"), ".", 1) == M.Piece(Get(v, "Date"), ".", 1),
-                "BMXIEN", "Date", "Time", "Location", "Provider", "Clinic", "ServiceCategory", "POV");
+            return Single("VisitExists", "VisitExists", Get(Visit(c), "PCCVisit") == "" ? "0" : "1");
         }
 
         /// <summary>Links the visit to the PCC visit given, or creates (or updates) its own.</summary>
-        [Rpc("AMHG CREATE/EDIT VISIT")]
-        DataTable CreateEditVisit(RpcCall c)
+        DataTable CreateEditGroupVisit(RpcCall c)
         {
             DataRow v = Visit(c);
             if (v == null) return Single("CreateEditVisit", "Result", "0~No such visit");
-            string pcc = c[2] != "" ? c[2] : Get(v, "PccVisit");
-            DataRow p = Save("PccVisit", pcc, "Patient", Get(v, "Patient"), "Date", Get(v, "Date"), "Time", M.Piece(Get(v, "Date"), ".", 2),
+            string pcc = c[2] != "" ? c[2] : Get(v, "PCCVisit");
+            DataRow p = Save("PCCVisit", pcc, "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", Get(v, "Date"), "Time", M.Piece(Get(v, "Date"), ".", 2),
                 "Location", M.Piece(Ptr("9999999.06", Get(v, "Location")), "~", 2), "Provider", M.Piece(Ptr("200", Get(v, "Provider")), "~", 2),
                 "Clinic", M.Piece(Ptr("40.7", Get(v, "Clinic")), "~", 2), "ServiceCategory", "A", "POV", Records(v, "POV").Select(f => f[1]).FirstOrDefault() ?? "");
-            Save("Visit", c[1], "PccVisit", Get(p, "BMXIEN"));
+            Save("Visit", c[1], "PCCVisit", Get(p, "BMXIEN"));
             return Single("CreateEditVisit", "Result", Get(p, "BMXIEN"));
         }
     }
