@@ -182,7 +182,7 @@ namespace GalvoZa.BehavioralHealthC
             this.Controls.Add(this.ssSelector);
             this.KeyPreview = true;
             this.Name = "frmRecordSelector";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Records";
             this.ssSelector.ResumeLayout(false);
             this.ssSelector.PerformLayout();
