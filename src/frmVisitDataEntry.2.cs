@@ -675,10 +675,9 @@ namespace GalvoZa.BehavioralHealthC
             bEditMeasurement = true;
             nEditMeasurementIndex = selectedItem.Index;
 
-            // Column 2 is shown as the type name here, but SaveMeasurements sends column 2 as the
-            // date/time.
+            // Column 2 is the date/time SaveMeasurements sends; the type name is in column 6.
             string sMeasurementTypeIEN = selectedItem.SubItems[1].Text;
-            string sMeasurementType = selectedItem.SubItems[2].Text;
+            string sMeasurementType = selectedItem.SubItems[6].Text;
             string sMeasurementValue = selectedItem.SubItems[3].Text;
             string sPrvIEN = selectedItem.SubItems[4].Text;
             string sPrvName = selectedItem.SubItems[5].Text;

@@ -149,11 +149,13 @@ namespace GalvoZa.BehavioralHealthC
             System.ComponentModel.DateTimeConverter c = new DateTimeConverter();
             // Only the date part, the first space-separated piece of the converted string, is kept
             // before it is converted to the server's date format. The conversion therefore depends
-            // on the culture's date string putting the date before the first space.
-            string strDate = c.ConvertToString(dtpMeasStartDate.Value);
+            // on the culture's date string putting the date before the first space. The
+            // converter gives yyyy-MM-dd under the invariant culture (Mono's default), so the
+            // dates go through Convert.ToString, as in cmdGraph_Click.
+            string strDate = Convert.ToString(dtpMeasStartDate.Value);
             strDate = ru.GetPiece(strDate, " ", 1);
             strDate = ru.VBDateConvertertoIFM(strDate);
-            string varDate = c.ConvertToString(dtpMeasEndDate.Value);
+            string varDate = Convert.ToString(dtpMeasEndDate.Value);
             varDate = ru.GetPiece(varDate, " ", 1);
             varDate = ru.VBDateConvertertoIFM(varDate);
             lvwMeasurementView.Items.Clear();

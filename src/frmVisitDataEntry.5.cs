@@ -106,6 +106,8 @@ namespace GalvoZa.BehavioralHealthC
             LoadColumnHeaders();
             ssLabel.Text = clsPatient.sPatstat;
             ru.GetSetOfCodes(cbProgram, "9002011", ".02");
+            // The wellness entries are shared statics: a visit starts without the last one's.
+            new clsWellness().ClearVariables();
             if (clsSystemVariables.DataMode == "Add")
             {
                 ru.AddPrimaryProvider(lvwPP, clsSystemVariables.nDUZ, clsSystemVariables.sDUZName);
@@ -127,7 +129,7 @@ namespace GalvoZa.BehavioralHealthC
         private void LoadColumnHeaders()
         {
             // One-entry lists: the IEN is the zero-width item text, the name is shown.
-            foreach (ListView lv in new ListView[] { lvwPP, lvwClinic, lvwTypeofContact, lvwEncLoc, lvwCommServ, lvwActivity, lvwLocalServiceSite, lvwPlacementDisposition, lvwCDCompCode })
+            foreach (ListView lv in new ListView[] { lvwPP, lvwClinic, lvwTypeofContact, lvwEncLoc, lvwCommServ, lvwActivity, lvwLocalServiceSite, lvwPlacementDisposition, lvwCDCompCode, lvwMeasurementType, lvwMeasurementProvider })
             {
                 LoadHeader(lv, "BMXIEN,0", "Name,250", ",0");
             }
@@ -136,6 +138,8 @@ namespace GalvoZa.BehavioralHealthC
             LoadHeader(lvwAxisIV, "BMXIEN,0", "POV,100", "Narrative,450");
             LoadHeader(lvwCPTCodes, "BMXIEN,0", "Qty,50", "CPT,450", "Primary,0", "Time,0", "Date,0", "Provider,0", "Encounter,0");
             LoadHeader(lvwSecondaryProviders, "BMXIEN,0", "Provider,300");
+            LoadHeader(lvwMeasurementDataEntry, "BMXIEN,0", "Type IEN,0", "Date,100", "Value,75", "Provider IEN,0", "Provider,150", "Type,100");
+            LoadHeader(lvwMeasurementView, "BMXIEN,0", "Date,100", "Type,100", "Value,75", "Provider,150");
         }
 
         /// <summary>
@@ -203,6 +207,11 @@ namespace GalvoZa.BehavioralHealthC
             LoadList(lvwAxisIV, "AMHG GET VISIT AXIS IV^" + sAmh);
             LoadList(lvwCPTCodes, "AMHG GET VISIT CPT^" + sAmh);
             LoadList(lvwSecondaryProviders, "AMHG GET VISIT SEC PROV^" + sAmh);
+            LoadList(lvwMeasurementDataEntry, "AMHG GET VISIT MEASUREMENTS^" + sAmh);
+            GetEducationTopics(sAmh);
+            GetHealthFactors(sAmh);
+            GetScreening(sAmh);
+            bWellnessLoaded = true;
         }
 
         private void AddPointer(ListView lv, string s)
@@ -640,27 +649,226 @@ namespace GalvoZa.BehavioralHealthC
         }
         #endregion
 
-        #region Wellness and measurements (unfinished: the wellness and measurement issue)
-        // No call in the code reads a visit's education, health factors, screening, wellness
-        // summary or measurements back, and none lists measurement types; these members only let
-        // the form compile.
-        private void LoadEducationTopicColumnHeaders() { }
-        private void LoadHealthFactorColumnHeaders() { }
-        private void LoadScreeningColumnHeaders() { }
+        #region Wellness and measurements
+        /// <summary>
+        /// Each wellness node names the columns of the history list (in the order
+        /// GetHistorical... adds them) and of the visit's list (in the order Edit.../Set... use).
+        /// </summary>
+        private void LoadEducationTopicColumnHeaders()
+        {
+            LoadHeader(lvwWellnessHistorical, "BMXIEN,0", "Date,100", "Education Topic,150", "Time,50", "Level of Understanding,120", "Comment,150", "Readiness,100", "Status,80", "Goal,100", "Provider,120", "Session,60", "CPT,60");
+            LoadHeader(lvwEducationTopics, "BMXIEN,0", "Education Topic,150", "Time,50", "Level of Understanding,120", "Comment,150", "CPT,60", "Goal,100", "Status,80", "IG,0", "Readiness,100", "Provider IEN,0", "Provider,120");
+        }
+
+        private void LoadHealthFactorColumnHeaders()
+        {
+            LoadHeader(lvwWellnessHistorical, "BMXIEN,0", "Date,100", "Health Factor,150", "Level/Severity,100", "Quantity,60", "Provider,120", "Comment,150");
+            LoadHeader(lvwHealthFactors, "BMXIEN,0", "Health Factor,150", "Level/Severity,100", "Quantity,60", "Comment,150");
+        }
+
+        /// <summary>
+        /// History: result, comment and provider name of each screening; the visit's row also
+        /// keeps each provider's IEN.
+        /// </summary>
+        private void LoadScreeningColumnHeaders()
+        {
+            LoadHeader(lvwWellnessHistorical, "BMXIEN,0", "Date,100");
+            LoadHeader(lvwScreening, "BMXIEN,0");
+            foreach (string s in new string[] { "Alcohol", "Depression", "IPV", "Suicide Risk" })
+            {
+                lvwWellnessHistorical.Columns.Add(s, 80);
+                lvwWellnessHistorical.Columns.Add("Comment", 100);
+                lvwWellnessHistorical.Columns.Add("Provider", 100);
+                lvwScreening.Columns.Add(s, 80);
+                lvwScreening.Columns.Add("Comment", 100);
+                lvwScreening.Columns.Add("Provider IEN", 0);
+                lvwScreening.Columns.Add("Provider", 100);
+            }
+        }
+
+        // Unfinished: the tree has no "Summary" node, so nothing reaches the wellness summary.
         private void LoadWellnessColumnHeaders() { }
-        private void GetEducationTopics(string sAmhRec) { }
-        private void GetHealthFactors(string sAmhRec) { }
-        private void GetScreening(string sAmhRec) { }
         private void GetBHWellness(string sBeginDate, string sEndDate, int nPat) { }
-        private void GetMeasurementView(string sBeginDate, string sEndDate, int nPat) { }
-        private void AddEducationTopicToListView() { }
-        private void AddHealthFactorToListView() { }
-        private void EnableMeasurements() { }
-        private void ClearMeasurement() { }
-        private void cmdMeasAdd_Click(object sender, EventArgs e) { }
-        private void cmdMeasurementType_Click(object sender, EventArgs e) { }
-        private void cmdMeasurementProvider_Click(object sender, EventArgs e) { }
-        private void cmdMsrOK_Click(object sender, EventArgs e) { }
+
+        /// <summary>
+        /// The visit's lists are read once, with the visit (GetVisit); selecting a wellness node
+        /// again keeps what was changed since.
+        /// </summary>
+        private void GetEducationTopics(string sAmhRec)
+        {
+            if (!bWellnessLoaded) LoadList(lvwEducationTopics, "AMHG GET VISIT EDUCATION^" + sAmhRec);
+        }
+
+        private void GetHealthFactors(string sAmhRec)
+        {
+            if (!bWellnessLoaded) LoadList(lvwHealthFactors, "AMHG GET VISIT HEALTH FACTORS^" + sAmhRec);
+        }
+
+        /// <summary>
+        /// The visit's screening (a row only when it has one) goes to clsWellness, which
+        /// SaveScreening sends and the screening dialog shows, and from there to the list.
+        /// </summary>
+        private void GetScreening(string sAmhRec)
+        {
+            string sParam = "AMHG GET VISIT SCREENING^" + sAmhRec;
+            lvwScreening.Items.Clear();
+            try
+            {
+                rd.CheckTable(sParam, "Screening", "Generic", true);
+                foreach (DataRow dr in clsSystemVariables.dsDataSet.Tables["Screening"].Rows)
+                {
+                    clsWellness.sScreeningAlc = Convert.ToString(dr["AlcoholScreening"]);
+                    clsWellness.sScreeningAlcComment = Convert.ToString(dr["AlcoholComment"]);
+                    clsWellness.sScreeningAlcProviderIEN = Convert.ToString(dr["Alcohol Provider IEN"]);
+                    clsWellness.sScreeningAlcProvider = Convert.ToString(dr["Alcohol Provider"]);
+                    clsWellness.sScreeningDep = Convert.ToString(dr["DepressionScreening"]);
+                    clsWellness.sScreeningDepComment = Convert.ToString(dr["DepressionComment"]);
+                    clsWellness.sScreeningDepProviderIEN = Convert.ToString(dr["Depression Provider IEN"]);
+                    clsWellness.sScreeningDepProvider = Convert.ToString(dr["Depression Provider"]);
+                    clsWellness.sScreeningIP = Convert.ToString(dr["IPVScreening"]);
+                    clsWellness.sScreeningIPComment = Convert.ToString(dr["IPVComment"]);
+                    clsWellness.sScreeningIPProviderIEN = Convert.ToString(dr["IPV Provider IEN"]);
+                    clsWellness.sScreeningIPProvider = Convert.ToString(dr["IPV Provider"]);
+                    clsWellness.ScreeningSuicideRisk = Convert.ToString(dr["SRAScreening"]);
+                    clsWellness.ScreeningSuicideRiskComment = Convert.ToString(dr["SRAComment"]);
+                    clsWellness.ScreeningSuicideRiskProviderIEN = Convert.ToString(dr["SRA Provider IEN"]);
+                    clsWellness.ScreeningSuicideRiskProvider = Convert.ToString(dr["SRA Provider"]);
+                    NewRow(lvwScreening, 17).Text = Convert.ToString(dr["BMXIEN"]);
+                    EditScreening(0);
+                }
+            }
+            catch (Exception oErr)
+            {
+                ru.GenericError(oErr, sParam);
+            }
+        }
+
+        /// <summary>
+        /// The patient's measurements of all types in the range, from every visit.
+        /// </summary>
+        private void GetMeasurementView(string sBeginDate, string sEndDate, int nPat)
+        {
+            LoadList(lvwMeasurementView, "AMHG GET MEASUREMENT VIEW^" + sBeginDate + "|" + sEndDate + "|" + nPat);
+        }
+
+        /// <summary>
+        /// The dialog's entry (clsWellness) goes to a new row, or over the row being edited.
+        /// </summary>
+        private void AddEducationTopicToListView()
+        {
+            if (!bEditEducationTopic)
+            {
+                nEditEducationTopicIndex = NewRow(lvwEducationTopics, 12).Index;
+            }
+            EditEducationTopic(nEditEducationTopicIndex);
+            bEditEducationTopic = false;
+        }
+
+        private void AddHealthFactorToListView()
+        {
+            if (!bEditHealthFactor)
+            {
+                nEditHealthFactorIndex = NewRow(lvwHealthFactors, 5).Index;
+            }
+            EditHealthFactor(nEditHealthFactorIndex);
+            bEditHealthFactor = false;
+        }
+
+        private ListViewItem NewRow(ListView lv, int nColumns)
+        {
+            ListViewItem lvi = lv.Items.Add("");
+            for (int i = 1; i < nColumns; i++)
+            {
+                lvi.SubItems.Add("");
+            }
+            return lvi;
+        }
+
+        private void EnableMeasurements()
+        {
+            foreach (Control c in new Control[] { lvwMeasurementType, cmdMeasurementType, txtMeasruementValue, lvwMeasurementProvider, cmdMeasurementProvider, cmdMsrOK, cmdMsrCancel })
+            {
+                c.Enabled = true;
+            }
+        }
+
+        private void ClearMeasurement()
+        {
+            lvwMeasurementType.Items.Clear();
+            txtMeasruementValue.Text = "";
+            lvwMeasurementProvider.Items.Clear();
+            foreach (Control c in new Control[] { lvwMeasurementType, cmdMeasurementType, txtMeasruementValue, lvwMeasurementProvider, cmdMeasurementProvider })
+            {
+                c.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// A new measurement; the user is the default provider, as in the group form's education.
+        /// </summary>
+        private void cmdMeasAdd_Click(object sender, EventArgs e)
+        {
+            ClearMeasurement();
+            EnableMeasurements();
+            bEditMeasurement = false;
+            ru.AddPrimaryProvider(lvwMeasurementProvider, clsSystemVariables.nDUZ, clsSystemVariables.sDUZName);
+        }
+
+        /// <summary>
+        /// Measurement types (file 9999999.07): the code, e.g. PHQ9, is what
+        /// txtMeasruementValue_Validating sends.
+        /// </summary>
+        private void cmdMeasurementType_Click(object sender, EventArgs e)
+        {
+            if (Search(true, 9999999.07, "", .02, "Measurement Type", "Description", "Measurement Type", "", "")) AddSearchItem(lvwMeasurementType);
+        }
+
+        private void cmdMeasurementProvider_Click(object sender, EventArgs e)
+        {
+            if (Search(true, 200, "AK.PROVIDER", 0, "Measurement Provider", "", "Measurement Provider", "", "")) AddSearchItem(lvwMeasurementProvider);
+        }
+
+        /// <summary>
+        /// As frmGroupDataEntry.cmdGroupEduOK_Click: the first missing entry is named. Edit puts
+        /// the value and provider over the row being edited; Add appends IEN, type IEN, date/time
+        /// (the encounter's), value, provider IEN, provider, type: the columns SaveMeasurements
+        /// and cmdMeasEdit_Click read.
+        /// </summary>
+        private void cmdMsrOK_Click(object sender, EventArgs e)
+        {
+            clsSystemVariables.dTimer = DateTime.Now;
+            if (lvwMeasurementType.Items.Count == 0)
+            {
+                MessageBox.Show("You have not selected a Measurement Type", "Required", MessageBoxButtons.OK);
+            }
+            else if (txtMeasruementValue.Text == "")
+            {
+                MessageBox.Show("You have not entered a Value", "Required", MessageBoxButtons.OK);
+            }
+            else if (lvwMeasurementProvider.Items.Count == 0)
+            {
+                MessageBox.Show("You have not selected a Provider", "Required", MessageBoxButtons.OK);
+            }
+            else
+            {
+                if (!bEditMeasurement)
+                {
+                    ListViewItem lvi = NewRow(lvwMeasurementDataEntry, 7);
+                    lvi.SubItems[1].Text = lvwMeasurementType.Items[0].Text;
+                    lvi.SubItems[2].Text = ru.VBDateConvertertoIFM(M.Piece(Convert.ToString(dtpEncDt.Value), " ", 1)) + "." + ru.VBtoIFMTime(dtpEncDt.Value.Hour, dtpEncDt.Value.Minute);
+                    lvi.SubItems[6].Text = lvwMeasurementType.Items[0].SubItems[1].Text;
+                    nEditMeasurementIndex = lvi.Index;
+                }
+                ListViewItem lvM = lvwMeasurementDataEntry.Items[nEditMeasurementIndex];
+                lvM.SubItems[3].Text = txtMeasruementValue.Text;
+                lvM.SubItems[4].Text = lvwMeasurementProvider.Items[0].Text;
+                lvM.SubItems[5].Text = lvwMeasurementProvider.Items[0].SubItems[1].Text;
+                ClearMeasurement();
+                bEditMeasurement = false;
+                cmdMsrOK.Enabled = false;
+                cmdMsrCancel.Enabled = false;
+            }
+        }
         #endregion
     }
 }

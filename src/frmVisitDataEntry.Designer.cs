@@ -195,7 +195,7 @@ namespace GalvoZa.BehavioralHealthC
         private System.Windows.Forms.GroupBox gbRxLabMenu;
         private System.Windows.Forms.TreeView tvwRxLabs;
         private System.Windows.Forms.TextBox txtGAFScaleType;
-        private System.Windows.Forms.Label lblAxisV;
+        private System.Windows.Forms.LinkLabel lblAxisV;
         private System.Windows.Forms.LinkLabel llblGAFScaleType;
         internal System.Windows.Forms.Button cmdLabGraph;
         internal System.Windows.Forms.Button cmdLabDisplay;

@@ -57,7 +57,7 @@ namespace GalvoZa.BehavioralHealthC
             this.dsm5add = new System.Windows.Forms.Button();
             this.dsm5list = new System.Windows.Forms.ListView();
             this.tbpPOV = new System.Windows.Forms.TabPage();
-            this.lblAxisV = new System.Windows.Forms.Label();
+            this.lblAxisV = new System.Windows.Forms.LinkLabel();
             this.llblGAFScaleType = new System.Windows.Forms.LinkLabel();
             this.txtGAFScaleType = new System.Windows.Forms.TextBox();
             this.lblAxisI = new System.Windows.Forms.Label();
@@ -691,6 +691,7 @@ namespace GalvoZa.BehavioralHealthC
             this.lblAxisV.Size = new System.Drawing.Size(39, 13);
             this.lblAxisV.TabIndex = 12;
             this.lblAxisV.Text = "Axis V:";
+            this.lblAxisV.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblAxisV_LinkClicked);
             // 
             // llblGAFScaleType
             // 
@@ -1953,6 +1954,7 @@ namespace GalvoZa.BehavioralHealthC
             this.txtMeasruementValue.Size = new System.Drawing.Size(100, 20);
             this.txtMeasruementValue.TabIndex = 5;
             this.tltVde.SetToolTip(this.txtMeasruementValue, "Score of Measurement");
+            this.txtMeasruementValue.Validating += new System.ComponentModel.CancelEventHandler(this.txtMeasruementValue_Validating);
             // 
             // lblValue
             // 

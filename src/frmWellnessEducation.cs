@@ -464,10 +464,11 @@ namespace GalvoZa.BehavioralHealthC
             {
                 // DialogResult and bWellnessOK must be set before Close(). FormClosing reads
                 // bWellnessOK, and only false shows the confirmation prompt and sets
-                // bWellnessCancel. SaveEducationTopic also has to run before Close so clsWellness
-                // holds the entries when the caller resumes.
-                DialogResult = DialogResult.OK;
+                // bWellnessCancel; under Mono setting DialogResult already raises FormClosing, so
+                // bWellnessOK comes first. SaveEducationTopic also has to run before Close so
+                // clsWellness holds the entries when the caller resumes.
                 clsWellness.bWellnessOK = true;
+                DialogResult = DialogResult.OK;
                 clsWellness.bEduEdited = true;
                 SaveEducationTopic();
                 Close();

@@ -10,7 +10,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
     /// <summary>Visit Encounters > One Patient and All Patients: the record selector and the visit form.</summary>
     public class VisitTests
     {
-        const string VisitForm = "Visit Data Entry - Regular";
+        internal const string VisitForm = "Visit Data Entry - Regular";
 
         /// <summary>Selects the tree node with that tag, as a click does.</summary>
         static void Open(frmMain f, string tag)
@@ -29,7 +29,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         }
 
         /// <summary>Answers the search dialog titled title with the rows whose first value is given.</summary>
-        static void Pick(string title, params string[] values)
+        internal static void Pick(string title, params string[] values)
         {
             Modal.Answer(title, d =>
             {
@@ -39,13 +39,13 @@ namespace GalvoZa.BehavioralHealthC.Tests
             });
         }
 
-        static void Click(Form form, string button)
+        internal static void Click(Form form, string button)
         {
             Modal.Find<Button>(form, button).PerformClick();
         }
 
         /// <summary>The n-th visit saved through the visit form (the seed's visits have no primary provider).</summary>
-        static DataRow Visit(string n)
+        internal static DataRow Visit(string n)
         {
             return RpmsServer.Instance.Data.Tables["Visit"].Select().Where(r => RpmsServer.Get(r, "PrimaryProvider") != "").ElementAtOrDefault(int.Parse(n) - 1);
         }
@@ -65,7 +65,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         }
 
         /// <summary>Opens Visit Encounters > One Patient for SMITH,ALICE (no visits seeded) and runs act in the record selector, then closes it.</summary>
-        static void InSelector(frmMain f, Action<Form> act)
+        internal static void InSelector(frmMain f, Action<Form> act)
         {
             SelectPatient("SMITH,ALICE");
             Modal.Answer("Visit - SMITH,ALICE", sel => { act(sel); sel.Close(); });
@@ -73,7 +73,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         }
 
         /// <summary>Add in the selector: fills and saves the visit form, answering the signature question.</summary>
-        static void AddVisit(Form sel, string sign = "No", Action<Form> more = null)
+        internal static void AddVisit(Form sel, string sign = "No", Action<Form> more = null)
         {
             Modal.Answer(VisitForm, v =>
             {
@@ -102,7 +102,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         }
 
         /// <summary>Selects the first listed visit and clicks the button.</summary>
-        static void OnFirst(Form sel, string button)
+        internal static void OnFirst(Form sel, string button)
         {
             Records(sel).Items[0].Selected = true;
             Click(sel, button);
