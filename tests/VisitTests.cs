@@ -115,7 +115,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         }
 
         /// <summary>Answers the message box titled title and keeps its text.</summary>
-        static void Message(string title, Action<string> keep)
+        internal static void Message(string title, Action<string> keep)
         {
             Modal.Answer(title, d => { keep(Program.Get<string>(d, "msgbox_text")); Click(d, "OK"); });
         }
