@@ -20,35 +20,10 @@ namespace GalvoZa.BMXNet
         /// <summary>The records of a stored list, each split at "~" (missing fields are "").</summary>
         static IEnumerable<string[]> Records(DataRow r, string column)
         {
-            foreach (string rec in Get(r, column).Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string rec in Records(Get(r, column)))
             {
                 yield return (rec + "~~~~~~~~").Split('~');
             }
-        }
-
-        DataRow Lookup(string file, string ien)
-        {
-            return Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == file && Get(r, "BMXIEN") == ien);
-        }
-
-        /// <summary>IEN~Name of an entry of a lookup file, "" for no entry.</summary>
-        string Ptr(string file, string ien)
-        {
-            return ien == "" ? "" : ien + "~" + Get(Lookup(file, ien), "Value1");
-        }
-
-        /// <summary>FileMan YYYMMDD.HHMM with its time.</summary>
-        static DateTime FmDateTime(string fm)
-        {
-            string t = (M.Piece(fm, ".", 2) + "0000").Substring(0, 4);
-            return FmDate(fm).AddHours(int.Parse(t.Substring(0, 2))).AddMinutes(int.Parse(t.Substring(2, 2)));
-        }
-
-        /// <summary>FileMan YYYMMDD.HHMM as Year,Month,Day,Hour,Minute.</summary>
-        static string YmdHm(string fm)
-        {
-            DateTime d = FmDateTime(fm);
-            return d.Year + "," + d.Month + "," + d.Day + "," + d.Hour + "," + d.Minute;
         }
 
         DataRow Group(RpcCall c) { return Find("GroupEncounter", "BMXIEN", c[1]); }
@@ -71,8 +46,8 @@ namespace GalvoZa.BMXNet
                 DateTime d = FmDate(Get(g, "Date"));
                 if (d >= FmDate(c[1]) && d <= FmDate(c[2]))
                 {
-                    t.Rows.Add(Get(g, "BMXIEN"), FmDateTime(Get(g, "Date")).ToString("MM/dd/yyyy HH:mm"),
-                        Get(g, "GroupName"), Get(g, "Program"), M.Piece(Ptr("200", Get(g, "Provider")), "~", 2), Records(g, "Patients").Count().ToString(), Get(g, "Signed") == "" ? "N" : "Y");
+                    t.Rows.Add(Get(g, "BMXIEN"), ShownDate(Get(g, "Date")),
+                        Get(g, "GroupName"), Get(g, "Program"), M.Piece(LookupPointer("200", Get(g, "Provider")), "~", 2), Records(g, "Patients").Count().ToString(), Get(g, "Signed") == "" ? "N" : "Y");
                 }
             }
             return t;
@@ -102,9 +77,9 @@ namespace GalvoZa.BMXNet
             if (g != null)
             {
                 string act = Get(g, "Activity");
-                t.Rows.Add(Get(g, "BMXIEN"), Ptr("200", Get(g, "Provider")), Get(g, "Program"), Get(g, "GroupName"), Ptr("40.7", Get(g, "Clinic")),
-                    Ptr("9002012.1", Get(g, "TypeofContact")), Ptr("9999999.06", Get(g, "Location")), YmdHm(Get(g, "Date")), M.Piece(Get(g, "Date"), ".", 2),
-                    Ptr("9999999.05", Get(g, "Community")), act + "~" + Get(Lookup("9002012", act), "Value2") + "~" + Get(Lookup("9002012", act), "Value1"),
+                t.Rows.Add(Get(g, "BMXIEN"), LookupPointer("200", Get(g, "Provider")), Get(g, "Program"), Get(g, "GroupName"), LookupPointer("40.7", Get(g, "Clinic")),
+                    LookupPointer("9002012.1", Get(g, "TypeofContact")), LookupPointer("9999999.06", Get(g, "Location")), PickerDate(Get(g, "Date")), M.Piece(Get(g, "Date"), ".", 2),
+                    LookupPointer("9999999.05", Get(g, "Community")), act + "~" + LookupText("9002012", act, "Value2") + "~" + LookupText("9002012", act),
                     Get(g, "ActivityTime"), Get(g, "ChiefComplaint"));
             }
             return t;
@@ -140,7 +115,7 @@ namespace GalvoZa.BMXNet
             DataTable t = Reply("GroupCPTCode", "BMXIEN", "Code", "Narrative", "Quantity", "Mod1IEN", "Mod1", "Mod2IEN", "Mod2");
             foreach (string[] f in Records(Group(c), "CPT"))
             {
-                t.Rows.Add(f[0], f[1], f[2], f[3], f[4], Get(Lookup("81.3", f[4]), "Value1"), f[5], Get(Lookup("81.3", f[5]), "Value1"));
+                t.Rows.Add(f[0], f[1], f[2], f[3], f[4], LookupText("81.3", f[4]), f[5], LookupText("81.3", f[5]));
             }
             return t;
         }
@@ -215,7 +190,7 @@ namespace GalvoZa.BMXNet
             bool full = c[2] != "S";
             t.Rows.Add("GROUP ENCOUNTER FORM" + (full ? "" : " (SUPPRESSED)"));
             t.Rows.Add("Group: " + Get(g, "GroupName") + "   Date: " + FmDate(Get(g, "Date")).ToString("MM/dd/yyyy") + "   Program: " + Get(g, "Program"));
-            t.Rows.Add("Provider: " + M.Piece(Ptr("200", Get(g, "Provider")), "~", 2) + "   Activity: " + Get(Lookup("9002012", Get(g, "Activity")), "Value2") + "   Time: " + Get(g, "ActivityTime"));
+            t.Rows.Add("Provider: " + M.Piece(LookupPointer("200", Get(g, "Provider")), "~", 2) + "   Activity: " + LookupText("9002012", Get(g, "Activity"), "Value2") + "   Time: " + Get(g, "ActivityTime"));
             foreach (string[] f in Records(g, "POV")) t.Rows.Add("POV: " + f[1] + " " + f[2]);
             foreach (string[] f in Records(g, "CPT")) t.Rows.Add("CPT: " + f[1] + " " + f[2] + " x" + f[3]);
             if (full) t.Rows.Add("Group Note: " + Get(g, "Soap"));
@@ -306,8 +281,8 @@ namespace GalvoZa.BMXNet
             if (v == null) return Single("CreateEditVisit", "Result", "0~No such visit");
             string pcc = c[2] != "" ? c[2] : Get(v, "PCCVisit");
             DataRow p = Save("PCCVisit", pcc, "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", Get(v, "Date"), "Time", M.Piece(Get(v, "Date"), ".", 2),
-                "Location", M.Piece(Ptr("9999999.06", Get(v, "Location")), "~", 2), "Provider", M.Piece(Ptr("200", Get(v, "Provider")), "~", 2),
-                "Clinic", M.Piece(Ptr("40.7", Get(v, "Clinic")), "~", 2), "ServiceCategory", "A", "POV", Records(v, "POV").Select(f => f[1]).FirstOrDefault() ?? "");
+                "Location", M.Piece(LookupPointer("9999999.06", Get(v, "Location")), "~", 2), "Provider", M.Piece(LookupPointer("200", Get(v, "Provider")), "~", 2),
+                "Clinic", M.Piece(LookupPointer("40.7", Get(v, "Clinic")), "~", 2), "ServiceCategory", "A", "POV", Records(v, "POV").Select(f => f[1]).FirstOrDefault() ?? "");
             Save("Visit", c[1], "PCCVisit", Get(p, "BMXIEN"));
             return Single("CreateEditVisit", "Result", Get(p, "BMXIEN"));
         }

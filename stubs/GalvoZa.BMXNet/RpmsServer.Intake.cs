@@ -31,16 +31,11 @@ namespace GalvoZa.BMXNet
             {
                 bool u = Get(r, "Type") == "U";
                 DataRow i = u ? Find("Intake", "BMXIEN", Get(r, "InitialIntake")) : r;
-                t.Rows.Add(Get(r, "BMXIEN"), Get(r, "Type"), Get(r, "AMHREC"), Get(i, "Date"), Get(r, "Program"), ProviderName(Get(i, "Provider")),
-                    u ? Get(r, "Date") : "", u ? ProviderName(Get(r, "Provider")) : "", Signed(r), Get(i, "Provider"), u ? Get(r, "Provider") : "",
+                t.Rows.Add(Get(r, "BMXIEN"), Get(r, "Type"), Get(r, "AMHREC"), Get(i, "Date"), Get(r, "Program"), LookupText("200", Get(i, "Provider")),
+                    u ? Get(r, "Date") : "", u ? LookupText("200", Get(r, "Provider")) : "", Signed(r), Get(i, "Provider"), u ? Get(r, "Provider") : "",
                     Get(r, "InitialIntake"), u ? Get(r, "Program") : "", Get(r, "UserUpdate"), Get(r, "DateofLastUpdate"));
             }
             return t;
-        }
-
-        string ProviderName(string duz)
-        {
-            return Get(Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == "200" && Get(r, "BMXIEN") == duz), "Value1");
         }
 
         static string Signed(DataRow r)
@@ -113,7 +108,7 @@ namespace GalvoZa.BMXNet
             foreach (DataRow r in docs.Where(x => x != null))
             {
                 t.Rows.Add((Get(r, "Type") == "U" ? "UPDATE " : "INITIAL INTAKE ") + FmDate(Get(r, "Date")).ToString("MM/dd/yyyy") + "  " + Get(r, "Program")
-                    + "  " + ProviderName(Get(r, "Provider")) + (Signed(r) == "Y" ? "  (signed)" : "  (unsigned)"));
+                    + "  " + LookupText("200", Get(r, "Provider")) + (Signed(r) == "Y" ? "  (signed)" : "  (unsigned)"));
                 foreach (string line in Get(r, "Assessment").Split(new[] { "\r\n", "\n" }, StringSplitOptions.None))
                 {
                     t.Rows.Add(line);

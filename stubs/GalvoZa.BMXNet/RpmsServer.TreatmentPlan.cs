@@ -126,7 +126,7 @@ namespace GalvoZa.BMXNet
             t.Rows.Add("Diagnosis: " + LookupText("9002012.2", Get(p, "Dx"), "Value1") + " " + LookupText("9002012.2", Get(p, "Dx"), "Value2"));
             t.Rows.Add("Problem List: " + Get(p, "ProblemList"));
             t.Rows.Add("Axis I: " + Get(p, "AxisI") + "   Axis II: " + Get(p, "AxisII") + "   Axis III: " + Get(p, "AxisIII"));
-            t.Rows.Add("Axis IV: " + string.Join("; ", TpItems(Get(p, "AxisIV"))) + "   Axis V: " + Get(p, "AxisV") + "   GAF: " + Get(p, "GAF"));
+            t.Rows.Add("Axis IV: " + string.Join("; ", Records(Get(p, "AxisIV"))) + "   Axis V: " + Get(p, "AxisV") + "   GAF: " + Get(p, "GAF"));
             t.Rows.Add("Plan Participants: " + TpParticipants(Get(p, "PlanParticipants")));
             t.Rows.Add("Narrative: " + Get(p, "Narrative"));
             string[] chosen = c[3].Split('~');
@@ -134,12 +134,12 @@ namespace GalvoZa.BMXNet
             {
                 t.Rows.Add("REVIEW " + TpExt(Get(r, "ReviewDate")) + "   Provider: " + LookupText("200", Get(r, "ReviewProvider"), "Value1") + "   Supervisor: "
                     + LookupText("200", Get(r, "ReviewSupervisor"), "Value1") + "   Next Review: " + TpExt(Get(r, "NextReviewDate")));
-                foreach (string g in TpItems(Get(r, "ReviewData")))
+                foreach (string g in Records(Get(r, "ReviewData")))
                 {
                     t.Rows.Add("  Goal: " + M.Piece(g, "~", 1) + "   Intervention: " + M.Piece(g, "~", 2) + "   Response: " + M.Piece(g, "~", 3));
                 }
                 t.Rows.Add("  Participants: " + TpParticipants(Get(r, "Participants")));
-                t.Rows.Add("  Progress Summary: " + string.Join(" ", TpItems(Get(r, "ProgressSummary"))));
+                t.Rows.Add("  Progress Summary: " + string.Join(" ", Records(Get(r, "ProgressSummary"))));
             }
             return t;
         }
@@ -149,14 +149,9 @@ namespace GalvoZa.BMXNet
             return Table("TreatmentPlanReview").Select().Where(r => Get(r, "Plan") == plan).ToArray();
         }
 
-        static string[] TpItems(string list)
-        {
-            return list.Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries);
-        }
-
         static string TpParticipants(string list)
         {
-            return string.Join(", ", TpItems(list).Select(x => M.Piece(x, "~", 1) + " (" + M.Piece(x, "~", 2) + ")"));
+            return string.Join(", ", Records(list).Select(x => M.Piece(x, "~", 1) + " (" + M.Piece(x, "~", 2) + ")"));
         }
 
         /// <summary>A FileMan date as shown, MM/dd/yyyy.</summary>

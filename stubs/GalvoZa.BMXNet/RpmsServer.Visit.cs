@@ -18,7 +18,7 @@ namespace GalvoZa.BMXNet
             DataTable t = Reply("RecordList", "BMXIEN", "Date", "Patient", "Program", "Provider", "Clinic", "POV", "Signed", "BMXPAT", "BMXEHR", "BMXPCC");
             foreach (DataRow r in Table("Visit").Select())
             {
-                DateTime d = FmTime(Get(r, "Date"));
+                DateTime d = FmDateAndTime(Get(r, "Date"));
                 if (d.Date >= FmDate(c[1]) && d.Date <= FmDate(c[2]) && (c[3] == "" || Get(r, "Patient") == c[3]))
                 {
                     t.Rows.Add(Get(r, "BMXIEN"), d.ToString("MM/dd/yyyy HH:mm"), Get(Find("Patient", "BMXIEN", Get(r, "Patient")), "Name"), Get(r, "Program"),
@@ -101,8 +101,7 @@ namespace GalvoZa.BMXNet
                 "CommentNextAppointment", "PlacementName", "PrescriptionEntry", "AxisIII", "AxisV", "GAF", "EncounterDate");
             foreach (DataRow n in t.Rows)
             {
-                DateTime d = FmTime(Get(Find("Visit", "BMXIEN", c[1]), "Date"));
-                n["EncounterDate"] = d.Year + "," + d.Month + "," + d.Day + "," + d.Hour + "," + d.Minute;
+                n["EncounterDate"] = PickerDate(Get(Find("Visit", "BMXIEN", c[1]), "Date"));
             }
             return t;
         }
@@ -197,7 +196,7 @@ namespace GalvoZa.BMXNet
         [Rpc("AMHG CHECK ACTIVITY PCC")]
         DataTable CheckActivityPcc(RpcCall c)
         {
-            DataRow r = Table("Lookup").Select().FirstOrDefault(x => Get(x, "File") == "9002012" && Get(x, "BMXIEN") == c[1]);
+            DataRow r = Lookup("9002012", c[1]);
             return Single("PCCActivityCheck", "Error", r == null || Get(r, "NoPCC") == "1" || Get(r, "Pcc") == "0" ? "Activity does not pass to PCC" : "");
         }
 
@@ -223,7 +222,7 @@ namespace GalvoZa.BMXNet
             string pcc = c[2];
             if (pcc == "")
             {
-                DateTime d = FmTime(Get(v, "Date"));
+                DateTime d = FmDateAndTime(Get(v, "Date"));
                 pcc = Get(Save("PCCVisit", "", "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", d.ToString("MM/dd/yyyy"), "Time", d.ToString("HH:mm"),
                     "Location", M.Piece(Get(v, "EncounterLocation"), "~", 2), "Provider", Get(v, "Provider"), "Clinic", Get(v, "Clinic"), "ServiceCategory", "AMBULATORY", "POV", Get(v, "POV")), "BMXIEN");
             }
@@ -262,9 +261,8 @@ namespace GalvoZa.BMXNet
             {
                 string name = M.Piece(columns[i], "@", 1), file = M.Piece(columns[i], "@", 2), v = c[i + 3];
                 if (name == "") continue;
-                DataRow l = Table("Lookup").Select().FirstOrDefault(x => Get(x, "File") == file && Get(x, "BMXIEN") == v);
                 pairs.Add(name);
-                pairs.Add(file == "" || v == "" ? v : v + "~" + Get(l, "Value1") + "~" + Get(l, "Value2"));
+                pairs.Add(file == "" || v == "" ? v : LookupPointer(file, v) + "~" + LookupText(file, v, "Value2"));
             }
             return Save("Visit", ien, pairs.ToArray());
         }
@@ -278,11 +276,6 @@ namespace GalvoZa.BMXNet
             }
             StoreVisit(c, c[2], columns);
             return Single(table, "Result", c[2]);
-        }
-
-        static string[] Records(string list)
-        {
-            return list.Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         /// <summary>One row per record of a *-list stored on the visit; each column takes the ~-piece named in pieces ("" = empty).</summary>
@@ -308,7 +301,7 @@ namespace GalvoZa.BMXNet
             var lines = new List<string>();
             if (r == null) return lines;
             lines.Add("Patient: " + Get(Find("Patient", "BMXIEN", Get(r, "Patient")), "Name"));
-            lines.Add("Date: " + FmTime(Get(r, "Date")).ToString("MM/dd/yyyy HH:mm"));
+            lines.Add("Date: " + ShownDate(Get(r, "Date")));
             lines.Add("Program: " + Get(r, "Program"));
             lines.Add("Primary Provider: " + Get(r, "Provider"));
             lines.Add("Clinic: " + Get(r, "Clinic"));
@@ -328,13 +321,6 @@ namespace GalvoZa.BMXNet
             }
             lines.Add("Signed: " + (Get(r, "Signed") != "" ? "Y" : "N"));
             return lines;
-        }
-
-        /// <summary>FileMan date YYYMMDD[.HHMM] to DateTime with its time.</summary>
-        static DateTime FmTime(string fm)
-        {
-            string hhmm = (M.Piece(fm, ".", 2) + "0000").Substring(0, 4);
-            return FmDate(fm).AddHours(int.Parse(hhmm.Substring(0, 2))).AddMinutes(int.Parse(hhmm.Substring(2, 2)));
         }
     }
 }

@@ -190,6 +190,12 @@ namespace GalvoZa.BMXNet
             return r == null ? new string[0] : Get(r, column).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
+        /// <summary>The records of a *-list as the client sends it.</summary>
+        internal static string[] Records(string list)
+        {
+            return list.Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         internal DataRow FindUser(string column, string value)
         {
             return Find("User", column, value);
@@ -207,10 +213,16 @@ namespace GalvoZa.BMXNet
             return new DateTime(int.Parse(d.Substring(0, 3)) + 1700, int.Parse(d.Substring(3, 2)), int.Parse(d.Substring(5, 2)));
         }
 
+        /// <summary>The looked-up entry of a file, null when none is stored.</summary>
+        internal DataRow Lookup(string file, string ien)
+        {
+            return Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == file && Get(r, "BMXIEN") == ien);
+        }
+
         /// <summary>The text of a looked-up entry of a file.</summary>
         internal string LookupText(string file, string ien, string value = "Value1")
         {
-            return Get(Table("Lookup").Select().FirstOrDefault(r => Get(r, "File") == file && Get(r, "BMXIEN") == ien), value);
+            return Get(Lookup(file, ien), value);
         }
 
         /// <summary>"IEN~text" of a looked-up entry, "" when none is stored.</summary>
@@ -219,6 +231,7 @@ namespace GalvoZa.BMXNet
             return ien == "" ? "" : ien + "~" + LookupText(file, ien, value);
         }
 
+        /// <summary>FileMan YYYMMDD[.HHMM] to DateTime with its time.</summary>
         internal static DateTime FmDateAndTime(string fm)
         {
             string time = M.Piece(fm, ".", 2).PadRight(4, '0');
