@@ -44,8 +44,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             failure = null;
             frmMain f = Program.Start();
             Answer("Group Encounter", s => { act(s); s.Close(); });
-            TreeView tree = Program.Get<TreeView>(f, "tvwMain");
-            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Visit Encounters").Nodes.Cast<TreeNode>().First(n => n.Text == "Group Encounters");
+            Program.OpenNode(f, "Group Encounters");
             Program.Stop(f);
             if (failure != null) throw new Exception(failure.Message, failure);
         }

@@ -14,7 +14,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         /// programAct), runs act on the intake form, closes it and ends the program.</summary>
         static void Intake(frmMain f, string program, Action<Form> act, Action<Form> programAct = null)
         {
-            typeof(frmMain).Assembly.GetType("GalvoZa.BehavioralHealthC.clsPatient").GetMethod("ClearPatientData").Invoke(null, null);
+            clsPatient.ClearPatientData();
             Modal.Answer("Select Patient", d => { Modal.Find<TextBox>(d, "txtPat").Text = "DOE,JANE"; Click(d, "Display"); });
             Modal.Answer("Select Program", programAct ?? (d => { Modal.Find<ComboBox>(d, "cbProgram").Text = program; Click(d, "OK"); }));
             Modal.Answer("Intake", d =>
@@ -22,8 +22,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 act(d);
                 Modal.Answer("Intake", x => { Modal.Answer("Continue?", "Yes"); Click(x, "Close"); });
             });
-            TreeView tree = Program.Get<TreeView>(f, "tvwMain");
-            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Intake");
+            Program.OpenNode(f, "Intake");
             Program.Stop(f);
         }
 
@@ -127,7 +126,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 Click(d, "Save");
                 rows = List(d, 0).Items.Cast<ListViewItem>().Select(Row).ToArray();
                 Modal.Answer("Intake Updates", u => { Modal.Find<ListView>(u, "lvwIntake").Items[0].Checked = true; Click(u, "OK"); });
-                Modal.Answer("Intake  " + typeof(frmMain).Assembly.GetType("GalvoZa.BehavioralHealthC.clsPatient").GetProperty("sPatstat").GetValue(null, null), r =>
+                Modal.Answer("Intake  " + clsPatient.sPatstat, r =>
                 {
                     report = Program.Get<CrystalReportViewer>(r, "crvReportGeneric").ReportText;
                     r.Close();

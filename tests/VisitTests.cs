@@ -12,13 +12,6 @@ namespace GalvoZa.BehavioralHealthC.Tests
     {
         internal const string VisitForm = "Visit Data Entry - Regular";
 
-        /// <summary>Selects the tree node with that tag, as a click does.</summary>
-        static void Open(frmMain f, string tag)
-        {
-            TreeView tree = Program.Get<TreeView>(f, "tvwMain");
-            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => (string)n.Tag == tag);
-        }
-
         static void SelectPatient(string name)
         {
             Modal.Answer("Select Patient", d =>
@@ -69,7 +62,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
         {
             SelectPatient("SMITH,ALICE");
             Modal.Answer("Visit - SMITH,ALICE", sel => { act(sel); sel.Close(); });
-            Open(f, "Visits One Patient");
+            Program.OpenNode(f, "Visits One Patient");
         }
 
         /// <summary>Add in the selector: fills and saves the visit form, answering the signature question.</summary>
@@ -118,17 +111,6 @@ namespace GalvoZa.BehavioralHealthC.Tests
         internal static void Message(string title, Action<string> keep)
         {
             Modal.Answer(title, d => { keep(Program.Get<string>(d, "msgbox_text")); Click(d, "OK"); });
-        }
-
-        /// <summary>No current patient, as at the program's start (clsPatient is internal).</summary>
-        static void ClearPatient()
-        {
-            typeof(frmMain).Assembly.GetType("GalvoZa.BehavioralHealthC.clsPatient").GetMethod("ClearPatientData").Invoke(null, null);
-        }
-
-        static object Patient(string property)
-        {
-            return typeof(frmMain).Assembly.GetType("GalvoZa.BehavioralHealthC.clsPatient").GetProperty(property).GetValue(null, null);
         }
 
         [Fact]
@@ -210,7 +192,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                     Modal.Find<ComboBox>(d, "cbEncounterFormType").SelectedItem = "Suppressed";
                     Click(d, "cmdOK");
                 });
-                Modal.Answer("Print Encounter  " + Patient("sPatstat"), r =>
+                Modal.Answer("Print Encounter  " + clsPatient.sPatstat, r =>
                 {
                     report = Program.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(r, "crvReportGeneric").ReportText;
                     r.Close();
@@ -268,17 +250,17 @@ namespace GalvoZa.BehavioralHealthC.Tests
             {
                 SelectPatient("DOE,JOHN");
                 AddVisit(sel);
-                ClearPatient();
+                clsPatient.ClearPatientData();
                 Records(sel).Items[0].Selected = true;
                 row = Records(sel).Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
                 sel.Close();
             });
-            Open(f, "Visits All Patients");
+            Program.OpenNode(f, "Visits All Patients");
 
             Assert.Equal("DOE,JOHN", row[2]);
             Assert.Equal(Visit("1")["BMXIEN"], row[0]);
             Assert.Equal("1002", Visit("1")["Patient"]);
-            Assert.Equal(1002, Patient("nPatIEN"));
+            Assert.Equal(1002, clsPatient.nPatIEN);
             Program.Stop(f);
         }
 
