@@ -41,6 +41,17 @@ namespace GalvoZa.BehavioralHealthC
         /// </summary>
         private bool bAllPatients = false;
         private const string sTable = "RecordList";
+        /// <summary>
+        /// True in the jobs that list one patient's records; groups and activities are not a
+        /// patient's.
+        /// </summary>
+        private bool bOnePatient
+        {
+            get
+            {
+                return !bAllPatients && clsSystemVariables.sCaller != "Group Encounter" && clsSystemVariables.sCaller != "Community Activity" && clsSystemVariables.sCaller != "Administrative Activity";
+            }
+        }
 
         public frmRecordSelector()
         {
@@ -137,7 +148,7 @@ namespace GalvoZa.BehavioralHealthC
         {
             DateTime dtBegin;
             DateTime dtEnd = DateTime.Now;
-            if (!bAllPatients && clsSystemVariables.sCaller != "Group Encounter" && clsSystemVariables.sCaller != "Community Activity" && clsSystemVariables.sCaller != "Administrative Activity")
+            if (bOnePatient)
             {
                 dtBegin = Properties.Settings.Default.OnePatientBeginDate;
                 if (dtBegin.Year < 1900)
@@ -175,7 +186,7 @@ namespace GalvoZa.BehavioralHealthC
             {
                 clsSystemVariables.VisitsAllPatientsBeginDate = dtpBeginDate.Value;
             }
-            else if (bAllPatients || clsSystemVariables.sCaller == "Group Encounter" || clsSystemVariables.sCaller == "Community Activity" || clsSystemVariables.sCaller == "Administrative Activity")
+            else if (!bOnePatient)
             {
                 clsSystemVariables.OtherAllPatientsBeginDate = dtpBeginDate.Value;
             }
