@@ -34,7 +34,8 @@ namespace GalvoZa.BehavioralHealthC
         }
 
         /// <summary>
-        /// The copy is a new group ("Add") with the group data and patients of the chosen one.
+        /// The copy is a new group ("Add") with the group data and patients of the chosen one, loaded
+        /// as stored ("Edit") so the program's Add-mode site defaults do not replace them.
         /// </summary>
         partial void DuplicateGroupEncounter(ListViewItem item)
         {
@@ -42,6 +43,7 @@ namespace GalvoZa.BehavioralHealthC
             clsGroupDataEntry.bDuplicate = true;
             frmGroupDataEntry frm = new frmGroupDataEntry();
             frm.GetGroupDataEntryForm(Cell(item, "BMXIEN"));
+            clsSystemVariables.DataMode = "Add";
             OpenDialog(frm);
         }
 

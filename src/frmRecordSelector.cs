@@ -385,7 +385,7 @@ namespace GalvoZa.BehavioralHealthC
             {
                 return;
             }
-            clsSystemVariables.DataMode = "Add";
+            clsSystemVariables.DataMode = "Edit";
             DuplicateGroupEncounter(item);
             LoadRecords();
         }

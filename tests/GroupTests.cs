@@ -367,5 +367,34 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Equal("8~F41.1~GENERALIZED ANXIETY DISORDER*", Visit("1001")["POV"]);
             Assert.Contains((string)Visit("1001")["BMXIEN"] + "*", (string)Stored("GroupEncounter").Rows[0]["Recs"]);
         }
+
+        /// <summary>
+        /// The copy of a group stored with other clinic, type of contact, location and community than
+        /// the program's site defaults shows and keeps the group's own.
+        /// </summary>
+        [Fact]
+        public void DuplicatedGroupKeepsTheGroupsClinicContactLocationAndCommunity()
+        {
+            string[] shown = null;
+            Selector(s =>
+            {
+                AddGroup(s);
+                DataRow g = Stored("GroupEncounter").Rows[0];
+                g["Clinic"] = g["TypeofContact"] = g["Location"] = "2";
+                g["Community"] = "3";
+                Open(s, "cmdDuplicate", "Add", d =>
+                {
+                    shown = new[] { "lvwGroupClinic", "lvwGroupTypeofContact", "lvwGroupEncLoc", "lvwGroupCommServ" }
+                        .Select(n => string.Join(",", C<ListView>(d, n).Items.Cast<ListViewItem>().Select(i => i.Text))).ToArray();
+                    Modal.Answer("Sign?", "No");
+                    Click(d, "cmdGroupSave");
+                });
+            });
+            Assert.Equal(new[] { "2", "2", "2", "3" }, shown);
+            DataRow copy = Stored("GroupEncounter").Rows[1];
+            Assert.Equal(new object[] { "2", "2", "2", "3" }, new[] { copy["Clinic"], copy["TypeofContact"], copy["Location"], copy["Community"] });
+            DataRow johnCopy = GroupVisits().Last(v => (string)v["Patient"] == "1002");
+            Assert.Equal(new object[] { "2", "3" }, new[] { johnCopy["Clinic"], johnCopy["Community"] });
+        }
     }
 }
