@@ -15,7 +15,7 @@ namespace GalvoZa.BehavioralHealthC
         }
 
         /// <summary>
-        /// Add and Edit open the visit form; View shows the visit and its PCC visit as text.
+        /// Add and Edit open the visit form; View shows the visit and its PCC visit, if it has one, as text.
         /// </summary>
         partial void OpenVisit(ListViewItem item)
         {
@@ -39,9 +39,12 @@ namespace GalvoZa.BehavioralHealthC
             clsSystemVariables.sReportCaller = "BH Wellness Display";
             vd.GetMHSSEncounterDisplay(item.Text);
             frm.LoadRichTextBox("MHSSRecordDisplay");
-            clsSystemVariables.sReportCaller = "PCC Wellnes Display";
-            vd.GetPCCEncounterDisplay(Cell(item, "BMXPCC"));
-            frm.LoadRichTextBox("PCCRecordDisplay");
+            if (Cell(item, "BMXPCC") != "")
+            {
+                clsSystemVariables.sReportCaller = "PCC Wellnes Display";
+                vd.GetPCCEncounterDisplay(Cell(item, "BMXPCC"));
+                frm.LoadRichTextBox("PCCRecordDisplay");
+            }
             clsSystemVariables.sReportCaller = "WellnessDisplay";
             OpenDialog(frm);
         }

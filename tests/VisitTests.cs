@@ -353,5 +353,28 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Null(Visit("2"));
             Program.Stop(f);
         }
+
+        /// <summary>A signed visit's View shows its PCC visit; the unsigned one's, viewed next, shows none.</summary>
+        [Fact]
+        public void ViewOfAVisitWithoutAPccVisitShowsNoPccPart()
+        {
+            frmMain f = Program.Start();
+            string[] text = new string[2];
+            InSelector(f, sel =>
+            {
+                AddSignedVisit(sel);
+                AddVisit(sel);
+                for (int i = 0; i < 2; i++)
+                {
+                    Modal.Answer("Encounter Wellness Display", d => { text[i] = Modal.Find<RichTextBox>(d, "rtbResult").Text; d.Close(); });
+                    foreach (ListViewItem r in Records(sel).Items) r.Selected = r.SubItems[7].Text == (i == 0 ? "Y" : "N");
+                    Click(sel, "cmdView");
+                }
+            });
+
+            Assert.Contains("==========PCC ENCOUNTER==========", text[0]);
+            Assert.DoesNotContain("PCC ENCOUNTER", text[1]);
+            Program.Stop(f);
+        }
     }
 }
