@@ -1114,6 +1114,7 @@ public struct VtSettings
         destination.BoldNegativeColor = source.BoldNegativeColor;
         destination.CursorColor = source.CursorColor;
         destination.CursorStyle = source.CursorStyle;
+        destination.NationalCharSet = source.NationalCharSet;
         destination.BlinkIntensity = source.BlinkIntensity;
         destination.Encoding = source.Encoding;
         destination.CellSize = source.CellSize;

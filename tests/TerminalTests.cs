@@ -169,5 +169,21 @@ namespace GalvoZa.BehavioralHealthC.Tests
             tn.Close();
             Program.Stop(f);
         }
+
+        [Fact]
+        public void CharacterSetChosenInSettingsIsKept()
+        {
+            frmMain f = Program.Start();
+            telnetMain tn = Open(f, port);
+            Modal.Answer("Settings", d =>
+            {
+                Modal.Find<ComboBox>(d, "cboCharSet").SelectedItem = NationalCharSet.German;
+                Modal.Find<Button>(d, "OK").PerformClick();
+            });
+            Menu(tn, "mnuSettings");
+            Assert.Equal(NationalCharSet.German, Program.Get<Vt>(tn, "vt").NationalCharSet);
+            tn.Close();
+            Program.Stop(f);
+        }
     }
 }
