@@ -310,7 +310,7 @@ namespace GalvoZa.BehavioralHealthC
             // lblDesProviderOther
             // 
             this.lblDesProviderOther.Location = new System.Drawing.Point(10, 109);
-            this.lblDesProviderOther.Size = new System.Drawing.Size(140, 18);
+            this.lblDesProviderOther.Size = new System.Drawing.Size(140, 28);
             this.lblDesProviderOther.Text = "Other Designated Provider";
             this.lblDesProviderOther.Name = "lblDesProviderOther";
             // 
@@ -334,7 +334,7 @@ namespace GalvoZa.BehavioralHealthC
             // lblOtherProviderNonRPMSa
             // 
             this.lblOtherProviderNonRPMSa.Location = new System.Drawing.Point(10, 137);
-            this.lblOtherProviderNonRPMSa.Size = new System.Drawing.Size(140, 18);
+            this.lblOtherProviderNonRPMSa.Size = new System.Drawing.Size(140, 28);
             this.lblOtherProviderNonRPMSa.Text = "Other Provider (non-RPMS)";
             this.lblOtherProviderNonRPMSa.Name = "lblOtherProviderNonRPMSa";
             // 
@@ -348,7 +348,7 @@ namespace GalvoZa.BehavioralHealthC
             // lblOtherProviderNonRPMSb
             // 
             this.lblOtherProviderNonRPMSb.Location = new System.Drawing.Point(10, 165);
-            this.lblOtherProviderNonRPMSb.Size = new System.Drawing.Size(140, 18);
+            this.lblOtherProviderNonRPMSb.Size = new System.Drawing.Size(140, 28);
             this.lblOtherProviderNonRPMSb.Text = "Other Provider (non-RPMS)";
             this.lblOtherProviderNonRPMSb.Name = "lblOtherProviderNonRPMSb";
             // 
