@@ -38,13 +38,14 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Modal.Answer(title, d => { try { act(d); } catch (Exception ex) { failure = failure ?? ex; d.Close(); } });
         }
 
-        /// <summary>Opens Group Encounters from the main tree, runs act on the record selector, closes it.</summary>
-        static void Selector(Action<Form> act)
+        /// <summary>Opens Group Encounters from the main tree, runs act on the record selector, closes it, then runs after on the main window.</summary>
+        static void Selector(Action<Form> act, Action<frmMain> after = null)
         {
             failure = null;
             frmMain f = Program.Start();
             Answer("Group Encounter", s => { act(s); s.Close(); });
             Program.OpenNode(f, "Group Encounters");
+            if (after != null) after(f);
             Program.Stop(f);
             if (failure != null) throw new Exception(failure.Message, failure);
         }
@@ -366,6 +367,33 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Equal(new[] { "Group practised coping skills.", "John led the role play." }, shown);
             Assert.Equal("8~F41.1~GENERALIZED ANXIETY DISORDER*", Visit("1001")["POV"]);
             Assert.Contains((string)Visit("1001")["BMXIEN"] + "*", (string)Stored("GroupEncounter").Rows[0]["Recs"]);
+        }
+
+        /// <summary>Visit Encounters > One Patient lists a patient's visit of a signed group, edited, as any visit: signed, by names and codes.</summary>
+        [Fact]
+        public void EditedSignedGroupsVisitIsListedSignedByNamesAndCodes()
+        {
+            string[] row = null;
+            Selector(s =>
+            {
+                AddGroup(s);
+                Open(s, "cmdEdit", "Edit", g =>
+                {
+                    C<TextBox>(g, "txtGroupName").Text = "COPING SKILLS II";
+                    Modal.Answer("Message", "OK");
+                    Click(g, "cmdGroupSave");
+                });
+            }, f =>
+            {
+                Program.SelectPatient(f, "DOE,JANE");
+                Answer("Visit - DOE,JANE", v =>
+                {
+                    row = Row(C<ListView>(v, "lvwRecords"), (string)Visit("1001")["BMXIEN"]).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text).ToArray();
+                    v.Close();
+                });
+                Program.OpenNode(f, "Visits One Patient");
+            });
+            Assert.Equal(new[] { "PROVIDER,ONE", "MENTAL HEALTH", "F41.1", "Y" }, row.Skip(4).Take(4));
         }
     }
 }

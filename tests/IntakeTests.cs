@@ -95,7 +95,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             string today = (DateTime.Today.Year - 1700) + DateTime.Today.ToString("MMdd");
             Assert.Equal(new[] { "1001", "I", "MENTAL HEALTH", "11", today, "Y", "First line\nSecond line" },
                 new[] { "Patient", "Type", "Program", "Provider", "Date", "Signed", "Assessment" }.Select(c => (string)r[c]));
-            Assert.Equal(new[] { "1", "", "I", "", today, "MENTAL HEALTH", "PROVIDER,ONE" }, row.Take(7));
+            Assert.Equal(new[] { "1", "", "I", "", DateTime.Today.ToString("MM/dd/yyyy"), "MENTAL HEALTH", "PROVIDER,ONE" }, row.Take(7));
         }
 
         [Fact]
@@ -136,7 +136,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             DataRow u2 = Intakes().Single(r => (string)r["Type"] == "U");
             Assert.Equal(new[] { "12", "1", "MENTAL HEALTH", "Update narrative" }, new[] { "Provider", "InitialIntake", "Program", "Assessment" }.Select(c => (string)u2[c]));
             Assert.Equal(new[] { "I", "U" }, rows.Select(r => r[2]));
-            Assert.Equal(new[] { "*", "3260105", "PROVIDER,ONE", "PROVIDER,TWO", "1" }, new[] { 1, 4, 6, 8, 12 }.Select(i => rows[1][i]));
+            Assert.Equal(new[] { "*", "01/05/2026", "PROVIDER,ONE", DateTime.Today.ToString("MM/dd/yyyy"), "PROVIDER,TWO", "1" }, new[] { 1, 4, 6, 7, 8, 12 }.Select(i => rows[1][i]));
             Assert.Equal(new[] { "INTAKE: DOE,JANE", "INITIAL INTAKE 01/05/2026  MENTAL HEALTH  PROVIDER,ONE  (unsigned)", "Initial narrative" }, report.Split('\n').Take(3).Select(x => x.Trim()));
             Assert.Contains("PROVIDER,TWO  (unsigned)\r\nUpdate narrative", report);
         }
@@ -248,9 +248,9 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.True(editable);
         }
 
-        /// <summary>The intake date comes back as a 7-character FileMan date, shows in the defaults dialog and is saved back unchanged.</summary>
+        /// <summary>The intake date is listed as MM/dd/yyyy, shows in the defaults dialog and is saved back as the FileMan date unchanged.</summary>
         [Fact]
-        public void IntakeDateComesBackAsFileManDate()
+        public void IntakeDateIsListedAsShownAndSavedBackAsFileManDate()
         {
             frmMain f = Program.Start();
             Saved("A||1001||11|MENTAL HEALTH|3250305||I|3250306|Narrative");
@@ -268,7 +268,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 Modal.Answer("Intake Electronic Signature", e => { Modal.Find<TextBox>(e, "txtElectronicSignature").Text = "ONE123"; Click(e, "OK"); });
                 Click(d, "Save");
             });
-            Assert.Equal("3250305", listed);
+            Assert.Equal("03/05/2025", listed);
             Assert.Equal(new[] { new DateTime(2025, 3, 5), new DateTime(2025, 3, 6) }, shown);
             Assert.Equal(new[] { "3250305", "3250306", "Y" }, new[] { "Date", "DateofLastUpdate", "Signed" }.Select(c => (string)Intakes().Single()[c]));
         }

@@ -353,5 +353,34 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Null(Visit("2"));
             Program.Stop(f);
         }
+
+        /// <summary>A signed visit edited to one POV and linked to its own PCC visit updates that PCC visit.</summary>
+        [Fact]
+        public void EditedVisitLinkedToItsPccVisitUpdatesIt()
+        {
+            frmMain f = Program.Start();
+            string text = null;
+            InSelector(f, sel =>
+            {
+                AddSignedVisit(sel);
+                Modal.Answer(VisitForm, v =>
+                {
+                    Modal.Find<ListView>(v, "dsm5list").Items[1].Selected = true;
+                    Modal.Answer("Are You Sure", "Yes");
+                    Click(v, "dsm5delete");
+                    Modal.Answer("Message", "OK");
+                    Modal.Answer("Select PCC Visit", p => { Modal.Find<ListView>(p, "lvwPCCVisit").Items[0].Selected = true; Click(p, "OK"); });
+                    Click(v, "cmdSave");
+                });
+                OnFirst(sel, "cmdEdit");
+                Modal.Answer("Encounter Wellness Display", d => { text = Modal.Find<RichTextBox>(d, "rtbResult").Text; d.Close(); });
+                OnFirst(sel, "cmdView");
+            });
+
+            Assert.Equal("1", Visit("1")["PCCVisit"]);
+            Assert.Contains("POV: F32.9\n", text.Replace("\r", ""));
+            Assert.DoesNotContain("F41.1", text);
+            Program.Stop(f);
+        }
     }
 }

@@ -206,11 +206,12 @@ namespace GalvoZa.BMXNet
 
         // ---- the patients' visits of a group save ----
 
-        /// <summary>Piece 1 "A" is always a new visit (a duplicated group sends the source visit).</summary>
+        /// <summary>Piece 1 "A" is always a new visit (a duplicated group sends the source visit); an empty signature (15) keeps the stored one.</summary>
         DataTable SaveGroupVisit(RpcCall c)
         {
             DataRow v = Save("Visit", c[1] == "A" ? "" : c[2], "Provider", c[3], "Program", c[4], "Clinic", c[5], "TypeofContact", c[6], "Date", c[8],
-                "Location", c[9], "AppointmentWalkin", c[10], "Community", c[11], "Patient", c[12], "GroupName", c[13], "TimeInGroup", c[14], "Signed", c[15]);
+                "Location", c[9], "AppointmentWalkin", c[10], "Community", c[11], "Patient", c[12], "GroupName", c[13], "TimeInGroup", c[14]);
+            if (c[15] != "") Save("Visit", Get(v, "BMXIEN"), "Signed", c[15]);
             return Single("SaveVisit", "BMXIEN", Get(v, "BMXIEN"));
         }
 

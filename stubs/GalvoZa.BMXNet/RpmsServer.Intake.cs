@@ -31,8 +31,8 @@ namespace GalvoZa.BMXNet
             {
                 bool u = Get(r, "Type") == "U";
                 DataRow i = u ? Find("Intake", "BMXIEN", Get(r, "InitialIntake")) : r;
-                t.Rows.Add(Get(r, "BMXIEN"), Get(r, "Type"), Get(r, "AMHREC"), Get(i, "Date"), Get(r, "Program"), LookupText("200", Get(i, "Provider")),
-                    u ? Get(r, "Date") : "", u ? LookupText("200", Get(r, "Provider")) : "", Signed(r), Get(i, "Provider"), u ? Get(r, "Provider") : "",
+                t.Rows.Add(Get(r, "BMXIEN"), Get(r, "Type"), Get(r, "AMHREC"), FmDate(Get(i, "Date")).ToString("MM/dd/yyyy"), Get(r, "Program"), LookupText("200", Get(i, "Provider")),
+                    u ? FmDate(Get(r, "Date")).ToString("MM/dd/yyyy") : "", u ? LookupText("200", Get(r, "Provider")) : "", Signed(r), Get(i, "Provider"), u ? Get(r, "Provider") : "",
                     Get(r, "InitialIntake"), u ? Get(r, "Program") : "", Get(r, "UserUpdate"), Get(r, "DateofLastUpdate"));
             }
             return t;

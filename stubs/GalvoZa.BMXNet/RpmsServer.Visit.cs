@@ -11,7 +11,7 @@ namespace GalvoZa.BMXNet
 {
     public partial class RpmsServer
     {
-        /// <summary>Visits in begin..end (FileMan days) of one patient, or of all when it is "".</summary>
+        /// <summary>Visits in begin..end (FileMan days) of one patient, or of all when it is ""; a group's visit has its provider, clinic and POVs resolved as a visit stores them.</summary>
         [Rpc("AMHG GET VISIT LIST")]
         DataTable GetVisitList(RpcCall c)
         {
@@ -21,8 +21,10 @@ namespace GalvoZa.BMXNet
                 DateTime d = FmDateAndTime(Get(r, "Date"));
                 if (d.Date >= FmDate(c[1]) && d.Date <= FmDate(c[2]) && (c[3] == "" || Get(r, "Patient") == c[3]))
                 {
+                    bool g = Get(r, "GroupName") != "";
                     t.Rows.Add(Get(r, "BMXIEN"), d.ToString("MM/dd/yyyy HH:mm"), Get(Find("Patient", "BMXIEN", Get(r, "Patient")), "Name"), Get(r, "Program"),
-                        Get(r, "Provider"), Get(r, "Clinic"), Get(r, "POV"), Get(r, "Signed") != "" ? "Y" : "N", Get(r, "Patient"), Get(r, "EHR"), Get(r, "PCCVisit"));
+                        g ? LookupText("200", Get(r, "Provider")) : Get(r, "Provider"), g ? LookupText("40.7", Get(r, "Clinic")) : Get(r, "Clinic"),
+                        g ? string.Join(", ", Records(r, "POV").Select(f => f[1])) : Get(r, "POV"), Get(r, "Signed") != "" ? "Y" : "N", Get(r, "Patient"), Get(r, "EHR"), Get(r, "PCCVisit"));
                 }
             }
             return t;
@@ -209,7 +211,7 @@ namespace GalvoZa.BMXNet
                 "BMXIEN", "Date", "Time", "Location", "Provider", "Clinic", "ServiceCategory", "POV");
         }
 
-        /// <summary>Links the visit to the PCC visit given, or to a new one made from it.</summary>
+        /// <summary>Links the visit to the PCC visit given, updated from it, or to a new one made from it.</summary>
         [Rpc("AMHG CREATE/EDIT VISIT")]
         DataTable CreateEditVisit(RpcCall c)
         {
@@ -219,13 +221,9 @@ namespace GalvoZa.BMXNet
             {
                 return Single("CreateEditVisit", "Result", "0~No such visit");
             }
-            string pcc = c[2];
-            if (pcc == "")
-            {
-                DateTime d = FmDateAndTime(Get(v, "Date"));
-                pcc = Get(Save("PCCVisit", "", "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", d.ToString("MM/dd/yyyy"), "Time", d.ToString("HH:mm"),
-                    "Location", M.Piece(Get(v, "EncounterLocation"), "~", 2), "Provider", Get(v, "Provider"), "Clinic", Get(v, "Clinic"), "ServiceCategory", "AMBULATORY", "POV", Get(v, "POV")), "BMXIEN");
-            }
+            DateTime d = FmDateAndTime(Get(v, "Date"));
+            string pcc = Get(Save("PCCVisit", c[2], "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", d.ToString("MM/dd/yyyy"), "Time", d.ToString("HH:mm"),
+                "Location", M.Piece(Get(v, "EncounterLocation"), "~", 2), "Provider", Get(v, "Provider"), "Clinic", Get(v, "Clinic"), "ServiceCategory", "AMBULATORY", "POV", Get(v, "POV")), "BMXIEN");
             Save("Visit", c[1], "PCCVisit", pcc);
             return Single("CreateEditVisit", "Result", pcc);
         }
