@@ -398,11 +398,12 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Equal(new object[] { "2", "3" }, new[] { johnCopy["Clinic"], johnCopy["Community"] });
         }
 
-        /// <summary>Visit Encounters > One Patient lists a patient's visit of a signed group, edited, as any visit: signed, by names and codes.</summary>
+        /// <summary>Visit Encounters > One Patient lists and views a patient's visit of a signed group, edited, as any visit: signed, by names and codes.</summary>
         [Fact]
         public void EditedSignedGroupsVisitIsListedSignedByNamesAndCodes()
         {
             string[] row = null;
+            string text = null;
             Selector(s =>
             {
                 AddGroup(s);
@@ -417,12 +418,18 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 Program.SelectPatient(f, "DOE,JANE");
                 Answer("Visit - DOE,JANE", v =>
                 {
-                    row = Row(C<ListView>(v, "lvwRecords"), (string)Visit("1001")["BMXIEN"]).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text).ToArray();
+                    ListViewItem item = Row(C<ListView>(v, "lvwRecords"), (string)Visit("1001")["BMXIEN"]);
+                    row = item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text).ToArray();
+                    item.Selected = true;
+                    Modal.Answer("Encounter Wellness Display", d => { text = Modal.Find<RichTextBox>(d, "rtbResult").Text; d.Close(); });
+                    Click(v, "cmdView");
                     v.Close();
                 });
                 Program.OpenNode(f, "Visits One Patient");
             });
             Assert.Equal(new[] { "PROVIDER,ONE", "MENTAL HEALTH", "F41.1", "Y" }, row.Skip(4).Take(4));
+            Assert.Contains("Primary Provider: PROVIDER,ONE", text);
+            Assert.Contains("POV: F41.1", text);
         }
     }
 }

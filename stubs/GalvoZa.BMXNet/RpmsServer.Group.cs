@@ -206,12 +206,14 @@ namespace GalvoZa.BMXNet
 
         // ---- the patients' visits of a group save ----
 
-        /// <summary>Piece 1 "A" is always a new visit (a duplicated group sends the source visit); an empty signature (15) keeps the stored one.</summary>
+        /// <summary>Piece 1 "A" is always a new visit (a duplicated group sends the source visit); an empty signature (15) keeps the stored one;
+        /// the pointers are kept as a single visit keeps them too, for the visit form and texts.</summary>
         DataTable SaveGroupVisit(RpcCall c)
         {
             DataRow v = Save("Visit", c[1] == "A" ? "" : c[2], "Provider", c[3], "Program", c[4], "Clinic", c[5], "TypeofContact", c[6], "Date", c[8],
                 "Location", c[9], "AppointmentWalkin", c[10], "Community", c[11], "Patient", c[12], "GroupName", c[13], "TimeInGroup", c[14]);
             if (c[15] != "") Save("Visit", Get(v, "BMXIEN"), "Signed", c[15]);
+            StoreVisit(c, Get(v, "BMXIEN"), "PrimaryProvider@200", "", "EncounterClinic@40.7", "TypeofContact@9002012.1", "", "", "EncounterLocation@9999999.06", "", "CommunityofService@9999999.05");
             return Single("SaveVisit", "BMXIEN", Get(v, "BMXIEN"));
         }
 

@@ -11,7 +11,7 @@ namespace GalvoZa.BMXNet
 {
     public partial class RpmsServer
     {
-        /// <summary>Visits in begin..end (FileMan days) of one patient, or of all when it is ""; a group's visit has its provider, clinic and POVs resolved as a visit stores them.</summary>
+        /// <summary>Visits in begin..end (FileMan days) of one patient, or of all when it is "".</summary>
         [Rpc("AMHG GET VISIT LIST")]
         DataTable GetVisitList(RpcCall c)
         {
@@ -21,10 +21,9 @@ namespace GalvoZa.BMXNet
                 DateTime d = FmDateAndTime(Get(r, "Date"));
                 if (d.Date >= FmDate(c[1]) && d.Date <= FmDate(c[2]) && (c[3] == "" || Get(r, "Patient") == c[3]))
                 {
-                    bool g = Get(r, "GroupName") != "";
+                    string[] s = Shown(r);
                     t.Rows.Add(Get(r, "BMXIEN"), d.ToString("MM/dd/yyyy HH:mm"), Get(Find("Patient", "BMXIEN", Get(r, "Patient")), "Name"), Get(r, "Program"),
-                        g ? LookupText("200", Get(r, "Provider")) : Get(r, "Provider"), g ? LookupText("40.7", Get(r, "Clinic")) : Get(r, "Clinic"),
-                        g ? string.Join(", ", Records(r, "POV").Select(f => f[1])) : Get(r, "POV"), Get(r, "Signed") != "" ? "Y" : "N", Get(r, "Patient"), Get(r, "EHR"), Get(r, "PCCVisit"));
+                        s[0], s[1], s[2], Get(r, "Signed") != "" ? "Y" : "N", Get(r, "Patient"), Get(r, "EHR"), Get(r, "PCCVisit"));
                 }
             }
             return t;
@@ -293,6 +292,13 @@ namespace GalvoZa.BMXNet
             return t;
         }
 
+        /// <summary>Provider, clinic and POV codes of a visit as lists and texts show them; a group's visit stores IENs and POV records.</summary>
+        string[] Shown(DataRow r)
+        {
+            if (Get(r, "GroupName") == "") return new[] { Get(r, "Provider"), Get(r, "Clinic"), Get(r, "POV") };
+            return new[] { LookupText("200", Get(r, "Provider")), LookupText("40.7", Get(r, "Clinic")), string.Join(", ", Records(r, "POV").Select(f => f[1])) };
+        }
+
         /// <summary>The visit as text lines, with or without its notes.</summary>
         List<string> VisitText(DataRow r, bool notes)
         {
@@ -301,14 +307,16 @@ namespace GalvoZa.BMXNet
             lines.Add("Patient: " + Get(Find("Patient", "BMXIEN", Get(r, "Patient")), "Name"));
             lines.Add("Date: " + ShownDate(Get(r, "Date")));
             lines.Add("Program: " + Get(r, "Program"));
-            lines.Add("Primary Provider: " + Get(r, "Provider"));
-            lines.Add("Clinic: " + Get(r, "Clinic"));
+            string[] s = Shown(r);
+            lines.Add("Primary Provider: " + s[0]);
+            lines.Add("Clinic: " + s[1]);
             foreach (string col in new[] { "TypeofContact", "EncounterLocation", "CommunityofService", "Activity" })
             {
                 lines.Add(col + ": " + M.Piece(Get(r, col), "~", 2) + " " + M.Piece(Get(r, col), "~", 3));
             }
             lines.Add("Activity Time: " + Get(r, "ActivityTime"));
             lines.AddRange(Records(Get(r, "POVs")).Select(p => "POV: " + M.Piece(p, "~", 2) + " " + M.Piece(p, "~", 3)));
+            if (IsGroupVisit(Get(r, "BMXIEN"))) lines.AddRange(Records(r, "POV").Select(f => "POV: " + f[1] + " " + f[2]));
             lines.AddRange(Records(Get(r, "CPT")).Select(p => "CPT: " + M.Piece(p, "~", 3) + " x" + M.Piece(p, "~", 2)));
             lines.AddRange(Records(Get(r, "SecondaryProviders")).Select(p => "Secondary Provider: " + M.Piece(p, "~", 2)));
             lines.Add("Chief Complaint: " + Get(r, "ChiefComplaint"));
