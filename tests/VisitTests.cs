@@ -405,5 +405,22 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.DoesNotContain("F41.1", text);
             Program.Stop(f);
         }
+
+        /// <summary>Without the interactive link, saving a signed visit again fills its own PCC visit instead of making another.</summary>
+        [Fact]
+        public void SignedVisitSavedAgainKeepsItsOnePccVisit()
+        {
+            frmMain f = Program.Start(seed: d => d.Tables["SiteParameters"].Rows[0]["InteractivePCCLink"] = "0");
+            InSelector(f, sel =>
+            {
+                AddSignedVisit(sel);
+                Modal.Answer(VisitForm, v => { Modal.Answer("Message", "OK"); Click(v, "cmdSave"); });
+                OnFirst(sel, "cmdEdit");
+            });
+
+            Assert.Equal(new[] { "1" }, RpmsServer.Instance.Data.Tables["PCCVisit"].Select("Patient = '1003'").Select(r => r["BMXIEN"]));
+            Assert.Equal("1", Visit("1")["PCCVisit"]);
+            Program.Stop(f);
+        }
     }
 }

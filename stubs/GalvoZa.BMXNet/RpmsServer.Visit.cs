@@ -210,7 +210,7 @@ namespace GalvoZa.BMXNet
                 "BMXIEN", "Date", "Time", "Location", "Provider", "Clinic", "ServiceCategory", "POV");
         }
 
-        /// <summary>Links the visit to the PCC visit given, updated from it, or to a new one made from it.</summary>
+        /// <summary>Fills from the visit the PCC visit given, else the one it is linked to, else a new one, and links it.</summary>
         [Rpc("AMHG CREATE/EDIT VISIT")]
         DataTable CreateEditVisit(RpcCall c)
         {
@@ -221,7 +221,7 @@ namespace GalvoZa.BMXNet
                 return Single("CreateEditVisit", "Result", "0~No such visit");
             }
             DateTime d = FmDateAndTime(Get(v, "Date"));
-            string pcc = Get(Save("PCCVisit", c[2], "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", d.ToString("MM/dd/yyyy"), "Time", d.ToString("HH:mm"),
+            string pcc = Get(Save("PCCVisit", c[2] != "" ? c[2] : Get(v, "PCCVisit"), "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", d.ToString("MM/dd/yyyy"), "Time", d.ToString("HH:mm"),
                 "Location", M.Piece(Get(v, "EncounterLocation"), "~", 2), "Provider", Get(v, "Provider"), "Clinic", Get(v, "Clinic"), "ServiceCategory", "AMBULATORY", "POV", Get(v, "POV")), "BMXIEN");
             Save("Visit", c[1], "PCCVisit", pcc);
             return Single("CreateEditVisit", "Result", pcc);
