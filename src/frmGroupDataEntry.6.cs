@@ -56,6 +56,32 @@ namespace GalvoZa.BehavioralHealthC
         public frmGroupDataEntry()
         {
             InitializeComponent();
+            AddEventHandlers();
+        }
+
+        /// <summary>
+        /// The handlers the designer code does not wire.
+        /// </summary>
+        private void AddEventHandlers()
+        {
+            this.cmdGroupDeleteCPT.Click += new System.EventHandler(this.cmdGroupDeleteCPT_Click);
+            this.lvwGroupPOV.DoubleClick += new System.EventHandler(this.lvwGroupPOV_DoubleClick);
+            this.lvwGroupActivity.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupActivity_MouseDown);
+            this.lvwGroupCPT.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupCPT_MouseDown);
+            this.lvwGroupClinic.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupClinic_MouseDown);
+            this.lvwGroupCommServ.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupCommServ_MouseDown);
+            this.lvwGroupEduCPT.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupEduCPT_MouseDown);
+            this.lvwGroupEduProvider.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupEduProvider_MouseDown);
+            this.lvwGroupEduTopic.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupEduTopic_MouseDown);
+            this.lvwGroupEncLoc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupEncLoc_MouseDown);
+            this.lvwGroupPP.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupPP_MouseDown);
+            this.lvwGroupTypeofContact.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwGroupTypeofContact_MouseDown);
+            this.rtbGroupPatientDataComment.MouseDown += new System.Windows.Forms.MouseEventHandler(this.rtbGroupPatientDataComment_MouseDown);
+            this.rtbGroupPatientDataSOAP.MouseDown += new System.Windows.Forms.MouseEventHandler(this.rtbGroupPatientDataSOAP_MouseDown);
+            this.rtbSOAP.Validating += new System.ComponentModel.CancelEventHandler(this.rtbSOAP_Validating);
+            this.txtGroupActivityTime.Validating += new System.ComponentModel.CancelEventHandler(this.txtGroupActivityTime_Validating);
+            this.txtGroupEduTime.Validating += new System.ComponentModel.CancelEventHandler(this.txtGroupEduTime_Validating);
+            this.txtTimeinGroup.Validating += new System.ComponentModel.CancelEventHandler(this.txtTimeinGroup_Validating);
         }
 
         /// <summary>

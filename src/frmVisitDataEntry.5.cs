@@ -84,6 +84,29 @@ namespace GalvoZa.BehavioralHealthC
             // KeyPreview is on: any key or click on the form counts as activity for the idle timer.
             KeyPress += delegate { clsSystemVariables.dTimer = DateTime.Now; };
             MouseDown += delegate { clsSystemVariables.dTimer = DateTime.Now; };
+            AddEventHandlers();
+        }
+
+        /// <summary>
+        /// The handlers the designer code does not wire.
+        /// </summary>
+        private void AddEventHandlers()
+        {
+            this.dsm5list.SelectedIndexChanged += new System.EventHandler(this.dsm5list_SelectedIndexChanged);
+            this.dsm5list.DoubleClick += new System.EventHandler(this.dsm5list_DoubleClick);
+            this.lvwEducationTopics.DoubleClick += new System.EventHandler(this.lvwEducationTopics_DoubleClick);
+            this.lvwHealthFactors.DoubleClick += new System.EventHandler(this.lvwHealthFactors_DoubleClick);
+            this.lvwScreening.Click += new System.EventHandler(this.lvwScreening_Click);
+            this.lvwWellnessHistorical.Click += new System.EventHandler(this.lvwWellnessHistorical_Click);
+            this.lvwActivity.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwActivity_MouseDown);
+            this.lvwClinic.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwClinic_MouseDown);
+            this.lvwCommServ.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwCommServ_MouseDown);
+            this.lvwEncLoc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwEncLoc_MouseDown);
+            this.lvwLocalServiceSite.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwLocalServiceSite_MouseDown);
+            this.lvwMeasurementType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwMeasurementType_MouseDown);
+            this.lvwPP.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwPP_MouseDown);
+            this.lvwPlacementDisposition.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwPlacementDisposition_MouseDown);
+            this.lvwTypeofContact.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwTypeofContact_MouseDown);
         }
 
         private void InitializeClasses()

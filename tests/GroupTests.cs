@@ -320,6 +320,62 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Equal(0, Stored("GroupEncounter").Rows.Count);
         }
 
+        /// <summary>Delete removes the selected CPT code, not the first.</summary>
+        [Fact]
+        public void CptDeleteButtonRemovesTheSelectedCode()
+        {
+            string[] left = null;
+            Selector(s =>
+            {
+                Answer(Entry + "Add Group Encounter", g =>
+                {
+                    Answer("CPT Code", d =>
+                    {
+                        ListView found = Modal.Find<ListView>(d, "lvwSearch");
+                        foreach (string code in new[] { "90853", "90846" })
+                        {
+                            Row(found, code).Selected = true;
+                            Modal.Find<Button>(d, ">").PerformClick();
+                        }
+                        Modal.Find<Button>(d, "OK").PerformClick();
+                    });
+                    Click(g, "cmdGroupAddCPT");
+                    ListView cpt = C<ListView>(g, "lvwGroupCPT");
+                    cpt.Items[1].Selected = true;
+                    Modal.Answer("Are You Sure", "Yes");
+                    Click(g, "cmdGroupDeleteCPT");
+                    left = cpt.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                    Modal.Answer("Continue?", "Yes");
+                    Click(g, "cmdGroupClose");
+                });
+                Click(s, "cmdAdd");
+            });
+            Assert.Equal(new[] { "90853" }, left);
+        }
+
+        /// <summary>Right-click on the clinic, then Clear in its menu, empties that list only.</summary>
+        [Fact]
+        public void ContextMenuClearEmptiesTheRightClickedList()
+        {
+            int clinics = -1, locations = -1, providers = -1;
+            Selector(s =>
+            {
+                Answer(Entry + "Add Group Encounter", g =>
+                {
+                    C<ComboBox>(g, "cbGroupProgram").SelectedItem = "MENTAL HEALTH";
+                    Program.Call(C<ListView>(g, "lvwGroupClinic"), "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                    C<ToolStripMenuItem>(g, "tsmDelete").PerformClick();
+                    clinics = C<ListView>(g, "lvwGroupClinic").Items.Count;
+                    locations = C<ListView>(g, "lvwGroupEncLoc").Items.Count;
+                    providers = C<ListView>(g, "lvwGroupPP").Items.Count;
+                    Modal.Answer("Continue?", "Yes");
+                    Click(g, "cmdGroupClose");
+                });
+                Click(s, "cmdAdd");
+            });
+            Assert.Equal(new[] { 0, 1, 1 }, new[] { clinics, locations, providers });
+        }
+
         [Fact]
         public void SaveRefusesAGroupWithoutItsRequiredData()
         {

@@ -161,6 +161,32 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Program.Stop(f);
         }
 
+        /// <summary>Choosing a POV enables Edit; Edit and a double-click each change a narrative, which is saved.</summary>
+        [Fact]
+        public void PovNarrativeIsEditedThroughEditAndDoubleClick()
+        {
+            frmMain f = Program.Start();
+            bool editEnabled = false;
+            Action<string> narrative = text => Modal.Answer("Edit POV", d => { Modal.Find<TextBox>(d, "txtBox2").Text = text; Click(d, "cmdOK"); });
+            InSelector(f, sel => AddVisit(sel, more: v =>
+            {
+                Modal.Find<TabControl>(v, "tcVisit").SelectedIndex = 0;
+                ListView povs = Modal.Find<ListView>(v, "dsm5list");
+                povs.Items[0].Selected = true;
+                editEnabled = Modal.Find<Button>(v, "dsm5edit").Enabled;
+                narrative("DEPRESSION, EDITED");
+                Click(v, "dsm5edit");
+                povs.Items[0].Selected = false;
+                povs.Items[1].Selected = true;
+                narrative("ANXIETY, EDITED");
+                Program.Call(povs, "OnDoubleClick", EventArgs.Empty);
+            }));
+
+            Assert.True(editEnabled);
+            Assert.Equal("9~F32.9~DEPRESSION, EDITED*8~F41.1~ANXIETY, EDITED*", Visit("1")["POVs"]);
+            Program.Stop(f);
+        }
+
         [Fact]
         public void ViewShowsTheVisitAsText()
         {
