@@ -59,6 +59,18 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Click(s, button);
         }
 
+        /// <summary>Opens the Add group form from the selector, runs act on it, then closes it unsaved.</summary>
+        static void OnNewGroupForm(Form s, Action<Form> act)
+        {
+            Answer(Entry + "Add Group Encounter", g =>
+            {
+                act(g);
+                Modal.Answer("Continue?", "Yes");
+                Click(g, "cmdGroupClose");
+            });
+            Click(s, "cmdAdd");
+        }
+
         /// <summary>Selects the row showing text in the search dialog the next click opens, then OK.</summary>
         static void Pick(string title, string text)
         {
@@ -295,7 +307,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             string[] cpt = null;
             Selector(s =>
             {
-                Answer(Entry + "Add Group Encounter", g =>
+                OnNewGroupForm(s, g =>
                 {
                     Answer("CPT Code", d =>
                     {
@@ -312,10 +324,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                     });
                     Click(g, "cmdGroupAddCPT");
                     cpt = cpt.Concat(C<ListView>(g, "lvwGroupCPT").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text)).ToArray();
-                    Modal.Answer("Continue?", "Yes");
-                    Click(g, "cmdGroupClose");
                 });
-                Click(s, "cmdAdd");
             });
             Assert.Equal(new[] { "1", "102", "90846", "FAMILY PSYTX W/O PATIENT", "3", "3", "GT", "2", "59" }, cpt);
             Assert.Equal(0, Stored("GroupEncounter").Rows.Count);
@@ -328,7 +337,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             string[] left = null;
             Selector(s =>
             {
-                Answer(Entry + "Add Group Encounter", g =>
+                OnNewGroupForm(s, g =>
                 {
                     Answer("CPT Code", d =>
                     {
@@ -346,10 +355,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                     Modal.Answer("Are You Sure", "Yes");
                     Click(g, "cmdGroupDeleteCPT");
                     left = cpt.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
-                    Modal.Answer("Continue?", "Yes");
-                    Click(g, "cmdGroupClose");
                 });
-                Click(s, "cmdAdd");
             });
             Assert.Equal(new[] { "90853" }, left);
         }
@@ -361,7 +367,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             int clinics = -1, locations = -1, providers = -1;
             Selector(s =>
             {
-                Answer(Entry + "Add Group Encounter", g =>
+                OnNewGroupForm(s, g =>
                 {
                     C<ComboBox>(g, "cbGroupProgram").SelectedItem = "MENTAL HEALTH";
                     Program.Call(C<ListView>(g, "lvwGroupClinic"), "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
@@ -369,10 +375,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                     clinics = C<ListView>(g, "lvwGroupClinic").Items.Count;
                     locations = C<ListView>(g, "lvwGroupEncLoc").Items.Count;
                     providers = C<ListView>(g, "lvwGroupPP").Items.Count;
-                    Modal.Answer("Continue?", "Yes");
-                    Click(g, "cmdGroupClose");
                 });
-                Click(s, "cmdAdd");
             });
             Assert.Equal(new[] { 0, 1, 1 }, new[] { clinics, locations, providers });
         }
@@ -383,14 +386,11 @@ namespace GalvoZa.BehavioralHealthC.Tests
             bool asked = false;
             Selector(s =>
             {
-                Answer(Entry + "Add Group Encounter", g =>
+                OnNewGroupForm(s, g =>
                 {
                     Answer("Required", d => { asked = true; Modal.Find<Button>(d, "OK").PerformClick(); });
                     Click(g, "cmdGroupSave");
-                    Modal.Answer("Continue?", "Yes");
-                    Click(g, "cmdGroupClose");
                 });
-                Click(s, "cmdAdd");
             });
             Assert.True(asked);
             Assert.Equal(0, Stored("GroupEncounter").Rows.Count);
