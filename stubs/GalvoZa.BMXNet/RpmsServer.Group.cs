@@ -276,18 +276,5 @@ namespace GalvoZa.BMXNet
         {
             return Single("VisitExists", "VisitExists", Get(Visit(c), "PCCVisit") == "" ? "0" : "1");
         }
-
-        /// <summary>Links the visit to the PCC visit given, or creates (or updates) its own.</summary>
-        DataTable CreateEditGroupVisit(RpcCall c)
-        {
-            DataRow v = Visit(c);
-            if (v == null) return Single("CreateEditVisit", "Result", "0~No such visit");
-            string pcc = c[2] != "" ? c[2] : Get(v, "PCCVisit");
-            DataRow p = Save("PCCVisit", pcc, "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", Get(v, "Date"), "Time", M.Piece(Get(v, "Date"), ".", 2),
-                "Location", M.Piece(LookupPointer("9999999.06", Get(v, "Location")), "~", 2), "Provider", M.Piece(LookupPointer("200", Get(v, "Provider")), "~", 2),
-                "Clinic", M.Piece(LookupPointer("40.7", Get(v, "Clinic")), "~", 2), "ServiceCategory", "A", "POV", Records(v, "POV").Select(f => f[1]).FirstOrDefault() ?? "");
-            Save("Visit", c[1], "PCCVisit", Get(p, "BMXIEN"));
-            return Single("CreateEditVisit", "Result", Get(p, "BMXIEN"));
-        }
     }
 }

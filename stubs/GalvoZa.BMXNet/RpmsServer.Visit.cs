@@ -210,19 +210,19 @@ namespace GalvoZa.BMXNet
                 "BMXIEN", "Date", "Time", "Location", "Provider", "Clinic", "ServiceCategory", "POV");
         }
 
-        /// <summary>Fills from the visit the PCC visit given, else the one it is linked to, else a new one, and links it.</summary>
+        /// <summary>Fills from the visit (a single or a group's) the PCC visit given, else the one it is linked to, else a new one, and links it.</summary>
         [Rpc("AMHG CREATE/EDIT VISIT")]
         DataTable CreateEditVisit(RpcCall c)
         {
-            if (IsGroupVisit(c[1])) return CreateEditGroupVisit(c);
             DataRow v = Find("Visit", "BMXIEN", c[1]);
             if (v == null)
             {
                 return Single("CreateEditVisit", "Result", "0~No such visit");
             }
             DateTime d = FmDateAndTime(Get(v, "Date"));
+            string[] shown = Shown(v);
             string pcc = Get(Save("PCCVisit", c[2] != "" ? c[2] : Get(v, "PCCVisit"), "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", d.ToString("MM/dd/yyyy"), "Time", d.ToString("HH:mm"),
-                "Location", M.Piece(Get(v, "EncounterLocation"), "~", 2), "Provider", Get(v, "Provider"), "Clinic", Get(v, "Clinic"), "ServiceCategory", "AMBULATORY", "POV", Get(v, "POV")), "BMXIEN");
+                "Location", M.Piece(Get(v, "EncounterLocation"), "~", 2), "Provider", shown[0], "Clinic", shown[1], "ServiceCategory", "AMBULATORY", "POV", shown[2]), "BMXIEN");
             Save("Visit", c[1], "PCCVisit", pcc);
             return Single("CreateEditVisit", "Result", pcc);
         }
