@@ -91,7 +91,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
 
         /// <summary>
         /// Adds a group with DOE,JANE and DOE,JOHN, a POV, a CPT (quantity 2, modifier 25) through
-        /// cptSelector and an education topic; JOHN gets his own note and time; saved and signed.
+        /// cptSelector and an education topic; JOHN gets his own note, time and comment; saved and signed.
         /// </summary>
         static void AddGroup(Form s)
         {
@@ -134,6 +134,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 ShowPatient(g, 1);
                 C<RichTextBox>(g, "rtbGroupPatientDataSOAP").Text = "John led the role play.";
                 C<TextBox>(g, "txtTimeinGroup").Text = "45";
+                C<RichTextBox>(g, "rtbGroupPatientDataComment").Text = "Next group in 1 week.";
                 Click(g, "cmdGroupPatientDataOK");
                 Modal.Answer("Sign?", "Yes");
                 Answer("Note Electronic Signature", e =>
@@ -164,11 +165,11 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.StartsWith("ANXIETY-COPING SKILLS~20~GROUP-NO ASSESSMENT~", (string)g["Education"]);
             Assert.Equal("1001*1002*", g["Patients"]);
             Assert.Equal(2, GroupVisits().Length);
-            Assert.Equal("John led the role play.", Visit("1002")["Note"]);
+            Assert.Equal("John led the role play.", Visit("1002")["ProgressNotes"]);
             Assert.Equal("45", Visit("1002")["TimeInGroup"]);
-            Assert.Equal("Group practised coping skills.", Visit("1001")["Note"]);
-            Assert.Equal("8~F41.1~GENERALIZED ANXIETY DISORDER*", Visit("1001")["POV"]);
-            Assert.Equal("101~90853~GROUP PSYCHOTHERAPY~2~1~25~~*", Visit("1001")["CPT"]);
+            Assert.Equal("Group practised coping skills.", Visit("1001")["ProgressNotes"]);
+            Assert.Equal("8~F41.1~GENERALIZED ANXIETY DISORDER*", Visit("1001")["POVs"]);
+            Assert.Equal("101~2~GROUP PSYCHOTHERAPY~~~~1~*", Visit("1001")["CPT"]);
             Assert.Equal("11", Visit("1001")["Signed"]);
             Assert.Equal(2, Stored("PccVisit").Rows.Count);
         }
@@ -216,7 +217,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             });
             Assert.Equal("COPING SKILLS II", Stored("GroupEncounter").Rows[0]["GroupName"]);
             Assert.Equal(2, GroupVisits().Length);
-            Assert.Equal("John led the role play.", Visit("1002")["Note"]);
+            Assert.Equal("John led the role play.", Visit("1002")["ProgressNotes"]);
             Assert.Equal("45", Visit("1002")["TimeInGroup"]);
             Assert.Equal("COPING SKILLS II", Visit("1001")["GroupName"]);
         }
@@ -243,8 +244,8 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Equal("", Convert.ToString(copy["Signed"]));
             Assert.Equal(4, GroupVisits().Length);
             DataRow johnCopy = GroupVisits().Last(v => (string)v["Patient"] == "1002");
-            Assert.Equal("Group practised coping skills.", johnCopy["Note"]);
-            Assert.Equal("101~90853~GROUP PSYCHOTHERAPY~2~1~25~~*", johnCopy["CPT"]);
+            Assert.Equal("Group practised coping skills.", johnCopy["ProgressNotes"]);
+            Assert.Equal("101~2~GROUP PSYCHOTHERAPY~~~~1~*", johnCopy["CPT"]);
         }
 
         /// <summary>The full form shows the patients' notes, the suppressed one does not.</summary>
@@ -421,7 +422,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 });
             });
             Assert.Equal(new[] { "Group practised coping skills.", "John led the role play." }, shown);
-            Assert.Equal("8~F41.1~GENERALIZED ANXIETY DISORDER*", Visit("1001")["POV"]);
+            Assert.Equal("8~F41.1~GENERALIZED ANXIETY DISORDER*", Visit("1001")["POVs"]);
             Assert.Contains((string)Visit("1001")["BMXIEN"] + "*", (string)Stored("GroupEncounter").Rows[0]["Recs"]);
         }
 
@@ -451,10 +452,10 @@ namespace GalvoZa.BehavioralHealthC.Tests
             DataRow copy = Stored("GroupEncounter").Rows[1];
             Assert.Equal(new object[] { "2", "2", "2", "3" }, new[] { copy["Clinic"], copy["TypeofContact"], copy["Location"], copy["Community"] });
             DataRow johnCopy = GroupVisits().Last(v => (string)v["Patient"] == "1002");
-            Assert.Equal(new object[] { "2", "3" }, new[] { johnCopy["Clinic"], johnCopy["Community"] });
+            Assert.Equal(new[] { "2", "3" }, new[] { johnCopy["EncounterClinic"], johnCopy["CommunityofService"] }.Select(x => ((string)x).Split('~')[0]));
         }
 
-        /// <summary>Visit Encounters > One Patient lists and views a patient's visit of a signed group, edited, as any visit: signed, by names and codes.</summary>
+        /// <summary>Visit Encounters > One Patient lists and views a patient's visit of a signed group, edited, as any visit: signed, by names and codes, with its activity and note.</summary>
         [Fact]
         public void EditedSignedGroupsVisitIsListedSignedByNamesAndCodes()
         {
@@ -486,6 +487,57 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Equal(new[] { "PROVIDER,ONE", "MENTAL HEALTH", "F41.1", "Y" }, row.Skip(4).Take(4));
             Assert.Contains("Primary Provider: PROVIDER,ONE", text);
             Assert.Contains("POV: F41.1", text);
+            Assert.Contains("Activity: 12 GROUP TREATMENT", text);
+            Assert.Contains("Progress Notes: Group practised coping skills.", text);
+        }
+
+        /// <summary>
+        /// A group's patient visit edited in the visit form (One Patient > Edit) shows and keeps its POVs, activity,
+        /// note and comment, and stays its group's: the group form shows the patient's POV, note and time, and its save still updates the visit.
+        /// </summary>
+        [Fact]
+        public void GroupsVisitEditedInTheVisitFormStaysTheGroups()
+        {
+            string[] loaded = null, saved = null, shown = null;
+            Selector(AddGroup, f =>
+            {
+                Program.SelectPatient(f, "DOE,JOHN");
+                Answer("Visit - DOE,JOHN", v =>
+                {
+                    Row(C<ListView>(v, "lvwRecords"), (string)Visit("1002")["BMXIEN"]).Selected = true;
+                    Answer(VisitTests.VisitForm, e =>
+                    {
+                        loaded = new[] { C<ListView>(e, "dsm5list").Items[0].SubItems[1].Text, C<ListView>(e, "lvwActivity").Items[0].SubItems[1].Text,
+                            C<RichTextBox>(e, "rtbSoap").Text, C<RichTextBox>(e, "rtbCommentAppointment").Text };
+                        C<TextBox>(e, "txtChiefComplaint").Text = "Anger at work";
+                        Modal.Answer("Message", "OK");
+                        Modal.Answer("Select PCC Visit", p => { Modal.Find<ListView>(p, "lvwPCCVisit").Items[0].Selected = true; Modal.Find<Button>(p, "OK").PerformClick(); });
+                        Click(e, "cmdSave");
+                    });
+                    Click(v, "cmdEdit");
+                    v.Close();
+                });
+                Program.OpenNode(f, "Visits One Patient");
+                saved = new[] { "ChiefComplaint", "POVs", "Activity", "GroupName" }.Select(x => (string)Visit("1002")[x]).ToArray();
+                Answer("Group Encounter", s =>
+                {
+                    Open(s, "cmdEdit", "Edit", g =>
+                    {
+                        ShowPatient(g, 1);
+                        shown = new[] { C<ListView>(g, "lvwGroupPatientDataPOV").Items[0].SubItems[1].Text, C<RichTextBox>(g, "rtbGroupPatientDataSOAP").Text, C<TextBox>(g, "txtTimeinGroup").Text };
+                        C<TextBox>(g, "txtTimeinGroup").Text = "50";
+                        Click(g, "cmdGroupPatientDataOK");
+                        Modal.Answer("Message", "OK");
+                        Click(g, "cmdGroupSave");
+                    });
+                    s.Close();
+                });
+                Program.OpenNode(f, "Group Encounters");
+            });
+            Assert.Equal(new[] { "F41.1", "GROUP TREATMENT", "John led the role play.", "Next group in 1 week." }, loaded);
+            Assert.Equal(new[] { "Anger at work", "8~F41.1~GENERALIZED ANXIETY DISORDER*", "12~12~GROUP TREATMENT", "COPING SKILLS" }, saved);
+            Assert.Equal(new[] { "F41.1", "John led the role play.", "45" }, shown);
+            Assert.Equal(new object[] { "John led the role play.", "Next group in 1 week.", "50" }, new[] { "ProgressNotes", "CommentNextAppointment", "TimeInGroup" }.Select(x => Visit("1002")[x]));
         }
     }
 }

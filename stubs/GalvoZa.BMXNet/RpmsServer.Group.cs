@@ -1,5 +1,6 @@
 // RPMS server stand-in: group encounters (list, load, save, sign, delete, print), the per-patient
-// visits a group save creates (table Visit), their PCC link, set-of-codes lists and DSM check.
+// visits a group save creates (rows of table Visit, stored as the visit form stores a visit), their
+// PCC link, set-of-codes lists and DSM check.
 // Groups are rows of GroupEncounter; lists inside a row are kept as the client sends them
 // ("*"-joined records of "~"-joined fields).
 using System;
@@ -198,74 +199,41 @@ namespace GalvoZa.BMXNet
             {
                 DataRow v = Find("Visit", "BMXIEN", (string)p["AMHREC"]);
                 t.Rows.Add("Patient: " + p["PatientName"] + "  Chart: " + p["Chart"] + "  Time in group: " + Get(v, "TimeInGroup"));
-                foreach (string[] f in Records(v, "POV")) t.Rows.Add("  POV: " + f[1] + " " + f[2]);
-                if (full) t.Rows.Add("  Note: " + Get(v, "Note"));
+                foreach (string[] f in Records(v, "POVs")) t.Rows.Add("  POV: " + f[1] + " " + f[2]);
+                if (full) t.Rows.Add("  Note: " + Get(v, "ProgressNotes"));
             }
             return t;
         }
 
         // ---- the patients' visits of a group save ----
 
-        /// <summary>Piece 1 "A" is always a new visit (a duplicated group sends the source visit); an empty signature (15) keeps the stored one;
-        /// the pointers are kept as a single visit keeps them too, for the visit form and texts.</summary>
-        DataTable SaveGroupVisit(RpcCall c)
-        {
-            DataRow v = Save("Visit", c[1] == "A" ? "" : c[2], "Provider", c[3], "Program", c[4], "Clinic", c[5], "TypeofContact", c[6], "Date", c[8],
-                "Location", c[9], "AppointmentWalkin", c[10], "Community", c[11], "Patient", c[12], "GroupName", c[13], "TimeInGroup", c[14]);
-            if (c[15] != "") Save("Visit", Get(v, "BMXIEN"), "Signed", c[15]);
-            StoreVisit(c, Get(v, "BMXIEN"), "PrimaryProvider@200", "", "EncounterClinic@40.7", "TypeofContact@9002012.1", "", "", "EncounterLocation@9999999.06", "", "CommunityofService@9999999.05");
-            return Single("SaveVisit", "BMXIEN", Get(v, "BMXIEN"));
-        }
-
-        [Rpc("AMHG SAVE GROUP IND POV")]
-        DataTable SaveGroupIndPOV(RpcCall c)
-        {
-            return Single("SaveGroupPOV", "Result", Get(Save("Visit", c[2], "POV", c[3]), "BMXIEN"));
-        }
-
+        /// <summary>Stored as the visit form's CPT records (IEN~Qty~Narrative~primary~time~provider) with the modifier IENs after them.</summary>
         [Rpc("AMHG SAVE GROUP IND CPT")]
         DataTable SaveGroupIndCPT(RpcCall c)
         {
-            return Single("SaveGroupCPT", "Result", Get(Save("Visit", c[2], "CPT", c[3]), "BMXIEN"));
+            string cpt = string.Concat(Records(c[3]).Select(r => r.Split('~')).Select(f => f[0] + "~" + f[3] + "~" + f[2] + "~~~~" + f[4] + "~" + f[6] + "*"));
+            return Single("SaveGroupCPT", "Result", Get(Save("Visit", c[2], "CPT", cpt), "BMXIEN"));
         }
 
         [Rpc("AMHG SAVE GROUP IND PNCA")]
         DataTable SaveGroupIndPnca(RpcCall c)
         {
-            return Single("SaveGroupPnCa", "Result", Get(Save("Visit", c[2], "Note", c[3], "Comment", c[4], "ChiefComplaint", Rest(c, 6)), "BMXIEN"));
+            return Single("SaveGroupPnCa", "Result", Get(Save("Visit", c[2], "ProgressNotes", c[3], "CommentNextAppointment", c[4], "ChiefComplaint", Rest(c, 6)), "BMXIEN"));
         }
 
-        DataTable SaveGroupActivity(RpcCall c)
-        {
-            DataRow v = Save("Visit", c[2], "Activity", c[3], "VisitFlag", c[4], "ActivityTime", c[5], "SecondaryProviders", c[10]);
-            return Single("SaveAcvitiy", "Result", Get(v, "BMXIEN"));
-        }
-
-        DataTable SaveGroupEducationTopics(RpcCall c)
-        {
-            return Single("SaveEducationTopics", "Result", Get(Save("Visit", c[2], "Education", c[3]), "BMXIEN"));
-        }
-
-        DataTable GetGroupVisitAxisII(RpcCall c)
-        {
-            DataTable t = Reply("VisitAxisII", "BMXIEN", "Code", "Narrative");
-            foreach (string[] f in Records(Visit(c), "POV")) t.Rows.Add(f[0], f[1], f[2]);
-            return t;
-        }
-
-        /// <summary>One stored field of a patient's visit, under the visit's column name.</summary>
+        /// <summary>One stored field of a patient's visit (reply column~visit column).</summary>
         [Rpc("AMHG GET GROUP IND SOAP"), Rpc("AMHG GET GROUP IND COMMENT"), Rpc("AMHG GET GROUP IND TIG"), Rpc("AMHG GET GROUP IND FLAG")]
         DataTable GetGroupIndValue(RpcCall c)
         {
-            string column = new Dictionary<string, string> { { "SOAP", "Note" }, { "COMMENT", "Comment" }, { "TIG", "TimeInGroup" }, { "FLAG", "VisitFlag" } }[c.Name.Split(' ').Last()];
-            return Single("GroupIndividual", column, Get(Visit(c), column));
+            string column = new Dictionary<string, string> { { "SOAP", "Note~ProgressNotes" }, { "COMMENT", "Comment~CommentNextAppointment" }, { "TIG", "TimeInGroup~TimeInGroup" }, { "FLAG", "VisitFlag~VisitFlag" } }[c.Name.Split(' ').Last()];
+            return Single("GroupIndividual", M.Piece(column, "~", 1), Get(Visit(c), M.Piece(column, "~", 2)));
         }
 
         [Rpc("AMHG GET GROUP IND CPT")]
         DataTable GetGroupIndCPT(RpcCall c)
         {
             DataTable t = Reply("GroupIndividualCPT", "BMXIEN", "Code", "Narrative", "Quantity", "Mod1IEN", "Mod1", "Mod2IEN", "Mod2");
-            foreach (string[] f in Records(Visit(c), "CPT")) t.Rows.Add(f.Take(8).ToArray());
+            foreach (string[] f in Records(Visit(c), "CPT")) t.Rows.Add(f[0], LookupText("81", f[0]), f[2], f[1], f[6], LookupText("81.3", f[6]), f[7], LookupText("81.3", f[7]));
             return t;
         }
 

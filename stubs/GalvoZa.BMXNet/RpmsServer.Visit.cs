@@ -21,20 +21,21 @@ namespace GalvoZa.BMXNet
                 DateTime d = FmDateAndTime(Get(r, "Date"));
                 if (d.Date >= FmDate(c[1]) && d.Date <= FmDate(c[2]) && (c[3] == "" || Get(r, "Patient") == c[3]))
                 {
-                    string[] s = Shown(r);
                     t.Rows.Add(Get(r, "BMXIEN"), d.ToString("MM/dd/yyyy HH:mm"), Get(Find("Patient", "BMXIEN", Get(r, "Patient")), "Name"), Get(r, "Program"),
-                        s[0], s[1], s[2], Get(r, "Signed") != "" ? "Y" : "N", Get(r, "Patient"), Get(r, "EHR"), Get(r, "PCCVisit"));
+                        Get(r, "Provider"), Get(r, "Clinic"), Get(r, "POV"), Get(r, "Signed") != "" ? "Y" : "N", Get(r, "Patient"), Get(r, "EHR"), Get(r, "PCCVisit"));
                 }
             }
             return t;
         }
 
+        /// <summary>A group's patient visit (group name in 13) is stored as a single one, with its time in group and the signature (15) once signed;
+        /// the visit form sends no group name and keeps them.</summary>
         [Rpc("AMHG SAVE VISIT")]
         DataTable SaveVisit(RpcCall c)
         {
-            if (c[13] != "") return SaveGroupVisit(c);
+            string group = c[13] == "" ? "" : "GroupName";
             DataRow r = StoreVisit(c, c[1] == "A" ? "" : c[2], "PrimaryProvider@200", "Program", "EncounterClinic@40.7", "TypeofContact@9002012.1", "ArrivalTime", "Date",
-                "EncounterLocation@9999999.06", "AppointmentWalkin", "CommunityofService@9999999.05", "Patient", "GroupName", "TimeInGroup");
+                "EncounterLocation@9999999.06", "AppointmentWalkin", "CommunityofService@9999999.05", "Patient", group, group == "" ? "" : "TimeInGroup", group == "" || c[15] == "" ? "" : "Signed");
             Save("Visit", Get(r, "BMXIEN"), "Provider", M.Piece(Get(r, "PrimaryProvider"), "~", 2), "Clinic", M.Piece(Get(r, "EncounterClinic"), "~", 2));
             return Single("SaveVisit", "BMXIEN", Get(r, "BMXIEN"));
         }
@@ -42,11 +43,11 @@ namespace GalvoZa.BMXNet
         [Rpc("AMHG SAVE POV")]
         DataTable SavePov(RpcCall c) { return SavePart(c, "SavePOV", "AxisII", "AxisIII", "AxisIV", "AxisV", "", "GAF"); }
 
-        /// <summary>The POV tab's list; the codes are the visit's POV as lists show it.</summary>
-        [Rpc("AMHG SAVE DSM5")]
+        /// <summary>The POV tab's list, or a group's patient's POVs; the codes are the visit's POV as lists show it.</summary>
+        [Rpc("AMHG SAVE DSM5"), Rpc("AMHG SAVE GROUP IND POV")]
         DataTable SaveDsm5(RpcCall c)
         {
-            DataTable t = SavePart(c, "SaveDSM5", "POVs");
+            DataTable t = SavePart(c, c.Name == "AMHG SAVE DSM5" ? "SaveDSM5" : "SaveGroupPOV", "POVs");
             Save("Visit", c[2], "POV", string.Join(", ", Records(c[3]).Select(p => M.Piece(p, "~", 2))));
             return t;
         }
@@ -54,7 +55,6 @@ namespace GalvoZa.BMXNet
         [Rpc("AMHG SAVE ACTIVITY")]
         DataTable SaveActivity(RpcCall c)
         {
-            if (IsGroupVisit(c[2])) return SaveGroupActivity(c);
             return SavePart(c, "SaveAcvitiy", "Activity@9002012", "VisitFlag", "ActivityTime", "Interpreter", "LocalServiceSite@9002013.9", "NumberServed", "CPT", "SecondaryProviders");
         }
 
@@ -70,7 +70,7 @@ namespace GalvoZa.BMXNet
         [Rpc("AMHG SAVE EDUCATION TOPICS")]
         DataTable SaveEducationTopics(RpcCall c)
         {
-            return IsGroupVisit(c[2]) ? SaveGroupEducationTopics(c) : SavePart(c, "SaveEducationTopics", "EducationTopics");
+            return SavePart(c, "SaveEducationTopics", "EducationTopics");
         }
 
         [Rpc("AMHG SAVE HEALTH FACTORS")]
@@ -113,7 +113,7 @@ namespace GalvoZa.BMXNet
         [Rpc("AMHG GET VISIT AXIS II")]
         DataTable GetVisitAxisII(RpcCall c)
         {
-            return IsGroupVisit(c[1]) ? GetGroupVisitAxisII(c) : VisitList(c, "AxisII", "1,2,3", "BMXIEN", "Code", "Narrative");
+            return VisitList(c, IsGroupVisit(c[1]) ? "POVs" : "AxisII", "1,2,3", "BMXIEN", "Code", "Narrative");
         }
 
         [Rpc("AMHG GET VISIT AXIS IV")]
@@ -210,7 +210,7 @@ namespace GalvoZa.BMXNet
                 "BMXIEN", "Date", "Time", "Location", "Provider", "Clinic", "ServiceCategory", "POV");
         }
 
-        /// <summary>Fills from the visit (a single or a group's) the PCC visit given, else the one it is linked to, else a new one, and links it.</summary>
+        /// <summary>Fills from the visit the PCC visit given, else the one it is linked to, else a new one, and links it.</summary>
         [Rpc("AMHG CREATE/EDIT VISIT")]
         DataTable CreateEditVisit(RpcCall c)
         {
@@ -220,9 +220,8 @@ namespace GalvoZa.BMXNet
                 return Single("CreateEditVisit", "Result", "0~No such visit");
             }
             DateTime d = FmDateAndTime(Get(v, "Date"));
-            string[] shown = Shown(v);
             string pcc = Get(Save("PCCVisit", c[2] != "" ? c[2] : Get(v, "PCCVisit"), "Patient", Get(v, "Patient"), "FmDate", Get(v, "Date"), "Date", d.ToString("MM/dd/yyyy"), "Time", d.ToString("HH:mm"),
-                "Location", M.Piece(Get(v, "EncounterLocation"), "~", 2), "Provider", shown[0], "Clinic", shown[1], "ServiceCategory", "AMBULATORY", "POV", shown[2]), "BMXIEN");
+                "Location", M.Piece(Get(v, "EncounterLocation"), "~", 2), "Provider", Get(v, "Provider"), "Clinic", Get(v, "Clinic"), "ServiceCategory", "AMBULATORY", "POV", Get(v, "POV")), "BMXIEN");
             Save("Visit", c[1], "PCCVisit", pcc);
             return Single("CreateEditVisit", "Result", pcc);
         }
@@ -241,7 +240,7 @@ namespace GalvoZa.BMXNet
 
         // ---- helpers of the visit handlers ----
 
-        /// <summary>A patient's visit of a group encounter: the group handlers store and read it.</summary>
+        /// <summary>A patient's visit of a group encounter: the group form reads its POVs as Axis II.</summary>
         bool IsGroupVisit(string ien)
         {
             return Get(Find("Visit", "BMXIEN", ien), "GroupName") != "";
@@ -292,13 +291,6 @@ namespace GalvoZa.BMXNet
             return t;
         }
 
-        /// <summary>Provider, clinic and POV codes of a visit as lists and texts show them; a group's visit stores IENs and POV records.</summary>
-        string[] Shown(DataRow r)
-        {
-            if (Get(r, "GroupName") == "") return new[] { Get(r, "Provider"), Get(r, "Clinic"), Get(r, "POV") };
-            return new[] { LookupText("200", Get(r, "Provider")), LookupText("40.7", Get(r, "Clinic")), string.Join(", ", Records(r, "POV").Select(f => f[1])) };
-        }
-
         /// <summary>The visit as text lines, with or without its notes.</summary>
         List<string> VisitText(DataRow r, bool notes)
         {
@@ -307,16 +299,14 @@ namespace GalvoZa.BMXNet
             lines.Add("Patient: " + Get(Find("Patient", "BMXIEN", Get(r, "Patient")), "Name"));
             lines.Add("Date: " + ShownDate(Get(r, "Date")));
             lines.Add("Program: " + Get(r, "Program"));
-            string[] s = Shown(r);
-            lines.Add("Primary Provider: " + s[0]);
-            lines.Add("Clinic: " + s[1]);
+            lines.Add("Primary Provider: " + Get(r, "Provider"));
+            lines.Add("Clinic: " + Get(r, "Clinic"));
             foreach (string col in new[] { "TypeofContact", "EncounterLocation", "CommunityofService", "Activity" })
             {
                 lines.Add(col + ": " + M.Piece(Get(r, col), "~", 2) + " " + M.Piece(Get(r, col), "~", 3));
             }
             lines.Add("Activity Time: " + Get(r, "ActivityTime"));
             lines.AddRange(Records(Get(r, "POVs")).Select(p => "POV: " + M.Piece(p, "~", 2) + " " + M.Piece(p, "~", 3)));
-            if (IsGroupVisit(Get(r, "BMXIEN"))) lines.AddRange(Records(r, "POV").Select(f => "POV: " + f[1] + " " + f[2]));
             lines.AddRange(Records(Get(r, "CPT")).Select(p => "CPT: " + M.Piece(p, "~", 3) + " x" + M.Piece(p, "~", 2)));
             lines.AddRange(Records(Get(r, "SecondaryProviders")).Select(p => "Secondary Provider: " + M.Piece(p, "~", 2)));
             lines.Add("Chief Complaint: " + Get(r, "ChiefComplaint"));

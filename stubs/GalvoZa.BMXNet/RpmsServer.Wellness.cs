@@ -79,7 +79,7 @@ namespace GalvoZa.BMXNet
             DataTable t = Reply("EducationTopicsHistorical", "BMXIEN", "Date", "EducationTopic", "TimeSpent", "LevelOfUnderstanding", "CPT", "Goal", "Status", "Session", "Provider", "Comment", "Readiness");
             foreach (DataRow r in PatientVisits(c[3], c[1], c[2]))
             {
-                foreach (string[] p in Pieces(r, "EducationTopics").Concat(Pieces(r, "Education")))
+                foreach (string[] p in Pieces(r, "EducationTopics"))
                 {
                     t.Rows.Add(Get(r, "BMXIEN"), ShownDate(Get(r, "Date")), p[1], p[2], p[3], p[5], p[7], p[6], p[8], p[10] == "" ? Get(r, "Provider") : LookupText("200", p[10]), p[4], p[9]);
                 }
