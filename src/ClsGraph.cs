@@ -86,7 +86,7 @@ namespace GalvoZa.BehavioralHealthC
                 double[,] numberArray = new double[DataRecordCount, 2];
                 string[,] sFirstMeasurement = new string[DataRecordCount, 1];
                 string[,] sSecondMeasurement = new string[DataRecordCount, 1];
-                bool convert1 = false;
+                bool convert1 = true;
                 bool convert2 = false;
                 int i = 0;
                 int c = 0;
@@ -98,13 +98,13 @@ namespace GalvoZa.BehavioralHealthC
                             sDate[i, 0] = System.Convert.ToString(row[col]);
                         else if(c == 1)
                         {
-                            int intOut;
-                            // Only whole numbers such as "120" pass this test. A value like "98.6"
-                            // fails int parsing and is kept as text.
-                            if (int.TryParse(row[col].ToString(), out intOut))
+                            double dblOut;
+                            // Whole and decimal numbers such as "120" or "98.6" pass this test.
+                            // Any other value is kept as text.
+                            if (double.TryParse(row[col].ToString(), out dblOut))
                             {
-                                numberArray[i, 0] = System.Convert.ToDouble(row[col]);
-                                convert1 = true;
+                                numberArray[i, 0] = dblOut;
+                                sFirstMeasurement[i, 0] = row[col].ToString();
                             }
                             else
                             {
@@ -119,10 +119,10 @@ namespace GalvoZa.BehavioralHealthC
                             // the numeric array.
                             if (!string.IsNullOrEmpty(System.Convert.ToString(row[col])))
                             {
-                                int intOut;
-                                if (int.TryParse(row[col].ToString(), out intOut))
+                                double dblOut;
+                                if (double.TryParse(row[col].ToString(), out dblOut))
                                 {
-                                    numberArray[i, 1] = System.Convert.ToDouble(row[col]);
+                                    numberArray[i, 1] = dblOut;
                                     convert2 = true;
                                 }
                                 else
@@ -256,8 +256,8 @@ namespace GalvoZa.BehavioralHealthC
         }
 
         /// <summary>
-        /// Same export as ExcelMeasurements for lab results. Here a value is tested by its first
-        /// character, and the chart is drawn only when numeric results were found.
+        /// Same export as ExcelMeasurements for lab results. Here a value is tested as a whole,
+        /// and the chart is drawn only when every non-empty result is numeric.
         /// </summary>
         public void ExcelLabs(string sCall, string sTb,string sLabTest)
         {
@@ -334,6 +334,7 @@ namespace GalvoZa.BehavioralHealthC
                 double[,] convArray = new double[DataRecordCount,2];
                 bool convert1 = false;
                 bool convert2;
+                bool textFound = false;
                 int i = 0;
                 int c = 0;
                 foreach (DataRow row in dt.Rows)
@@ -352,19 +353,20 @@ namespace GalvoZa.BehavioralHealthC
                             }
                             else
                             {
-                                int intOut;
-                                // Only the first character is tested, so "5.4" takes the numeric
-                                // path while "<5" or "Negative" is kept as text.
-                                if (int.TryParse(row[col].ToString().Substring(0, 1), out intOut))
+                                double dblOut;
+                                // The whole value is tested, so "5.4" takes the numeric
+                                // path while "<5", "5 H" or "Negative" is kept as text.
+                                if (double.TryParse(row[col].ToString(), out dblOut))
                                 {
-                                    // The whole value is converted here, so the rest of the string
-                                    // must also read as a number, as in "5.4".
-                                    numberArray[i, 0] = System.Convert.ToDouble(row[col]);
+                                    // The whole value has been read as a number, as in "5.4".
+                                    numberArray[i, 0] = dblOut;
                                     convert1 = true;
+                                    sFirstMeasurement[i, 0] = row[col].ToString();
                                 }
                                 else
                                 {
                                     convert1 = false;
+                                    textFound = true;
                                     sFirstMeasurement[i, 0] = row[col].ToString();
                                 }
                             }
@@ -389,6 +391,9 @@ namespace GalvoZa.BehavioralHealthC
                     i++;
                     c = 0;
                 }
+
+                if (textFound)
+                    convert1 = false;
 
                 string secondColLetter = "B";
                 if (nNumFields == 3)

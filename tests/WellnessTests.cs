@@ -170,23 +170,31 @@ namespace GalvoZa.BehavioralHealthC.Tests
                 {
                     Get<DateTimePicker>(v, "dtpEncDt").Value = DateTime.Today.AddDays(-20);
                     Measure(v, "PHQ9", "9");
+                    Measure(v, "WT", "151.5");
                 });
             });
-            InNewVisit(f, v =>
+            Func<string, Excel.Worksheet> graph = type =>
             {
-                Tab(v, "tbpMeasurements");
-                Get<DateTimePicker>(v, "dtpMeasStartDate").Value = DateTime.Today.AddDays(-30);
-                Modal.Answer("Select Measurement Type", d =>
+                InNewVisit(f, v =>
                 {
-                    Modal.Find<ComboBox>(d, "cbMeasurementType").SelectedItem = "PHQ9";
-                    VisitTests.Click(d, "cmdOK");
+                    Tab(v, "tbpMeasurements");
+                    Get<DateTimePicker>(v, "dtpMeasStartDate").Value = DateTime.Today.AddDays(-30);
+                    Modal.Answer("Select Measurement Type", d =>
+                    {
+                        Modal.Find<ComboBox>(d, "cbMeasurementType").SelectedItem = type;
+                        VisitTests.Click(d, "cmdOK");
+                    });
+                    VisitTests.Click(v, "cmdGraph");
                 });
-                VisitTests.Click(v, "cmdGraph");
-            });
+                return (Excel.Worksheet)Excel.Application.LastStarted.Workbooks[1].Worksheets[1];
+            };
 
-            var sheet = (Excel.Worksheet)Excel.Application.LastStarted.Workbooks[1].Worksheets[1];
+            var sheet = graph("PHQ9");
             Assert.Equal(new object[] { "Date", "Value", Day(-20), 9.0, Day(-10), 14.0, null }, Enumerable.Range(1, 7).Select(i => sheet.GetCell((i + 1) / 2, 2 - i % 2)));
             Assert.StartsWith("PHQ9 - SMITH,ALICE", sheet.Shapes.Item("Chart 1").Chart.ChartTitle.Text);
+            // A decimal value is charted as a number, beside a whole one.
+            sheet = graph("WT");
+            Assert.Equal(new object[] { 151.5, 150.0 }, new[] { sheet.GetCell(2, 2), sheet.GetCell(3, 2) });
             Program.Stop(f);
         }
 
