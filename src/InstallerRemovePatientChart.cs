@@ -13,9 +13,9 @@ namespace GalvoZa.BehavioralHealthC
             {
                 foreach (System.Management.PropertyData p in obj.Properties)
                 {
-                    // The key is the property name, so each product overwrites the previous one.
-                    // Each entry ends up holding the last product's path.
-                    prod[p.Name] = obj.Path.ToString();
+                    // The key is the product's path and the property name, so each product keeps its own entries.
+                    // Each entry holds that product's property value.
+                    prod[obj.Path.ToString() + "." + p.Name] = System.Convert.ToString(p.Value);
                 }
             }
         }
