@@ -379,7 +379,7 @@ namespace GalvoZa.BehavioralHealthC
                         else if (dc.ColumnName == "DefAppt")
                          { sDefAppt = Convert.ToString(dr[dc]); }
                         else if (dc.ColumnName == "Lockout")
-                         { nLockout = Convert.ToInt32(dr[dc]); }
+                         { int nL; nLockout = int.TryParse(Convert.ToString(dr[dc]), out nL) ? nL : 0; }
                         else if (dc.ColumnName == "DeleteOverride")
                          {  if (Convert.ToString(dr[dc]) == "1")
                              {  bDeleteOverride = true; }
