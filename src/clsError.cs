@@ -1,15 +1,18 @@
 namespace GalvoZa.BehavioralHealthC
 {
     /// <summary>
-    /// Collects error messages in a fixed static array shared by every instance.
+    /// Collects error messages in a static array shared by every instance.
     /// </summary>
     public class clsError
     {
         public void StoreError(string sEr)
         {
-            // Each call writes to the next free slot. The array is fixed at 999 slots, indexes 0
-            // to 998, so the 1000th stored error, made without resetting nErrorCounter, throws
-            // IndexOutOfRangeException. Duplicate messages are stored again.
+            // Each call writes to the next free slot. The array starts at 999 slots and is
+            // enlarged when the next slot lies past its end. Duplicate messages are stored again.
+            if (nErrorCounter >= _sErrors.Length)
+            {
+                System.Array.Resize(ref _sErrors, System.Math.Max(nErrorCounter + 1, _sErrors.Length * 2));
+            }
             sErrors[nErrorCounter] = sEr;
             nErrorCounter++;
             bError = true;
