@@ -42,7 +42,7 @@ namespace GalvoZa.BehavioralHealthC
         public void LoadADOTableReports(string sAMHStr, System.Data.DataSet dsGenericReport, string sTable)
         {
             clsSystemVariables.dTimer = System.DateTime.Now;
-            clsSystemVariables.RemoteSession.TableFromCommand(sAMHStr, clsSystemVariables.dsDataSet, sTable, clsSystemVariables.sAppContext);
+            clsSystemVariables.RemoteSession.TableFromCommand(sAMHStr, dsGenericReport, sTable, clsSystemVariables.sAppContext);
         }
 
         /// <summary>
