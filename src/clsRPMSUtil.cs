@@ -37,11 +37,11 @@ namespace GalvoZa.BehavioralHealthC
     
 
         /// <summary>
-        /// Shows the inner exception's message, not the outer one, with the call text that failed.
+        /// Shows the inner exception's message when there is one, else the outer one, with the call text that failed.
         /// </summary>
         public void GenericError(Exception ex, string sRpcCall)
         {
-            String sMessage = ex.InnerException.Message;
+            String sMessage = ex.InnerException != null ? ex.InnerException.Message : ex.Message;
             MessageBox.Show("Error Processing Command: " + sRpcCall + " Error: " +  sMessage, "Error", MessageBoxButtons.OK);
         }
 
@@ -223,16 +223,20 @@ namespace GalvoZa.BehavioralHealthC
         }
 
         /// <summary>
-        /// A new sorter is created and attached on every click. The branch below compares the
-        /// clicked column with that new sorter's SortColumn.
+        /// The list's existing sorter is reused, and a new one is attached only when it has none.
+        /// The branch below compares the clicked column with that sorter's SortColumn.
         /// </summary>
         public void DoColumnClick(ListView lvw, ColumnClickEventArgs e)
         {
             // Determine if clicked column is already the column that is being sorted.
-            lvwColumnSorter = new clsListViewColumnSorter();
-            // Set the ListViewItemSorter property to a new ListViewItemComparer
-            // object.
-            lvw.ListViewItemSorter = lvwColumnSorter;
+            lvwColumnSorter = lvw.ListViewItemSorter as clsListViewColumnSorter;
+            if (lvwColumnSorter == null)
+            {
+                lvwColumnSorter = new clsListViewColumnSorter();
+                // Set the ListViewItemSorter property to a new ListViewItemComparer
+                // object.
+                lvw.ListViewItemSorter = lvwColumnSorter;
+            }
 
             if (e.Column == lvwColumnSorter.SortColumn)
             {
@@ -688,7 +692,7 @@ namespace GalvoZa.BehavioralHealthC
             string am = objUtil.GetPiece(sTimeStamp, " ", 2);
             if (am == "PM")
             {
-                h = h + 12;
+                h = Convert.ToString(Convert.ToInt32(h) + 12);
             }
 
           
