@@ -398,6 +398,7 @@ namespace GalvoZa.BehavioralHealthC {
 
             this.txtCommActivityTime.Text = "";
             this.txtCommFlagField.Text = "";
+            this.rtbNotes.Text = "";
             // Number Served defaults to 1 on a cleared form, matching the designer value.
             this.txtCommNumberServed.Text = "1";
         }
