@@ -65,13 +65,14 @@ namespace GalvoZa.BehavioralHealthC
             if (e.KeyChar == (Char)64) { e.Handled = true; }
             if (e.KeyChar == (Char)60) { e.Handled = true; }
             if (e.KeyChar == (Char)62) { e.Handled = true; }
+            int iRemaining = txtBox2.Text.Length;
             if (txtBox2.SelectionLength > 0)
             {
-                txtBox2.Text = "";
+                iRemaining -= txtBox2.SelectionLength;
             }
             // Codes 34 and 39 are blocked only while the box is empty, so they cannot start the
             // narrative but may appear after the first character.
-            if (txtBox2.Text.Length == 0)
+            if (iRemaining == 0)
             {
                 if (e.KeyChar == (Char)34) { e.Handled = true; }
                 if (e.KeyChar == (Char)39) { e.Handled = true; }

@@ -167,7 +167,17 @@ namespace GalvoZa.BehavioralHealthC.Tests
         {
             frmMain f = Program.Start();
             bool editEnabled = false;
-            Action<string> narrative = text => Modal.Answer("Edit POV", d => { Modal.Find<TextBox>(d, "txtBox2").Text = text; Click(d, "cmdOK"); });
+            string kept = null;
+            Action<string> narrative = text => Modal.Answer("Edit POV", d =>
+            {
+                // A key typed over part of the narrative leaves the rest of it in the box.
+                TextBox box = Modal.Find<TextBox>(d, "txtBox2");
+                box.Select(0, 1);
+                Program.Call(d, "txtBox2_KeyPress", box, new KeyPressEventArgs('G'));
+                kept = box.Text;
+                box.Text = text;
+                Click(d, "cmdOK");
+            });
             InSelector(f, sel => AddVisit(sel, more: v =>
             {
                 Modal.Find<TabControl>(v, "tcVisit").SelectedIndex = 0;
@@ -183,6 +193,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             }));
 
             Assert.True(editEnabled);
+            Assert.Equal("GENERALIZED ANXIETY DISORDER", kept);
             Assert.Equal("9~F32.9~DEPRESSION, EDITED*8~F41.1~ANXIETY, EDITED*", Visit("1")["POVs"]);
             Program.Stop(f);
         }
