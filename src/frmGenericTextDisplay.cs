@@ -88,6 +88,8 @@ namespace GalvoZa.BehavioralHealthC
                 case "BH Wellness Display":
                     rtbResult.Text = "===========MENTAL HEALTH ENCOUNTER===========\r\n";
                     DataTable dataTable = clsSystemVariables.dsDataSet.Tables[sTableName];
+                    if (dataTable != null)
+                    {
                         foreach (DataRow row in dataTable.Rows)
                         {
                             foreach (DataColumn column in dataTable.Columns)
@@ -100,6 +102,7 @@ namespace GalvoZa.BehavioralHealthC
                                 }   
                             }  
                         }
+                    }
                    break;
                 case "PCC Wellnes Display":
                     // A missing table adds nothing, not even the PCC header.
