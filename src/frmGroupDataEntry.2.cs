@@ -426,7 +426,7 @@ namespace GalvoZa.BehavioralHealthC
             //
             foreach (ListViewItem item in lvwGroupEducation.Items)
             {
-                if (item.SubItems[1].Text == sTopicIEN) return; //get out completely
+                if (item.Text == sTopicIEN) return; //get out completely
             }
             ListViewItem lvItem = new ListViewItem(sTopicIEN);
             lvItem.SubItems.Add(sTopic);
