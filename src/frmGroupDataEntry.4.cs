@@ -759,12 +759,11 @@ namespace GalvoZa.BehavioralHealthC
         }
 
         /// <summary>
-        /// Iterates the CPT rows, not the patients, and parses each row's narrative column
-        /// (sub-item 1) as the key.
+        /// Iterates the patients and parses each row's patient number (sub-item 1) as the key.
         /// </summary>
         private void ResetCPTPatientData()
         {
-            foreach (ListViewItem li in PatientDataCPTCodes.Items)
+            foreach (ListViewItem li in lvwGroupPatientDataPat.Items)
             {
                 String sP = li.SubItems[1].Text;
                 int nP = Convert.ToInt32(sP);
