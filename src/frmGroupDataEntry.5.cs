@@ -74,7 +74,8 @@ namespace GalvoZa.BehavioralHealthC
             }
 
             //convert X.0000 to X
-            int Activity2 = Convert.ToInt32(txtGroupActivityTime.Text);
+            string sActivity = M.Piece(txtGroupActivityTime.Text, ".", 1);
+            int Activity2 = sActivity == "" ? 0 : Convert.ToInt32(sActivity);
             int d = 0;
             string n;
 
