@@ -1285,6 +1285,8 @@ namespace GalvoZa.BehavioralHealthC
 				sIntakeIEN = SaveAssessment("E", sAmhRec, rtbAssessment.Text, nIntakePatient, sUpdateRecIEN, sIntakeProviderIEN, sIntakeProgram, sIntakeDate, sInitialIntakeIEN, sIntakeType, sIntakeUpdateDate);
 				vd.StoreError(sIntakeIEN);
 			}
+			if (string.IsNullOrEmpty(sIntakeIEN))
+				return;
 			// The signature check answers in "~" pieces. Piece 1 equal to "1" means the record
 			// still needs a signature; any other value shows the message from piece 3 and skips
 			// signing.
@@ -1369,7 +1371,7 @@ namespace GalvoZa.BehavioralHealthC
 					DoCancel();
 					return;
 				}
-				bool bAsk = GetIntakeDefaults(sIntakeProgram, sIntakeUpdateDate, sIntakeProviderIen, sUpdateProvidername, sIntakeDateofLastUpdate, false);
+				bool bAsk = GetIntakeDefaults(sIntakeProgram, sIntakeUpdateDate, sIntakeProviderIEN, sIntakeProvider, sIntakeDateofLastUpdate, false);
 				if (!bAsk)
 				{
 					DoCancel();
@@ -1390,6 +1392,7 @@ namespace GalvoZa.BehavioralHealthC
 					return;
 				}
 				bNewUpdate = true;
+				bViewMode = false;
 				rtbAssessment.Text = "";
 				gbIntakeList.Enabled = false;
 				gbIntake.Enabled = true;
