@@ -179,9 +179,10 @@ namespace GalvoZa.BehavioralHealthC
             }
             catch(Exception ex)
             {
-                // A transmission error does not count as an attempt, but the dialog still closes
-                // below without an OK result.
+                // A transmission error does not count as an attempt, and the dialog stays open
+                // for another try.
                 ru.GenericError(ex, sAmhRpc);
+                return;
             }
             Close();
         }
