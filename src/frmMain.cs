@@ -1618,9 +1618,9 @@ namespace GalvoZa.BehavioralHealthC
                     Close();
                 }
             }
-            // Both deadlines start from dTimer, so this test depends only on whether nTimeOut is
-            // smaller than nLockout. It does not depend on elapsed time.
-            if (dt < dt2)
+            // The session locks once the lockout deadline, counted from the last recorded
+            // activity, has passed. A lockout of 0 seconds means the site set none.
+            else if (nLockout > 0 && dt2 < dtCurrent)
             {
                 timerMain.Enabled = false;
                 LockWorkStation();
@@ -1681,6 +1681,8 @@ namespace GalvoZa.BehavioralHealthC
             frm.formsetup(nLockout);
             if (frm.DialogResult == DialogResult.OK)
             {
+                // Unlocking counts as activity, so the idle deadlines start again.
+                clsSystemVariables.dTimer = DateTime.Now;
                 timerMain.Enabled = true;
             }
             else

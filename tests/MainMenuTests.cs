@@ -108,6 +108,24 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.True(refused);
             Assert.False(Program.Get<bool>(f, "bLockedOut"));
             Assert.True(f.Visible);
+
+            // Idle past the site's lockout but short of its timeout, the timer locks the session;
+            // unlocking counts as activity, so the next tick does not lock again.
+            int locks = 0;
+            Action<Form> unlock = d =>
+            {
+                locks++;
+                Program.Get<TextBox>(d, "txtVerifyCode").Text = "bhverify1!";
+                Program.Get<Button>(d, "cmdOK").PerformClick();
+            };
+            clsSystemVariables.dTimer = DateTime.Now.AddSeconds(-f.nLockout - 60);
+            Modal.Answer("Unlock", unlock);
+            Program.Call(f, "timerMain_Tick", null, EventArgs.Empty);
+            Modal.Answer("Unlock", unlock);
+            Program.Call(f, "timerMain_Tick", null, EventArgs.Empty);
+            Modal.Clear();
+            Assert.Equal(1, locks);
+            Assert.True(f.Visible);
             Program.Stop(f);
         }
     }
