@@ -327,6 +327,7 @@ namespace GalvoZa.BehavioralHealthC
         private clsRPMSUtil _Ru = null;
         private bool _bLoadEntireTable = false;
         private System.Windows.Forms.ListView _lvw;
+        private bool _bDeselecting = false;
 
         private void AddEventHandlers()
 		{
@@ -713,7 +714,7 @@ namespace GalvoZa.BehavioralHealthC
                 }
 
                 //If the datatable only has one record, then select it and execute cmdOK_Click.
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count == 1 && lvwSearch.Items.Count == 1)
                 {
                     this.lvwSearch.Items[0].Selected = true;
                     if (clsSearch.bSingle)
@@ -756,7 +757,8 @@ namespace GalvoZa.BehavioralHealthC
 
             //Put focus on the lvwSearch
             lvwSearch.Focus();
-            string sSearch = txtSearchString.Text;
+            // Pasted text skips the key-press filter, so its '^', '*', '~' and '|' are dropped here.
+            string sSearch = txtSearchString.Text.Replace("^", "").Replace("*", "").Replace("~", "").Replace("|", "");
 
             //Check for commas followed by spaces and remove the space
             sSearch = CheckForCommaSpace(sSearch);
@@ -836,12 +838,24 @@ namespace GalvoZa.BehavioralHealthC
         private void DeselectItems(System.Windows.Forms.ListView lvw)
         {
             //Deselect items
-            if (lvw.SelectedItems.Count > 0)
+            if (_bDeselecting)
             {
-                foreach (System.Windows.Forms.ListViewItem itm1 in lvw.Items)
+                return;
+            }
+            _bDeselecting = true;
+            try
+            {
+                if (lvw.SelectedItems.Count > 0)
                 {
-                    itm1.Selected = false;
+                    foreach (System.Windows.Forms.ListViewItem itm1 in lvw.Items)
+                    {
+                        itm1.Selected = false;
+                    }
                 }
+            }
+            finally
+            {
+                _bDeselecting = false;
             }
         }
 
@@ -934,6 +948,7 @@ namespace GalvoZa.BehavioralHealthC
                 {
                     //Msgbox nothing selected
                     System.Windows.Forms.MessageBox.Show("You have nothing selected", "Nothing", MessageBoxButtons.OK);
+                    this.DialogResult = System.Windows.Forms.DialogResult.None;
                 }
             } 
 
@@ -949,6 +964,7 @@ namespace GalvoZa.BehavioralHealthC
                 if (lvwSelectedItems.Items.Count == 0)
                 {
                     System.Windows.Forms.MessageBox.Show("You have nothing selected", "Nothing", MessageBoxButtons.OK);
+                    this.DialogResult = System.Windows.Forms.DialogResult.None;
                 }
                 else
                 {
