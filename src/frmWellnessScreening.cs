@@ -370,9 +370,13 @@ namespace GalvoZa.BehavioralHealthC {
                           clsWellness.ScreeningSuicideRiskComment = suicideRiskComment;
                         }
                         else if (dc.ColumnName == "SRA Provider IEN")
-                        { suicideRiskIEN = dr[dc].ToString(); }
+                        { suicideRiskIEN = dr[dc].ToString();
+                          clsWellness.ScreeningSuicideRiskProviderIEN = suicideRiskIEN;
+                        }
                         else if (dc.ColumnName == "SRA Provider")
-                        { suicideRiskProviderName = dr[dc].ToString(); }
+                        { suicideRiskProviderName = dr[dc].ToString();
+                          clsWellness.ScreeningSuicideRiskProvider = suicideRiskProviderName;
+                        }
                     }
                 }
             }
