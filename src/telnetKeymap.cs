@@ -355,7 +355,7 @@ public class telnetKeymap : Form {
                 // The trailing line break leaves an empty last element, where map[1] throws and
                 // the empty catch ends the loop, keeping entries already read.
                 for (int i = 1; i < maps.Length; i++) {
-                    string[] map = maps[i].Split(';');
+                    string[] map = maps[i].Split(new char[] { ';' }, 2);
                     ListViewItem li = new ListViewItem(map[0]);
                     string sMap = map[1].Replace("<ESC>", "\x1b").Replace("<CR>", "\r").Replace("<LF>", "\n");
                     li.SubItems.Add(sMap);
