@@ -102,8 +102,8 @@ namespace GalvoZa.BehavioralHealthC
         /// </summary>
         private static string _sErrorString = null;
         /// <summary>
-        /// Fixed capacity of 999 entries. StoreError writes at nVisitErrorCounter, so the 1000th
-        /// stored error throws IndexOutOfRangeException.
+        /// Starts at 999 entries. StoreError writes at nVisitErrorCounter and enlarges the array
+        /// when that slot lies past its end.
         /// </summary>
         private static string[] _sVisitErrors = new string[999];
         private static int _nVisitErrorCounter = 0;
@@ -588,6 +588,10 @@ namespace GalvoZa.BehavioralHealthC
         /// </summary>
         public void StoreError(string sEr)
         {
+            if (nVisitErrorCounter >= _sVisitErrors.Length)
+            {
+                System.Array.Resize(ref _sVisitErrors, System.Math.Max(nVisitErrorCounter + 1, _sVisitErrors.Length * 2));
+            }
             sVisitErrors[nVisitErrorCounter] = sEr;
             nVisitErrorCounter++;
         }
