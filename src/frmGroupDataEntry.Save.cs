@@ -176,27 +176,27 @@ namespace GalvoZa.BehavioralHealthC
             // earlier value is dropped first and nothing is appended twice.
             gp.sPOVArray[nRecord] = "";
             gp.CPTArray[nRecord] = null;
-            string sPov;
-            string sPtNm;
-            string sFlg;
+            string sPovIEN;
+            string sPovCode;
+            string sPovNarrative;
+            string sCPTIEN;
             string sCPTCode;
-            string sCPTVarSi;
-            string sCPTMod;
+            string sCPTNarrative;
             foreach (ListViewItem lvi in lvwGroupPatientDataPOV.Items)
             {
-                sPov = lvi.Text;
-                sPtNm = lvi.SubItems[1].Text;
-                sFlg = lvi.SubItems[2].Text;
+                sPovIEN = lvi.Text;
+                sPovCode = lvi.SubItems[1].Text;
+                sPovNarrative = lvi.SubItems[2].Text;
                 // Each entry is stored as three "~" separated fields ending in "*". Two POVs give
                 // "a~b~c*d~e~f*". The CPT string below uses the same layout.
-                gp.sPOVArray[nRecord] = gp.sPOVArray[nRecord] + sPov + "~" + sPtNm + "~" + sFlg + "*";
+                gp.sPOVArray[nRecord] = gp.sPOVArray[nRecord] + sPovIEN + "~" + sPovCode + "~" + sPovNarrative + "*";
             }
             foreach (ListViewItem lvi in PatientDataCPTCodes.Items)
             {
-                sCPTCode = lvi.Text;
-                sCPTVarSi = lvi.SubItems[1].Text;
-                sCPTMod = lvi.SubItems[2].Text;
-                gp.CPTArray[nRecord] = gp.CPTArray[nRecord] + sCPTCode + "~" + sCPTVarSi + "~" + sCPTMod + "*";
+                sCPTIEN = lvi.Text;
+                sCPTCode = lvi.SubItems[1].Text;
+                sCPTNarrative = lvi.SubItems[2].Text;
+                gp.CPTArray[nRecord] = gp.CPTArray[nRecord] + sCPTIEN + "~" + sCPTCode + "~" + sCPTNarrative + "*";
             }
             // A blank patient note takes the standard group note, so each patient gets at least
             // the group text.

@@ -435,7 +435,7 @@ namespace GalvoZa.BehavioralHealthC
         private void DoAdd()
         {
             Boolean bExists = false;
-            string PatNameFm = "";
+            string PatListIEN = "";
             string PatIEN = "";
             string _ptName = "";
             string _ptSex = "";
@@ -455,8 +455,8 @@ namespace GalvoZa.BehavioralHealthC
             //Determine which items are selected and transfer to Listview
             if (lvwPatList.SelectedItems.Count > 0)
             {
-                PatNameFm = lvwPatList.SelectedItems[0].SubItems[4].Text;
-                PatIEN = PatNameFm;
+                PatListIEN = lvwPatList.SelectedItems[0].SubItems[4].Text;
+                PatIEN = PatListIEN;
 
                 _ptName = lvwPatList.SelectedItems[0].Text;
                 _ptSex = lvwPatList.SelectedItems[0].SubItems[5].Text;
@@ -514,7 +514,7 @@ namespace GalvoZa.BehavioralHealthC
             {
                 // Duplicates are detected by IEN, since the selection item's text is the IEN
                 // rather than the name.
-                if (Item.Text == PatNameFm)  // if ListView 1 already has selected item
+                if (Item.Text == PatListIEN)  // if ListView 1 already has selected item
                 {
                     bExists = true;
                 }
@@ -528,7 +528,7 @@ namespace GalvoZa.BehavioralHealthC
             {
                 // The selection row layout is IEN, IEN, empty, name, sex, age, DOB, chart, DOD;
                 // cmdOK_Click reads it back by these positions.
-                ListViewItem it = new ListViewItem(PatNameFm);
+                ListViewItem it = new ListViewItem(PatListIEN);
 
                 it.SubItems.Add(PatIEN);
                 it.SubItems.Add("");
@@ -599,32 +599,32 @@ namespace GalvoZa.BehavioralHealthC
             }
             else
             {
-                string SelectedNameIndex; //Name any way
-                string pName;
-                string pChrt;
-                string pSSN;
-                string pDOB;
+                string pRowIEN;
                 string pIEN;
+                string pAmhRec;
+                string pName;
                 string pSex;
                 string pAge;
+                string pDOB;
+                string pChrt;
                 string pDOD;
 
                 foreach (ListViewItem Item in lvwSelectedItems.Items)
                 {
-                    SelectedNameIndex = Item.Text;
-                    pName = Item.Text;
-                    pChrt = Item.SubItems[2].Text;
-                    pSSN = Item.SubItems[3].Text;
-                    pDOB = Item.SubItems[4].Text;
-                    pIEN = Item.SubItems[5].Text;
-                    pSex = Item.SubItems[6].Text;
-                    pAge = Item.SubItems[7].Text;
+                    pRowIEN = Item.Text;
+                    pIEN = Item.Text;
+                    pAmhRec = Item.SubItems[2].Text;
+                    pName = Item.SubItems[3].Text;
+                    pSex = Item.SubItems[4].Text;
+                    pAge = Item.SubItems[5].Text;
+                    pDOB = Item.SubItems[6].Text;
+                    pChrt = Item.SubItems[7].Text;
                     pDOD = Item.SubItems[8].Text;
 
                     // Each patient is written as nine "~"-separated fields, and the records in the
                     // running string are joined with no separator between them.
-                    clsPatientMultiple.sSearchItemSelectedString = clsPatientMultiple.sSearchItemSelectedString + SelectedNameIndex + "~" + pName + "~" + pChrt + "~" + pSSN + "~" + pDOB + "~" + pIEN + "~" + pSex + "~" + pAge + "~" + pDOD;
-                    clsPatientMultiple.sSearchItemSelectedArray[Item.Index] = SelectedNameIndex + "~" + pName + "~" + pChrt + "~" + pSSN + "~" + pDOB + "~" + pIEN + "~" + pSex + "~" + pAge + "~" + pDOD;
+                    clsPatientMultiple.sSearchItemSelectedString = clsPatientMultiple.sSearchItemSelectedString + pRowIEN + "~" + pIEN + "~" + pAmhRec + "~" + pName + "~" + pSex + "~" + pAge + "~" + pDOB + "~" + pChrt + "~" + pDOD;
+                    clsPatientMultiple.sSearchItemSelectedArray[Item.Index] = pRowIEN + "~" + pIEN + "~" + pAmhRec + "~" + pName + "~" + pSex + "~" + pAge + "~" + pDOB + "~" + pChrt + "~" + pDOD;
                 }
                 // bItemSelected is set only after every row is written, so callers see true only
                 // with a filled result; Cancel and an empty list leave it false.

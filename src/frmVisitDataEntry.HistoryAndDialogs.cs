@@ -428,23 +428,23 @@ namespace GalvoZa.BehavioralHealthC
                     // so later entries are ignored.
                     if (String.IsNullOrEmpty(sInfo))
                         break;
-                    // Each selected entry is code, narrative and entry number separated by tildes.
-                    var code = M.Piece(sInfo, "~", 1);
-                    var dsmv = M.Piece(sInfo, "~", 2);
-                    var sTmpIen = M.Piece(sInfo, "~", 3);
+                    // Each selected entry is IEN, code and narrative separated by tildes.
+                    var sIEN = M.Piece(sInfo, "~", 1);
+                    var sCode = M.Piece(sInfo, "~", 2);
+                    var sNarrative = M.Piece(sInfo, "~", 3);
 
-                    // Duplicates are matched on the code column only; the same code with another
+                    // Duplicates are matched on the IEN only; the same POV with another
                     // narrative is still skipped.
                     foreach (ListViewItem x in dsm5list.Items)
                     {
-                        if (x.Text == code)
+                        if (x.Text == sIEN)
                             bExistsAlready = true;
                     }
                     if (!bExistsAlready)
                     {
-                        ListViewItem lvi = new ListViewItem(code);
-                        lvi.SubItems.Add(dsmv);
-                        lvi.SubItems.Add(sTmpIen);
+                        ListViewItem lvi = new ListViewItem(sIEN);
+                        lvi.SubItems.Add(sCode);
+                        lvi.SubItems.Add(sNarrative);
                         dsm5list.Items.Add(lvi);
                     }
             }
@@ -478,8 +478,8 @@ namespace GalvoZa.BehavioralHealthC
                 return;
 
             clsEditListView.sListViewCaller = "DSMV";
-            // The code is read from the second column and the narrative from the third, while add
-            // puts the code in the item text, the narrative second and the entry number third;
+            // The code is read from the second column and the narrative from the third, as add
+            // puts the IEN in the item text, the code second and the narrative third;
             // these fields must match what the edit dialog expects for DSMV.
             clsVisitDataEntry.DSMVCode = dsm5list.SelectedItems[0].SubItems[1].Text;
             clsVisitDataEntry.DSMVNarrative = dsm5list.SelectedItems[0].SubItems[2].Text;
