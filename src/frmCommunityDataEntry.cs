@@ -410,24 +410,24 @@ namespace GalvoZa.BehavioralHealthC {
         /// </summary>
         private void GetCommunityInformation(string sl)
         {
-            string c, d, e, i, k, l, m, p, r, s, t, v, w;
+            string sBMXIEN, sDate, sProvider, sProgram, sTypeofContact, sTarget, sLocation, sCommunityofService, sLocalServiceSite, sFlag, sTime, sActivityCode, sNumberServed;
 
-            string x = null;
+            string sClinic = null;
 
-            string y = "AMHG GET COMMUNITY ACTIVITY^" + sl;
-            string z = "CommunityActivity";
-            string aa = "Generic";
+            string sRPC = "AMHG GET COMMUNITY ACTIVITY^" + sl;
+            string sTable = "CommunityActivity";
+            string sOption = "Generic";
 
             try
             {
-                // CheckTable runs the RPC and leaves the result under table name z in the shared
+                // CheckTable runs the RPC and leaves the result under table name sTable in the shared
                 // dataset, which is read next.
-                this.rd.CheckTable(y, z, aa, true);
+                this.rd.CheckTable(sRPC, sTable, sOption, true);
                 //get Admin/Community activity record
 
                 //Display item information on the Community Tab
 
-                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[z];
+                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[sTable];
 
                 foreach (System.Data.DataRow dr in _dt.Rows)
                 {
@@ -436,19 +436,19 @@ namespace GalvoZa.BehavioralHealthC {
                         // The record id is read but not used in this method.
                         if ((dc.ColumnName == "BMXIEN"))
                         {
-                            c = Convert.ToString(dr[dc]);
+                            sBMXIEN = Convert.ToString(dr[dc]);
 
                         }
                         else if ((dc.ColumnName == "Provider"))
                         {
-                            e = Convert.ToString(dr[dc]);
+                            sProvider = Convert.ToString(dr[dc]);
 
-                            bool isEmpty = string.IsNullOrEmpty(e);
+                            bool isEmpty = string.IsNullOrEmpty(sProvider);
                             //are we adding a row or are we adding columns to an existing row
                             if (!isEmpty)
                             {
-                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(e, "~", 1));
-                                lvi.SubItems.Add(this.ru.GetPiece(e, "~", 2));
+                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(sProvider, "~", 1));
+                                lvi.SubItems.Add(this.ru.GetPiece(sProvider, "~", 2));
                                 this.lvwCommProvider.Items.Add(lvi);
                             }
 
@@ -457,19 +457,19 @@ namespace GalvoZa.BehavioralHealthC {
                         else if ((dc.ColumnName == "Program"))
                         {
                             //this is a combobox
-                            i = Convert.ToString(dr[dc]);
-                            this.cbCommProgram.Text = i;
+                            sProgram = Convert.ToString(dr[dc]);
+                            this.cbCommProgram.Text = sProgram;
                         }
                         else if ((dc.ColumnName == "TypeofContact"))
                         {
-                            k = Convert.ToString(dr[dc]);
+                            sTypeofContact = Convert.ToString(dr[dc]);
 
                             //are we adding a row or are we adding columns to an existing row
-                            bool isEmpty = string.IsNullOrEmpty(k);
+                            bool isEmpty = string.IsNullOrEmpty(sTypeofContact);
                             if (!isEmpty)
                             {
-                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(k, "~", 1));
-                                lvi.SubItems.Add(this.ru.GetPiece(k, "~", 2));
+                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(sTypeofContact, "~", 1));
+                                lvi.SubItems.Add(this.ru.GetPiece(sTypeofContact, "~", 2));
                                 this.lvwTypeofContact.Items.Add(lvi);
                             }
 
@@ -479,35 +479,35 @@ namespace GalvoZa.BehavioralHealthC {
                         }
                         else if ((dc.ColumnName == "Time"))
                         {
-                            t = Convert.ToString(dr[dc]);
+                            sTime = Convert.ToString(dr[dc]);
                             //this is a textbox
-                            this.txtCommActivityTime.Text = t;
+                            this.txtCommActivityTime.Text = sTime;
                         }
                         else if ((dc.ColumnName == "NumberServed"))
                         {
-                            w = Convert.ToString(dr[dc]);
-                            this.txtCommNumberServed.Text = w;
+                            sNumberServed = Convert.ToString(dr[dc]);
+                            this.txtCommNumberServed.Text = sNumberServed;
                         }
                         else if ((dc.ColumnName == "Target"))
                         {
                             //this is a combobox
-                            l = Convert.ToString(dr[dc]);
-                            this.cbTarget.Text = l;
+                            sTarget = Convert.ToString(dr[dc]);
+                            this.cbTarget.Text = sTarget;
                         }
                         else if ((dc.ColumnName == "Date"))
                         {
                             //convert FileMan date to VB Date
-                            d = Convert.ToString(dr[dc]);
+                            sDate = Convert.ToString(dr[dc]);
 
                             // Date arrives as comma pieces: year, month, day, hour, minute. A
                             // missing or non-numeric piece throws and ends in the catch below,
                             // leaving later columns unread.
-                            int year = Convert.ToInt32(M.Piece(d, ",", 1));
-                            int month = Convert.ToInt32(M.Piece(d, ",", 2));
-                            int day = Convert.ToInt32(M.Piece(d, ",", 3));
+                            int year = Convert.ToInt32(M.Piece(sDate, ",", 1));
+                            int month = Convert.ToInt32(M.Piece(sDate, ",", 2));
+                            int day = Convert.ToInt32(M.Piece(sDate, ",", 3));
 
-                            int hour = Convert.ToInt32(M.Piece(d, ",", 4));
-                            int minute = Convert.ToInt32(M.Piece(d, ",", 5));
+                            int hour = Convert.ToInt32(M.Piece(sDate, ",", 4));
+                            int minute = Convert.ToInt32(M.Piece(sDate, ",", 5));
 
                             // Seconds are always zero.
                             this.dtpCommEncounterDate.Value = new System.DateTime(year, month, day, hour, minute, 0);
@@ -515,12 +515,12 @@ namespace GalvoZa.BehavioralHealthC {
                         else if ((dc.ColumnName == "Location"))
                         {
                             //are we adding a row or are we adding columns to an existing row
-                            m = Convert.ToString(dr[dc]);
-                            bool isEmpty = string.IsNullOrEmpty(m);
+                            sLocation = Convert.ToString(dr[dc]);
+                            bool isEmpty = string.IsNullOrEmpty(sLocation);
                             if (!isEmpty)
                             {
-                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(m, "~", 1));
-                                lvi.SubItems.Add(this.ru.GetPiece(m, "~", 2));
+                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(sLocation, "~", 1));
+                                lvi.SubItems.Add(this.ru.GetPiece(sLocation, "~", 2));
                                 this.lvwCommEncLoc.Items.Add(lvi);
                             }
 
@@ -529,56 +529,56 @@ namespace GalvoZa.BehavioralHealthC {
                         else if ((dc.ColumnName == "CommunityofService"))
                         {
                             //are we adding a row or are we adding columns to an existing row
-                            p = Convert.ToString(dr[dc]);
-                            bool isEmpty = string.IsNullOrEmpty(p);
+                            sCommunityofService = Convert.ToString(dr[dc]);
+                            bool isEmpty = string.IsNullOrEmpty(sCommunityofService);
                             if (!isEmpty)
                             {
-                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(p, "~", 1));
-                                lvi.SubItems.Add(this.ru.GetPiece(p, "~", 2));
+                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(sCommunityofService, "~", 1));
+                                lvi.SubItems.Add(this.ru.GetPiece(sCommunityofService, "~", 2));
                                 this.lvwCommunityofService.Items.Add(lvi);
                             }
                         }
                         else if ((dc.ColumnName == "ActivityCode"))
                         {
-                            v = Convert.ToString(dr[dc]);
+                            sActivityCode = Convert.ToString(dr[dc]);
 
                             //are we adding a row or are we adding columns to an existing row
-                            bool isEmpty = string.IsNullOrEmpty(v);
+                            bool isEmpty = string.IsNullOrEmpty(sActivityCode);
                             if (!isEmpty)
                             {
-                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(v, "~", 1));
-                                lvi.SubItems.Add(this.ru.GetPiece(v, "~", 2));
+                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(sActivityCode, "~", 1));
+                                lvi.SubItems.Add(this.ru.GetPiece(sActivityCode, "~", 2));
                                 this.lvwCommActivityCode.Items.Add(lvi);
                             }
                         }
                         else if ((dc.ColumnName == "LocalServiceSite"))
                         {
-                            r = Convert.ToString(dr[dc]);
+                            sLocalServiceSite = Convert.ToString(dr[dc]);
 
                             //are we adding a row or are we adding columns to an existing row
-                            bool isEmpty = string.IsNullOrEmpty(r);
+                            bool isEmpty = string.IsNullOrEmpty(sLocalServiceSite);
                             if (!isEmpty)
                             {
-                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(r, "~", 1));
-                                lvi.SubItems.Add(this.ru.GetPiece(r, "~", 2));
+                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(sLocalServiceSite, "~", 1));
+                                lvi.SubItems.Add(this.ru.GetPiece(sLocalServiceSite, "~", 2));
                                 this.lvwLocalServiceSite.Items.Add(lvi);
                             }
                         }
                         else if ((dc.ColumnName == "Flag"))
                         {
-                            s = Convert.ToString(dr[dc]);
+                            sFlag = Convert.ToString(dr[dc]);
                             //this is a textbox
-                            this.txtCommFlagField.Text = s;
+                            this.txtCommFlagField.Text = sFlag;
                         }
                         else if ((dc.ColumnName == "Clinic"))
                         {
                             //are we adding a row or are we adding columns to an existing row
-                            x = dr[dc.ColumnName].ToString();
-                            bool isEmpty = string.IsNullOrEmpty(x);
+                            sClinic = dr[dc.ColumnName].ToString();
+                            bool isEmpty = string.IsNullOrEmpty(sClinic);
                             if (!isEmpty)
                             {
-                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(x, "~", 1));
-                                lvi.SubItems.Add(this.ru.GetPiece(x, "~", 2));
+                                ListViewItem lvi = new ListViewItem(this.ru.GetPiece(sClinic, "~", 1));
+                                lvi.SubItems.Add(this.ru.GetPiece(sClinic, "~", 2));
                                 this.lvwClinic.Items.Add(lvi);
                             }
 
@@ -591,7 +591,7 @@ namespace GalvoZa.BehavioralHealthC {
             catch (System.Exception ex)
             {
                 //Error trap for GET COMMUNITY ACTIVITY
-                this.ru.GenericError(ex, y);
+                this.ru.GenericError(ex, sRPC);
                 return;
             }
         }
@@ -600,22 +600,22 @@ namespace GalvoZa.BehavioralHealthC {
         #region gotIt
         private void GetCommunityPreventionActivities(string sl)
         {
-            string c = "";
-            string d = "";
-            string e = "";
-            string i = "";
-            string k = "AMHG GET COMMUNITY PREVENTION^" + sl;
-            string l = "CommunityPrevention";
-            string m = "Generic";
-            System.Windows.Forms.ListViewItem s;
+            string sBMXIEN = "";
+            string sCode = "";
+            string sPreventionActivity = "";
+            string sOther = "";
+            string sRPC = "AMHG GET COMMUNITY PREVENTION^" + sl;
+            string sTable = "CommunityPrevention";
+            string sOption = "Generic";
+            System.Windows.Forms.ListViewItem lvi;
 
             try
             {
-                this.rd.CheckTable(k, l, m, true);
+                this.rd.CheckTable(sRPC, sTable, sOption, true);
 
-                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[l];
+                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[sTable];
 
-                // c, d, e and i are declared outside the row loop. A column missing from a row
+                // sBMXIEN, sCode, sPreventionActivity and sOther are declared outside the row loop. A column missing from a row
                 // keeps the previous row's value.
                 foreach (System.Data.DataRow dr in _dt.Rows)
                 {
@@ -623,30 +623,30 @@ namespace GalvoZa.BehavioralHealthC {
                     {
                         if (dc.ColumnName == "BMXIEN")
                         {
-                            c = Convert.ToString(dr[dc]);
+                            sBMXIEN = Convert.ToString(dr[dc]);
                         }
                         else if ((dc.ColumnName == "PreventionActivity"))
                         {
-                            e = Convert.ToString(dr[dc]);
+                            sPreventionActivity = Convert.ToString(dr[dc]);
                         }
                         else if ((dc.ColumnName == "Code"))
                         {
-                            d = Convert.ToString(dr[dc]);
+                            sCode = Convert.ToString(dr[dc]);
                         }
                         else if ((dc.ColumnName == "Other"))
                         {
-                            i = Convert.ToString(dr[dc]);
+                            sOther = Convert.ToString(dr[dc]);
                         }
 
                     }
 
                     // Column order is id, activity, code, other, matching the headers and the save
                     // payload.
-                    s = new System.Windows.Forms.ListViewItem(c);
-                    s.SubItems.Add(e);
-                    s.SubItems.Add(d);
-                    s.SubItems.Add(i);
-                    this.lvwCommPreventionActivities.Items.Add(s);
+                    lvi = new System.Windows.Forms.ListViewItem(sBMXIEN);
+                    lvi.SubItems.Add(sPreventionActivity);
+                    lvi.SubItems.Add(sCode);
+                    lvi.SubItems.Add(sOther);
+                    this.lvwCommPreventionActivities.Items.Add(lvi);
 
                 }
                 // Headers are rebuilt after the rows are added. Clearing columns keeps the items.
@@ -654,7 +654,7 @@ namespace GalvoZa.BehavioralHealthC {
             }
             catch (System.Exception ex)
             {
-                this.ru.GenericError(ex, k);
+                this.ru.GenericError(ex, sRPC);
                 return;
             }
         }
@@ -671,17 +671,17 @@ namespace GalvoZa.BehavioralHealthC {
         #region gotIt
         private void GetCommunitySecondaryProviders(string sl)
         {
-            string c = "";
-            string d = "";
-            string e = "AMHG GET COMMUNITY SEC PROV^" + sl;
-            string i = "CommunitySecondaryProviders";
-            string k = "Generic";
-            System.Windows.Forms.ListViewItem p;
+            string sBMXIEN = "";
+            string sProvider = "";
+            string sRPC = "AMHG GET COMMUNITY SEC PROV^" + sl;
+            string sTable = "CommunitySecondaryProviders";
+            string sOption = "Generic";
+            System.Windows.Forms.ListViewItem lvi;
 
             try
             {
-                this.rd.CheckTable(e, i, k, true);
-                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[i];
+                this.rd.CheckTable(sRPC, sTable, sOption, true);
+                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[sTable];
 
                 foreach (System.Data.DataRow dr in _dt.Rows)
                 {
@@ -689,18 +689,18 @@ namespace GalvoZa.BehavioralHealthC {
                     {
                         if (dc.ColumnName == "BMXIEN")
                         {
-                            c = Convert.ToString(dr[dc]);
+                            sBMXIEN = Convert.ToString(dr[dc]);
                         }
                         else if ((dc.ColumnName == "Provider"))
                         {
-                            d = Convert.ToString(dr[dc]);
+                            sProvider = Convert.ToString(dr[dc]);
                         }
                     }
 
                     // Rows are id then provider name, matching the two headers.
-                    p = new System.Windows.Forms.ListViewItem(c);
-                    p.SubItems.Add(d);
-                    this.lvwCommSecondaryProviders.Items.Add(p);
+                    lvi = new System.Windows.Forms.ListViewItem(sBMXIEN);
+                    lvi.SubItems.Add(sProvider);
+                    this.lvwCommSecondaryProviders.Items.Add(lvi);
 
                 }
 
@@ -708,7 +708,7 @@ namespace GalvoZa.BehavioralHealthC {
             }
             catch (System.Exception ex)
             {
-                this.ru.GenericError(ex, e);
+                this.ru.GenericError(ex, sRPC);
                 return;
             }
         }
@@ -724,18 +724,18 @@ namespace GalvoZa.BehavioralHealthC {
 
         private void GetCommunityPOVs(string sl)
         {
-            string c = "";
-            string d = "";
-            string e = "";
-            string i = "AMHG GET COMMUNITY POVS^" + sl;
-            string k = "CommunityPOVs";
-            string l = "Generic";
-            System.Windows.Forms.ListViewItem s;
+            string sBMXIEN = "";
+            string sCode = "";
+            string sNarrative = "";
+            string sRPC = "AMHG GET COMMUNITY POVS^" + sl;
+            string sTable = "CommunityPOVs";
+            string sOption = "Generic";
+            System.Windows.Forms.ListViewItem lvi;
 
             try
             {
-                this.rd.CheckTable(i, k, l, true);
-                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[k];
+                this.rd.CheckTable(sRPC, sTable, sOption, true);
+                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[sTable];
 
                 foreach (System.Data.DataRow dr in _dt.Rows)
                 {
@@ -743,23 +743,23 @@ namespace GalvoZa.BehavioralHealthC {
                     {
                         if (dc.ColumnName == "BMXIEN")
                         {
-                            c = Convert.ToString(dr[dc]);
+                            sBMXIEN = Convert.ToString(dr[dc]);
                         }
                         else if ((dc.ColumnName == "Code"))
                         {
-                            d = Convert.ToString(dr[dc]);
+                            sCode = Convert.ToString(dr[dc]);
                         }
                         else if ((dc.ColumnName == "Narrative"))
                         {
-                            e = Convert.ToString(dr[dc]);
+                            sNarrative = Convert.ToString(dr[dc]);
                         }
                     }
 
                     // Rows are id, code, narrative. EditPOV reads subitems 1 and 2 on that basis.
-                    s = new System.Windows.Forms.ListViewItem(c);
-                    s.SubItems.Add(d);
-                    s.SubItems.Add(e);
-                    this.lvwCommPOV.Items.Add(s);
+                    lvi = new System.Windows.Forms.ListViewItem(sBMXIEN);
+                    lvi.SubItems.Add(sCode);
+                    lvi.SubItems.Add(sNarrative);
+                    this.lvwCommPOV.Items.Add(lvi);
 
                 }
 
@@ -768,7 +768,7 @@ namespace GalvoZa.BehavioralHealthC {
             }
             catch (System.Exception ex)
             {
-                this.ru.GenericError(ex, i);
+                this.ru.GenericError(ex, sRPC);
                 return;
             }
         }
@@ -784,16 +784,16 @@ namespace GalvoZa.BehavioralHealthC {
         #region gotIt
         private void GetCommunityNotes(string sl)
         {
-            string c = "";
-            string d = "AMHG GET COMMUNITY NOTES^" + sl;
-            string e = "CommunityNotes";
-            string i = "Generic";
+            string sNotes = "";
+            string sRPC = "AMHG GET COMMUNITY NOTES^" + sl;
+            string sTable = "CommunityNotes";
+            string sOption = "Generic";
 
 
             try
             {
-                this.rd.CheckTable(d, e, i, true);
-                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[e];
+                this.rd.CheckTable(sRPC, sTable, sOption, true);
+                System.Data.DataTable _dt = clsSystemVariables.dsDataSet.Tables[sTable];
 
                 foreach (System.Data.DataRow dr in _dt.Rows)
                 {
@@ -803,12 +803,12 @@ namespace GalvoZa.BehavioralHealthC {
                         // separator, in row order.
                         if ((dc.ColumnName == "Notes"))
                         {
-                            c = Convert.ToString(dr[dc]);
+                            sNotes = Convert.ToString(dr[dc]);
                             //could have no data on this node
-                            bool isEmpty = string.IsNullOrEmpty(c);
+                            bool isEmpty = string.IsNullOrEmpty(sNotes);
                             if (!isEmpty)
                             {
-                                this.rtbNotes.Text = this.rtbNotes.Text + c;
+                                this.rtbNotes.Text = this.rtbNotes.Text + sNotes;
                             }
 
                         }
@@ -818,7 +818,7 @@ namespace GalvoZa.BehavioralHealthC {
             }
             catch (System.Exception ex)
             {
-                this.ru.GenericError(ex, d);
+                this.ru.GenericError(ex, sRPC);
                 return;
             }
         }
