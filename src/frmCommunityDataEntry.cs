@@ -831,7 +831,7 @@ namespace GalvoZa.BehavioralHealthC {
 
             // File 200 with index "AK.PROVIDER" is shared with the secondary provider search.
             // bSingle = true is what keeps this one to one pick.
-            clsSearch.nFile = Convert.ToDouble(200);
+            clsSearch.nFile = 200d;
 
             clsSearch.sIndex = "AK.PROVIDER";
 
@@ -1116,7 +1116,7 @@ namespace GalvoZa.BehavioralHealthC {
         {
             clsSearch.bSingle = false;
 
-            clsSearch.nFile = Convert.ToDouble(200);
+            clsSearch.nFile = 200d;
 
             clsSearch.sIndex = "AK.PROVIDER";
 
