@@ -551,9 +551,9 @@ namespace GalvoZa.BehavioralHealthC
 
                 ru.IncrementProgressBar(tsPb, 50);
 
-                // The record is reloaded from the server after saving; on failure sAmhRec has been
-                // blanked, so the reload asks for an empty record.
-                Refresh(clsAdministrativeDataEntry.sAmhRec);
+                // The record is reloaded from the server after a save that succeeded; after a
+                // failure the form keeps what the user entered.
+                if (clsError.bError == false) Refresh(clsAdministrativeDataEntry.sAmhRec);
 
                 if (clsError.bError == false)
                 {
@@ -663,6 +663,7 @@ namespace GalvoZa.BehavioralHealthC
             // The returned record id is sent back as the target of the save, so after a first save
             // in Add mode the same value is what Refresh reloads; it is also passed in again on
             // later saves.
+            string sSentAmhRec = clsAdministrativeDataEntry.sAmhRec;
             clsAdministrativeDataEntry.sAmhRec = ad.SaveAdministrativeData(dm, 
                 clsAdministrativeDataEntry.sAmhRec, 
                 ad.sEncounterDate, 
@@ -679,16 +680,15 @@ namespace GalvoZa.BehavioralHealthC
 
             if (!string.IsNullOrEmpty(clsAdministrativeDataEntry.sAmhRec))
             {
-                MessageBox.Show("Debug for Sam, clsAdministrativeDataEntry.sAmhRec=" + clsAdministrativeDataEntry.sAmhRec, "Debug", MessageBoxButtons.OK);
                 // A reply whose first character is "0" is treated as a failure: the whole reply is
-                // stored as the error text and the record id is blanked, so Refresh reloads
-                // nothing and DataMode stays unchanged because clsError.bError is expected to be
-                // set by StoreError.
+                // stored as the error text and the record id sent is put back, so a later save goes
+                // to the same record. DataMode stays unchanged because StoreError sets
+                // clsError.bError.
                 if (clsAdministrativeDataEntry.sAmhRec.Substring(0, 1) == "0")
                 {
                     clsError.sErrorString = clsAdministrativeDataEntry.sAmhRec;
                     er.StoreError(clsError.sErrorString);
-                    clsAdministrativeDataEntry.sAmhRec = "";
+                    clsAdministrativeDataEntry.sAmhRec = sSentAmhRec;
                 }
                 else
                 {
