@@ -1441,10 +1441,9 @@ namespace GalvoZa.BehavioralHealthC {
 
                 this.SaveCommunityData(dm);
                 this.ru.IncrementProgressBar(this.tsPb, 10);
-                // The form is reloaded from the server using the record id returned by the save.
-                // This happens before the error check, so a failed save also reloads whatever the
-                // server now holds.
-                this.Refresh(clsCommunityDataEntry.sAmhRec);
+                // The form is reloaded from the server using the record id returned by a save that
+                // succeeded; after a failure the form keeps what the user entered.
+                if (!clsError.bError) this.Refresh(clsCommunityDataEntry.sAmhRec);
                 // Marking the form saved lets FormClosing skip the unsaved-data prompt. Switching
                 // the mode to Edit makes any later save an update.
                 if (!clsError.bError)
@@ -1557,9 +1556,8 @@ namespace GalvoZa.BehavioralHealthC {
             // into the combo carry more after that separator.
             ce.sProgram = M.Piece(this.cbCommProgram.Text, "-", 1);
             ce.sTypeOfContact = this.lvwTypeofContact.Items[0].Text;
-            // Hour and minute are joined as plain integers with no zero padding, so 14:30 becomes
-            // "1430". The width of the result depends on the values.
-            ce.sStartTime = System.Convert.ToString(this.dtpCommEncounterDate.Value.Hour) + System.Convert.ToString(this.dtpCommEncounterDate.Value.Minute);
+            // Hour and minute are sent as four digits, so 14:30 becomes "1430" and 9:05 "0905".
+            ce.sStartTime = this.dtpCommEncounterDate.Value.ToString("HHmm");
             ce.sActivityTime = this.txtCommActivityTime.Text;
             ce.sNumberServed = this.txtCommNumberServed.Text;
             // Target is trimmed at the first "-" the same way as Program. An empty target sends an
@@ -1639,19 +1637,22 @@ namespace GalvoZa.BehavioralHealthC {
 
             // The returned string replaces sAmhRec. The reload at the end of the save uses it to
             // fetch the saved record again.
+            string sSentAmhRec = clsCommunityDataEntry.sAmhRec;
             clsCommunityDataEntry.sAmhRec = ce.SaveCommunityActivity(dm, clsCommunityDataEntry.sAmhRec, ce.sPrimaryProvider,
             ce.sProgram, ce.sTypeOfContact, ce.sStartTime, ce.sActivityTime, ce.sNumberServed, ce.sTarget,
             ce.sEncounterDate, ce.sEncounterLocation, ce.sCommunityOfService, ce.sActivityCode, ce.sLocalServiceSite, ce.sFlag,
             ce.sPa, ce.sSecondaryProviders, ce.sPOV, ce.sNotes, ce.sClinic);
 
             // A reply whose first character is "0" is treated as an error text and stored through
-            // clsError. A null or empty reply skips this check.
+            // clsError, and the record id sent is put back so a later save goes to the same
+            // record. A null or empty reply skips this check.
             if (!String.IsNullOrEmpty(clsCommunityDataEntry.sAmhRec))
             {
                 if (clsCommunityDataEntry.sAmhRec.Substring(0, 1) == "0")
                 {
                     clsError.sErrorString = clsCommunityDataEntry.sAmhRec;
                     this.er.StoreError(clsError.sErrorString);
+                    clsCommunityDataEntry.sAmhRec = sSentAmhRec;
                 }
             }
 

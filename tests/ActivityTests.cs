@@ -98,6 +98,8 @@ namespace GalvoZa.BehavioralHealthC.Tests
                     target = C<ComboBox>(e, "cbTarget").Text;
                     notes = C<RichTextBox>(e, "rtbNotes").Text;
                     C<TextBox>(e, "txtCommActivityTime").Text = "60";
+                    DateTimePicker date = C<DateTimePicker>(e, "dtpCommEncounterDate");
+                    date.Value = date.Value.Date.AddHours(9).AddMinutes(5);
                     C<ListView>(e, "lvwCommPOV").Items[0].Selected = true;
                     Modal.Answer("frmEditListView", p => { C<TextBox>(p, "txtBox2").Text = "YOUTH SUICIDE PREVENTION"; C<Button>(p, "OK").PerformClick(); });
                     C<Button>(e, "cmdCommPOVEdit").PerformClick();
@@ -110,8 +112,8 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Assert.Equal(new[] { "ALCOHOL PREVENTION/", "OTHER PREVENTION ACTIVITY/TALKING CIRCLE" }, prevention);
             Assert.Equal("C-COMMUNITY", target);
             Assert.Equal("Met the school board.", notes);
-            Assert.Equal(new object[] { "11", "MENTAL HEALTH", "1", "60", "C", "1", "3", "1", "12~PROVIDER,TWO*", "1~31~YOUTH SUICIDE PREVENTION*" },
-                Stored("CommunityActivity", "Provider", "Program", "TypeofContact", "Time", "Target", "Location", "CommunityofService", "ActivityCode", "SecondaryProviders", "POVs"));
+            Assert.Equal(new object[] { "11", "MENTAL HEALTH", "1", "0905", "60", "C", "1", "3", "1", "12~PROVIDER,TWO*", "1~31~YOUTH SUICIDE PREVENTION*" },
+                Stored("CommunityActivity", "Provider", "Program", "TypeofContact", "StartTime", "Time", "Target", "Location", "CommunityofService", "ActivityCode", "SecondaryProviders", "POVs"));
         }
 
         [Fact]
@@ -141,9 +143,12 @@ namespace GalvoZa.BehavioralHealthC.Tests
         public void AdministrativeActivityIsAddedListedReopenedAndChanged()
         {
             frmMain f = Program.Start();
-            bool hidden = false;
+            bool hidden = false, debug = false;
             string[] listed = null;
             string comment = null;
+            string[] refused = null;
+            // Each save of the code before the mend showed a "Debug" message; it is answered so that code fails instead of hanging.
+            Action answerDebug = () => Modal.Answer("Debug", m => { debug = true; C<Button>(m, "OK").PerformClick(); });
             Modal.Answer("Administrative Activity", s =>
             {
                 hidden = !C<Button>(s, "Delete").Visible && !C<Button>(s, "Print").Visible;
@@ -157,18 +162,32 @@ namespace GalvoZa.BehavioralHealthC.Tests
                     C<Button>(e, "cmdAdministrativeActivityCode").PerformClick();
                     C<TextBox>(e, "txtAdministrativeActivityTime").Text = "30";
                     C<RichTextBox>(e, "rtbAdministrativeComment").Text = "Budget review";
-                    Modal.Answer("Debug", "OK");
+                    answerDebug();
                     C<Button>(e, "cmdAdministrativeSave").PerformClick();
                 });
                 C<Button>(s, "Add").PerformClick();
                 listed = Row(s);
+                C<ListView>(s, "lvwRecords").Items[0].Selected = true;
+                // A save the server refuses keeps the entries and the record id.
+                Modal.Answer("frmAdministrativeDataEntry", e =>
+                {
+                    DataTable admin = RpmsServer.Instance.Data.Tables["AdminActivity"];
+                    object[] record = admin.Rows[0].ItemArray;
+                    admin.Rows.Clear();
+                    C<TextBox>(e, "txtAdministrativeActivityTime").Text = "60";
+                    Modal.Answer("Continue?", m => { refused = new[] { C<TextBox>(e, "txtAdministrativeActivityTime").Text, clsAdministrativeDataEntry.sAmhRec }; C<Button>(m, "Yes").PerformClick(); });
+                    answerDebug();
+                    C<Button>(e, "cmdAdministrativeSave").PerformClick();
+                    admin.Rows.Add(record);
+                });
+                C<Button>(s, "Edit").PerformClick();
                 C<ListView>(s, "lvwRecords").Items[0].Selected = true;
                 Modal.Answer("frmAdministrativeDataEntry", e =>
                 {
                     comment = C<RichTextBox>(e, "rtbAdministrativeComment").Text;
                     C<TextBox>(e, "txtAdministrativeActivityTime").Text = "90";
                     C<RichTextBox>(e, "rtbAdministrativeComment").Text = "Budget review | staffing";
-                    Modal.Answer("Debug", "OK");
+                    answerDebug();
                     C<Button>(e, "cmdAdministrativeSave").PerformClick();
                 });
                 C<Button>(s, "Edit").PerformClick();
@@ -180,8 +199,10 @@ namespace GalvoZa.BehavioralHealthC.Tests
             Program.Stop(f);
 
             Assert.True(hidden);
+            Assert.False(debug);
             Assert.Equal(new[] { "1", "SOCIAL SERVICES", "STAFF MEETING", "PROVIDER,ONE", "30" }, listed);
             Assert.Equal("Budget review", comment);
+            Assert.Equal(new[] { "60", "1" }, refused);
             Assert.Equal(new object[] { "SOCIAL SERVICES", "11", "3", "Quarterly planning", "3", "90", "1", "1", "Budget review | staffing" },
                 Stored("AdminActivity", "Program", "Provider", "Problem", "ProviderNarrative", "ActivityCode", "Time", "Location", "Community", "Comment"));
         }
@@ -191,17 +212,19 @@ namespace GalvoZa.BehavioralHealthC.Tests
         public void FailedSaveIsNotReportedAsSaved()
         {
             bool asked = false;
+            string[] kept = null;
             OnCommunitySelector(s =>
             {
                 AddCommunityActivity(s);
                 Open(s, "Edit", e =>
                 {
                     RpmsServer.Instance.Data.Tables["CommunityActivity"].Rows.Clear();
-                    Modal.Answer("Continue?", m => { asked = true; C<Button>(m, "Yes").PerformClick(); });
+                    Modal.Answer("Continue?", m => { asked = true; kept = new[] { C<RichTextBox>(e, "rtbNotes").Text, clsCommunityDataEntry.sAmhRec }; C<Button>(m, "Yes").PerformClick(); });
                     C<Button>(e, "cmdCommSave").PerformClick();
                 });
             });
             Assert.True(asked);
+            Assert.Equal(new[] { "Met the school board.", "1" }, kept);
             Assert.Equal("0~Community activity 1 does not exist", clsError.sErrorString);
         }
 
