@@ -568,10 +568,9 @@ namespace GalvoZa.BehavioralHealthC
 
 
         /// <summary>
-        /// Resets the shared record id and error text and empties the error list.
-        /// nVisitErrorCounter and bVisitError are left unchanged. After a clear, the next
-        /// StoreError therefore continues at the old index rather than at 0, and the 999-slot limit
-        /// is still reached across several visits.
+        /// Resets the shared record id and error text, empties the error list and sets
+        /// nVisitErrorCounter back to 0, so the next StoreError writes at slot 0. bVisitError is
+        /// left unchanged.
         /// </summary>
         public void ClearVisitDataEntryVariables()
         {
@@ -581,6 +580,7 @@ namespace GalvoZa.BehavioralHealthC
             // Clears the whole fixed length of 999. If sVisitErrors has been replaced with a
             // shorter array, this throws ArgumentException.
             Array.Clear(sVisitErrors, 0, 999);
+            nVisitErrorCounter = 0;
         }
         /// <summary>
         /// Appends at the shared counter and then advances it. For example, with the counter at 3
@@ -828,16 +828,12 @@ namespace GalvoZa.BehavioralHealthC
             }
             return sIEN;
         }
-        /// <summary>
-        /// The sAMH parameter is never used. The call takes the record id from the shared static
-        /// sAmhRec, so that field must be set before calling; the argument has no effect.
-        /// </summary>
         public string SaveRXNotes(string sD, string sAMH, string sRx, int nPat)
         {
             clsRPMSData rd = new clsRPMSData();
             clsRPMSUtil ru = new clsRPMSUtil();
             string sIEN = "";
-            string myRPMSstring = "AMHG SAVE RX NOTES^" + sD + "|" + sAmhRec + "|" + sRx + "|" + nPat;
+            string myRPMSstring = "AMHG SAVE RX NOTES^" + sD + "|" + sAMH + "|" + sRx + "|" + nPat;
             string myTable = "SaveRXNotes";
             string myFile = "Generic";
             try
