@@ -553,10 +553,9 @@ namespace GalvoZa.BehavioralHealthC
 
                 // The record is reloaded from the server after a save that succeeded; after a
                 // failure the form keeps what the user entered.
-                if (clsError.bError == false) Refresh(clsAdministrativeDataEntry.sAmhRec);
-
                 if (clsError.bError == false)
                 {
+                    Refresh(clsAdministrativeDataEntry.sAmhRec);
                     bSaved = true;
                     ssLabel2.Text = "Saved";
                     clsSystemVariables.DataMode = "Edit";

@@ -1441,13 +1441,13 @@ namespace GalvoZa.BehavioralHealthC {
 
                 this.SaveCommunityData(dm);
                 this.ru.IncrementProgressBar(this.tsPb, 10);
-                // The form is reloaded from the server using the record id returned by a save that
-                // succeeded; after a failure the form keeps what the user entered.
-                if (!clsError.bError) this.Refresh(clsCommunityDataEntry.sAmhRec);
-                // Marking the form saved lets FormClosing skip the unsaved-data prompt. Switching
-                // the mode to Edit makes any later save an update.
+                // After a save that succeeded, the form is reloaded from the server using the
+                // returned record id; after a failure it keeps what the user entered. Marking the
+                // form saved lets FormClosing skip the unsaved-data prompt. Switching the mode to
+                // Edit makes any later save an update.
                 if (!clsError.bError)
                 {
+                    this.Refresh(clsCommunityDataEntry.sAmhRec);
                     this.bSaved = true;
                     this.ssLabel2.Text = "Saved";
                     clsSystemVariables.DataMode = "Edit";

@@ -147,7 +147,7 @@ namespace GalvoZa.BehavioralHealthC.Tests
             string[] listed = null;
             string comment = null;
             string[] refused = null;
-            // Each save of the code before the mend showed a "Debug" message; it is answered so that code fails instead of hanging.
+            // A "Debug" message at a save is answered and counted, so the test fails instead of hanging.
             Action answerDebug = () => Modal.Answer("Debug", m => { debug = true; C<Button>(m, "OK").PerformClick(); });
             Modal.Answer("Administrative Activity", s =>
             {
